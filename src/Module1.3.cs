@@ -1,0 +1,628 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Drawing;
+using System.Management;
+using Belvidor;
+
+partial class Module1
+{
+    internal unsafe static int bjl(TRONICCLASS* a, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    {
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 3)) != (int)(*(sbyte*)((sbyte*)ReadParams + 3)))
+        {
+            return (1);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 5)) != (int)(*(sbyte*)((sbyte*)ReadParams + 5)))
+        {
+            return (2);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 8)) != (int)(*(sbyte*)((sbyte*)ReadParams + 8)))
+        {
+            return (3);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 48)) != (int)(*(int*)((sbyte*)ReadParams + 48)))
+        {
+            return (4);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 52)) != (int)(*(sbyte*)((sbyte*)ReadParams + 52)))
+        {
+            return (5);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 53)) != (int)(*(sbyte*)((sbyte*)ReadParams + 53)))
+        {
+            return (6);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 55)) != (int)(*(sbyte*)((sbyte*)ReadParams + 55)))
+        {
+            return (7);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 6)) != (int)(*(sbyte*)((sbyte*)ReadParams + 6)))
+        {
+            return (8);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 7)) != (int)(*(sbyte*)((sbyte*)ReadParams + 7)))
+        {
+            return (9);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 44)) != (int)(*(int*)((sbyte*)ReadParams + 44)))
+        {
+            return (10);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 20)) != (int)(*(int*)((sbyte*)ReadParams + 20)))
+        {
+            return (11);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 24)) != (int)(*(int*)((sbyte*)ReadParams + 24)))
+        {
+            return (12);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 36)) != (int)(*(int*)((sbyte*)ReadParams + 36)))
+        {
+            return (13);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 40)) != (int)(*(int*)((sbyte*)ReadParams + 40)))
+        {
+            return (14);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 28)) != (int)(*(int*)((sbyte*)ReadParams + 28)))
+        {
+            return (15);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 65)) != (int)(*(int*)((sbyte*)ReadParams + 65)))
+        {
+            return (16);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 57)) != (int)(*(int*)((sbyte*)ReadParams + 57)))
+        {
+            return (17);
+        }
+        if ((int)(*(int*)((sbyte*)WrittenParams + 61)) != (int)(*(int*)((sbyte*)ReadParams + 61)))
+        {
+            return (18);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 9)) != (int)(*(sbyte*)((sbyte*)ReadParams + 9)))
+        {
+            return (19);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 10)) != (int)(*(sbyte*)((sbyte*)ReadParams + 10)))
+        {
+            return (20);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 11)) != (int)(*(sbyte*)((sbyte*)ReadParams + 11)))
+        {
+            return (21);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 12)) != (int)(*(sbyte*)((sbyte*)ReadParams + 12)))
+        {
+            return (22);
+        }
+        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 14)) != (int)(*(sbyte*)((sbyte*)ReadParams + 14)))
+        {
+            return (23);
+        }
+        if ((int)(*(ushort*)((sbyte*)WrittenParams + 16)) != (int)(*(ushort*)((sbyte*)ReadParams + 16)))
+        {
+            return (24);
+        }
+        return ((int)(*(ushort*)((sbyte*)WrittenParams + 18)) == (int)(*(ushort*)((sbyte*)ReadParams + 18)) ? (int)0 : (int)25);
+    }
+
+    internal unsafe static int bjm(TRONICCLASS* a, RTC1* wrRtc, RTC1* rdRtc)
+    {
+        if ((int)(*(sbyte*)((sbyte*)wrRtc + 1)) != (int)(*(sbyte*)((sbyte*)rdRtc + 1)))
+        {
+            return (0);
+        }
+        if ((int)(*(sbyte*)((sbyte*)wrRtc + 2)) != (int)(*(sbyte*)((sbyte*)rdRtc + 2)))
+        {
+            return (0);
+        }
+        if ((int)(*(sbyte*)((sbyte*)wrRtc + 3)) != (int)(*(sbyte*)((sbyte*)rdRtc + 3)))
+        {
+            return (0);
+        }
+        if ((int)(*(sbyte*)((sbyte*)wrRtc + 4)) != (int)(*(sbyte*)((sbyte*)rdRtc + 4)))
+        {
+            return (0);
+        }
+        if ((int)(*(sbyte*)((sbyte*)wrRtc + 5)) != (int)(*(sbyte*)((sbyte*)rdRtc + 5)))
+        {
+            return (0);
+        }
+        return ((int)(*(short*)((sbyte*)wrRtc + 6)) == (int)(*(short*)((sbyte*)rdRtc + 6)) ? 1 : (int)0);
+    }
+
+    internal static unsafe int bjp(TRONICCLASS* a, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    {
+        if (bjq(a, (Cfg_RotCod*)(&TCPRO->Cfg), Conn, n) == 0)
+        {
+            return (1);
+        }
+        if (bjr(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        {
+            return (2);
+        }
+        if (bjs(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        {
+            return (3);
+        }
+        if (bjt(a, (uint*)(&TCPRO->CheckSum2), Conn, n) == 0)
+        {
+            return (4);
+        }
+        if (bju(a, (Open1*)(&TCPRO->Open), Conn, n) == 0)
+        {
+            return (7);
+        }
+        if (bjv(a, (RTC1*)(&TCPRO->rtc), Conn, n) == 0)
+        {
+            return (5);
+        }
+        return (bjw(a, (Status1*)(&TCPRO->Status), Conn, n) == 0 ? (int)6 : (int)0);
+    }
+
+    internal static unsafe void bki(UTILITIY* a, int state_case, Label label)
+    {
+        switch (state_case)
+        {
+            case (0):
+                MessageBox.Show(LanguageManager.GetText("mess_ReadFailure"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_ReadFailed");
+                break;
+            case (1):
+                MessageBox.Show(LanguageManager.GetText("mess_WriteFailure"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed");
+                break;
+            case (2):
+                label.ForeColor = Color.Black;
+                label.Text = LanguageManager.GetText("lab_CommStatus_Success");
+                break;
+            case (3):
+                label.ForeColor = Color.Black;
+                label.Text = LanguageManager.GetText("lab_CommStatus_Reading");
+                break;
+            case (4):
+                label.ForeColor = Color.Black;
+                label.Text = LanguageManager.GetText("lab_CommStatus_Writing");
+                break;
+            case (5):
+                MessageBox.Show(LanguageManager.GetText("mess_CompareFailure"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed");
+                break;
+            case (6):
+                label.Text = "";
+                label.ForeColor = Color.Black;
+                break;
+            case (7):
+                label.ForeColor = Color.Black;
+                label.Text = LanguageManager.GetText("lab_CommStatus_Checking");
+                break;
+            case (8):
+                MessageBox.Show(LanguageManager.GetText("mess_SetClockFailure"), "ERROR");
+                label.ForeColor = Color.Black;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed_rtc");
+                break;
+            case (9):
+                MessageBox.Show(LanguageManager.GetText("lab_CommStatus_BatteryLvlKo"), LanguageManager.GetText("mess_BatteryLvlKo"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_BatteryLvlKo");
+                break;
+            case (11):
+                MessageBox.Show(LanguageManager.GetText("mess_WriteFailure_cfg"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed_cfg");
+                break;
+            case (12):
+                MessageBox.Show(LanguageManager.GetText("mess_WriteFailure_code"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed_code");
+                break;
+            case (13):
+                MessageBox.Show(LanguageManager.GetText("mess_WriteFailure_open"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed_open");
+                break;
+            case (14):
+                MessageBox.Show(LanguageManager.GetText("mess_CompareFailure_Params"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed");
+                break;
+            case (15):
+                MessageBox.Show(LanguageManager.GetText("mess_CompareFailure_Rtc"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed");
+                break;
+            case (16):
+                MessageBox.Show(LanguageManager.GetText("mess_CompareFailure_Cards"), "ERROR");
+                label.ForeColor = Color.Red;
+                label.Text = LanguageManager.GetText("lab_CommStatus_WriteFailed");
+                break;
+        }
+        label.Refresh();
+    }
+
+    internal static unsafe void bkj(UTILITIY* a, int state_case)
+    {
+        string message = null;
+        switch (state_case + 17)
+        {
+            case (0):
+                message = LanguageManager.GetText("mess_No_valid_key");
+                break;
+            case (1):
+                message = LanguageManager.GetText("mess_NothingToExport");
+                break;
+            case (2):
+                message = LanguageManager.GetText("mess_NoTagAssigned");
+                break;
+            case (3):
+                break;
+            case (4):
+                message = LanguageManager.GetText("mess_NoCardError");
+                break;
+            case (5):
+                message = LanguageManager.GetText("mess_CommandError");
+                break;
+            case (6):
+                message = LanguageManager.GetText("mess_SerialReadFailure");
+                break;
+            case (7):
+                message = LanguageManager.GetText("mess_SerialWriteFailure");
+                break;
+            case (8):
+                message = LanguageManager.GetText("mess_UIDReadFailure");
+                break;
+            case (9):
+                break;
+            case (10):
+                message = LanguageManager.GetText("mess_Sector_39_Block_0_ReadFailure");
+                break;
+            case (11):
+                message = LanguageManager.GetText("mess_Sector_33_Block_0_ReadFailure");
+                break;
+            case (12):
+                message = LanguageManager.GetText("mess_Sector_32_Block_3_ReadFailure");
+                break;
+            case (13):
+                message = LanguageManager.GetText("mess_Sector_32_Block_2_ReadFailure");
+                break;
+            case (14):
+                message = LanguageManager.GetText("mess_Sector_32_Block_1_ReadFailure");
+                break;
+            case (15):
+                message = LanguageManager.GetText("mess_Sector_32_Block_0_ReadFailure");
+                break;
+            case (16):
+                message = LanguageManager.GetText("mess_Sector_2_Block_0_ReadFailure");
+                break;
+        }
+        MessageBox.Show(message, "ERROR");
+    }
+
+    internal static unsafe void bko(UTILITIY* a, int lang, string configFileName)
+    {
+        StreamWriter sw;
+        int int32;
+
+        if (File.Exists(configFileName) == false)
+        {
+            FileStream fs = new FileStream(configFileName, FileMode.Create);
+            sw = new StreamWriter(fs);
+        }
+        else
+        {
+            FileStream fs = new FileStream(configFileName, FileMode.Open);
+            sw = new StreamWriter(fs);
+        }
+        int32 = Convert.ToInt32(Languages.Language);
+        sw.WriteLine("LANG;" + int32);
+        sw.Close();
+    }
+
+    internal static unsafe void bkp(UTILITIY* a, bool status, string configFileName)
+    {
+        FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate);
+        StreamWriter sw = new StreamWriter(fs);
+        int value = status ? (int)1 : (int)0;
+        sw.WriteLine("PRINTER_ENABLED;" + value);
+        sw.Close();
+    }
+
+    internal static unsafe void bkr(UTILITIY* a, int rememberMe, string configFileName)
+    {
+        StreamWriter sw;
+        if (File.Exists(configFileName) == false)
+        {
+            FileStream fs = new FileStream(configFileName, FileMode.Create);
+            sw = new StreamWriter(fs);
+        }
+        else
+        {
+            FileStream fs = new FileStream(configFileName, FileMode.Open);
+            sw = new StreamWriter(fs);
+        }
+        sw.WriteLine("REMB;" + rememberMe);
+        sw.Close();
+    }
+
+    internal static unsafe void bks(UTILITIY* a, DataGridView registerTable)
+    {
+        SaveFileDialog savefile = new SaveFileDialog();
+        savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+        savefile.FilterIndex = (int)0;
+        savefile.RestoreDirectory = true;
+        if (savefile.ShowDialog() == DialogResult.OK)
+        {
+            StreamWriter sw = new StreamWriter(savefile.FileName, false);
+            sw.WriteLine(registerTable.Columns[(int)0].HeaderText + "\t" + registerTable.Columns[(int)1].HeaderText + "\t" + registerTable.Columns[(int)2].HeaderText + "\t" + registerTable.Columns[(int)3].HeaderText + "\t" + registerTable.Columns[(int)4].HeaderText + "\t" + registerTable.Columns[(int)5].HeaderText + "\t");
+            int Index;
+            if ((int)0 < registerTable.RowCount)
+            {
+                for (Index = (int)0; Index < registerTable.RowCount; Index = Index + 1)
+                {
+                    if (registerTable.Rows[Index].Cells[(int)0].Value != ((object)""))
+                    {
+                        sw.WriteLine(registerTable.Rows[Index].Cells[(int)0].Value + "\t" + registerTable.Rows[Index].Cells[(int)1].Value + "\t" + registerTable.Rows[Index].Cells[(int)2].Value + "\t" + registerTable.Rows[Index].Cells[(int)3].Value + "\t" + registerTable.Rows[Index].Cells[(int)4].Value + "\t" + registerTable.Rows[Index].Cells[(int)5].Value + "\t");
+                    }
+                }
+            }
+            sw.Close();
+            MessageBox.Show(LanguageManager.GetText("mess_CreatedRegisterFile"), "SUCCESS");
+        }
+    }
+
+    internal static unsafe void bkt(UTILITIY* a, DataGridView tagTable)
+    {
+        SaveFileDialog savefile = new SaveFileDialog();
+        savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+        savefile.FilterIndex = (int)0;
+        savefile.RestoreDirectory = true;
+        if (savefile.ShowDialog() == DialogResult.OK)
+        {
+            StreamWriter sw = new StreamWriter(savefile.FileName, false);
+            sw.WriteLine(tagTable.Columns[(int)0].HeaderText + "\t\t" + tagTable.Columns[(int)1].HeaderText + "\t\t" + tagTable.Columns[(int)2].HeaderText + "\t\t");
+            int Index;
+            string check;
+            string serial;
+            string uid;
+            if ((int)0 < tagTable.RowCount)
+            {
+                for (Index = (int)0; Index < tagTable.RowCount; Index = Index + 1)
+                {
+                    check = ("" + tagTable.Rows[Index].Cells[0].Value);
+                    serial = ("" + tagTable.Rows[Index].Cells[1].Value);
+                    uid = ("" + tagTable.Rows[Index].Cells[2].Value);
+                    if ((check != ("")) && (serial != ("")) && (uid == ("")))
+                    {
+                        sw.WriteLine(tagTable.Rows[Index].Cells[0].Value + "\t\t" + tagTable.Rows[Index].Cells[1].Value + "\t\t" + " " + "\t\t");
+                    }
+                    else
+                    {
+                        if ((check == ("")) && (serial != ("")) && (uid == ("")))
+                        {
+                            sw.WriteLine("           " + "\t\t" + tagTable.Rows[Index].Cells[1].Value + "\t\t" + " " + "\t\t");
+                        }
+                        else
+                        {
+                            if ((check != ("")) && (serial != ("")) && (uid != ("")))
+                            {
+                                sw.WriteLine(tagTable.Rows[Index].Cells[0].Value + "\t\t" + tagTable.Rows[Index].Cells[1].Value + "\t\t" + tagTable.Rows[Index].Cells[2].Value + "\t\t");
+                            }
+                            else
+                            {
+                                if ((check == ("")) && (serial != ("")) && (uid != ("")))
+                                {
+                                    sw.WriteLine("           " + "\t\t" + tagTable.Rows[Index].Cells[1].Value + "\t\t" + tagTable.Rows[Index].Cells[2].Value + "\t\t");
+                                }
+                                else
+                                {
+                                    if ((check == ("")) && (serial == ("")) && (uid != ("")))
+                                    {
+                                        sw.WriteLine("           " + "\t\t" + "           " + "\t\t" + tagTable.Rows[Index].Cells[2].Value + "\t\t");
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            sw.Close();
+            MessageBox.Show(LanguageManager.GetText("mess_CreatedRegisterFile"), "SUCCESS");
+        }
+    }
+
+    internal static unsafe int bkz(UTILITIY* a, string filename, Mifare1* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
+    {
+        string line;
+        int state;
+        StreamReader sr = new StreamReader(new FileStream(filename, FileMode.Open));
+        state = (int)0;
+        line = sr.ReadLine();
+        if (line != null)
+        {
+            do
+            {
+                if (string.Compare("[Cfg]", 0, line, 0, (int)5) == (int)0)
+                {
+                    state = (int)0;
+                }
+                else if (string.Compare("[Time]", 0, line, 0, (int)6) == (int)0)
+                {
+                    state = (int)1;
+                }
+                else if (string.Compare("[Test]", 0, line, 0, (int)6) == (int)0)
+                {
+                    state = (int)2;
+                }
+                else if (string.Compare("[Open]", 0, line, 0, (int)6) == (int)0)
+                {
+                    state = (int)3;
+                }
+                else if (string.Compare("[BBDD]", 0, line, 0, (int)6) == (int)0)
+                {
+                    state = (int)3;
+                }
+                else if (state == (int)0)
+                {
+                    if (string.Compare("ID=", 0, line, 0, (int)3) == (int)0)
+                    {
+                        Obj->Ids = sbyte.Parse(line.Substring(3));
+                    }
+                    else if (string.Compare("IDOF=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->Dir = (int)uint.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("LockNumber=", 0, line, 0, (int)11) == (int)0)
+                    {
+                        Obj->Lock_Number = (short)uint.Parse(line.Substring(11));
+                    }
+                    else if (string.Compare("MngMode=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->MngMode = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("MstMode=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->MstMode = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("UsrMode=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->UsrMode = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("CH=", 0, line, 0, (int)3) == (int)0)
+                    {
+                        Obj->Akn = (sbyte)sbyte.Parse(line.Substring(3));
+                    }
+                    else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->Mode = (sbyte)sbyte.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("LockLed=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        byte ledFlag;
+                        ledFlag = (byte)((sbyte.Parse(line.Substring(8)) == (int)0) ? (int)0 : (int)1);
+                        Obj->LockLedEn = ledFlag;
+                    }
+                    else if (string.Compare("BuzLevel=", 0, line, 0, (int)9) == (int)0)
+                    {
+                        Obj->BuzzerLevel = (sbyte)sbyte.Parse(line.Substring(9));
+                    }
+                    else if (string.Compare("TagAccepted=", 0, line, 0, (int)12) == (int)0)
+                    {
+                        Obj->ModeReceived = (sbyte)((sbyte.Parse(line.Substring(12)) + 1));
+                    }
+                }
+                else if (state == (int)1)
+                {
+                    if (string.Compare("Lock=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->LenMedium = (short)sbyte.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("UnLock=", 0, line, 0, (int)7) == (int)0)
+                    {
+                        Obj->SystemReverse = (short)sbyte.Parse(line.Substring(7));
+                    }
+                    else if (string.Compare("OutComm=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->ModeDoor = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("WaitTag=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->ModeCode = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("LockAB=", 0, line, 0, (int)7) == (int)0)
+                    {
+                        Obj->ModeEvents = (sbyte)sbyte.Parse(line.Substring(7));
+                    }
+                    else if (string.Compare("Inspect=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        Obj->ModeTags = (sbyte)sbyte.Parse(line.Substring(8));
+                    }
+                    else if (string.Compare("OffsUnlock=", 0, line, 0, (int)11) == (int)0)
+                    {
+                        Obj->OffsetLenLock = sbyte.Parse(line.Substring(11));
+                    }
+                }
+                else if (state == (int)2)
+                {
+                    if (string.Compare("Version=", 0, line, 0, (int)8) == (int)0)
+                    {
+                        string verString;
+                        uint cont;
+                        verString = line.Substring(8);
+                        *(sbyte*)(verFWArray + verString.Length) = (sbyte)('\0');
+                        cont = (uint)0;
+                        if (cont < verString.Length)
+                        {
+                            do
+                            {
+                                *(sbyte*)(verFWArray + cont) = (sbyte)verString[(int)cont];
+                                cont++;
+                            }
+                            while (cont < verString.Length);
+                        }
+                    }
+                    else if (string.Compare("Identificador=", 0, line, 0, (int)14) == (int)0)
+                    {
+                        if (line.Length > 14)
+                        {
+                            *(idProd) = int.Parse(line.Substring(14));
+                        }
+                        else
+                        {
+                            *(idProd) = (int)0;
+                        }
+                    }
+                }
+                else if (state == (int)3)
+                {
+                    if (string.Compare("Hour=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->HrTimer[(int)1] = (byte)sbyte.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("Minute=", 0, line, 0, (int)7) == (int)0)
+                    {
+                        Obj->HrTimer[(int)0] = (byte)sbyte.Parse(line.Substring(7));
+                    }
+                    else if (string.Compare("Time=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->LenOpenner = (byte)sbyte.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("Day=", 0, line, 0, (int)4) == (int)0)
+                    {
+                        byte tmp;
+                        tmp = (byte)((ushort.Parse(line.Substring(4)) + 1));
+                        Obj->ModeLocation = (sbyte)((tmp == 9) ? (int)0 : (int)tmp);
+                    }
+                    else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->Active = (byte)((sbyte.Parse(line.Substring(5)) == 0) ? (int)0 : (int)1);
+                    }
+                    else if (string.Compare("Type=", 0, line, 0, (int)5) == (int)0)
+                    {
+                        Obj->TypeLocation = (byte)sbyte.Parse(line.Substring(5));
+                    }
+                    else if (string.Compare("TimeH=", 0, line, 0, (int)6) == (int)0)
+                    {
+                        Obj->parab1 = (sbyte)uint.Parse(line.Substring(6));
+                    }
+                }
+                else if (state == (int)4)
+                {
+                    if (string.Compare("IDOF=", 0, line, 0, 5) == (int)0)
+                    {
+                        *(int*)(&Obj->Dir) = (int)uint.Parse(line.Substring(5));
+                    }
+                }
+                line = sr.ReadLine();
+            }
+            while (line != null);
+        }
+        *(int*)((sbyte*)Obj + 434) = (int)0;
+        sr.Close();
+        return (Convert.ToInt16(Obj->Lock_Number));
+    }
+}
