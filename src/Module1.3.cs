@@ -470,80 +470,80 @@ partial class Module1
                 {
                     if (string.Compare("ID=", 0, line, 0, (int)3) == (int)0)
                     {
-                        Obj->Ids = sbyte.Parse(line.Substring(3));
+                        Obj->KEY_A = sbyte.Parse(line.Substring(3));
                     }
                     else if (string.Compare("IDOF=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->Dir = (int)uint.Parse(line.Substring(5));
+                        Obj->IDOF = (int)uint.Parse(line.Substring(5));
                     }
                     else if (string.Compare("LockNumber=", 0, line, 0, (int)11) == (int)0)
                     {
-                        Obj->Lock_Number = (short)uint.Parse(line.Substring(11));
+                        Obj->NCLOCK = (short)uint.Parse(line.Substring(11));
                     }
                     else if (string.Compare("MngMode=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->MngMode = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->MANAGE_MODE = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("MstMode=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->MstMode = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->MASTER_MODE = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("UsrMode=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->UsrMode = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->USER_MODE = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("CH=", 0, line, 0, (int)3) == (int)0)
                     {
-                        Obj->Akn = (sbyte)sbyte.Parse(line.Substring(3));
+                        Obj->CH = (sbyte)sbyte.Parse(line.Substring(3));
                     }
                     else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->Mode = (sbyte)sbyte.Parse(line.Substring(5));
+                        Obj->KEY_AB = (sbyte)sbyte.Parse(line.Substring(5));
                     }
                     else if (string.Compare("LockLed=", 0, line, 0, (int)8) == (int)0)
                     {
                         byte ledFlag;
                         ledFlag = (byte)((sbyte.Parse(line.Substring(8)) == (int)0) ? (int)0 : (int)1);
-                        Obj->LockLedEn = ledFlag;
+                        Obj->LOCK_LED = ledFlag;
                     }
                     else if (string.Compare("BuzLevel=", 0, line, 0, (int)9) == (int)0)
                     {
-                        Obj->BuzzerLevel = (sbyte)sbyte.Parse(line.Substring(9));
+                        Obj->BUZ_LEVEL = (sbyte)sbyte.Parse(line.Substring(9));
                     }
                     else if (string.Compare("TagAccepted=", 0, line, 0, (int)12) == (int)0)
                     {
-                        Obj->ModeReceived = (sbyte)((sbyte.Parse(line.Substring(12)) + 1));
+                        Obj->TAG_ACCEPTED = (sbyte)((sbyte.Parse(line.Substring(12)) + 1));
                     }
                 }
                 else if (state == (int)1)
                 {
                     if (string.Compare("Lock=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->LenMedium = (short)sbyte.Parse(line.Substring(5));
+                        Obj->LOCK_TIME = (short)sbyte.Parse(line.Substring(5));
                     }
                     else if (string.Compare("UnLock=", 0, line, 0, (int)7) == (int)0)
                     {
-                        Obj->SystemReverse = (short)sbyte.Parse(line.Substring(7));
+                        Obj->UNLOCK_TIME = (short)sbyte.Parse(line.Substring(7));
                     }
                     else if (string.Compare("OutComm=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->ModeDoor = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->OUT_COMM_TIME = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("WaitTag=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->ModeCode = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->WAIT_TAG_TIME = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("LockAB=", 0, line, 0, (int)7) == (int)0)
                     {
-                        Obj->ModeEvents = (sbyte)sbyte.Parse(line.Substring(7));
+                        Obj->LOCK_AB_TIME = (sbyte)sbyte.Parse(line.Substring(7));
                     }
                     else if (string.Compare("Inspect=", 0, line, 0, (int)8) == (int)0)
                     {
-                        Obj->ModeTags = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->INSPECT_TIME = (sbyte)sbyte.Parse(line.Substring(8));
                     }
                     else if (string.Compare("OffsUnlock=", 0, line, 0, (int)11) == (int)0)
                     {
-                        Obj->OffsetLenLock = sbyte.Parse(line.Substring(11));
+                        Obj->OFFS_UNLOCK = sbyte.Parse(line.Substring(11));
                     }
                 }
                 else if (state == (int)2)
@@ -581,40 +581,40 @@ partial class Module1
                 {
                     if (string.Compare("Hour=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->HrTimer[(int)1] = (byte)sbyte.Parse(line.Substring(5));
+                        Obj->hour = (byte)sbyte.Parse(line.Substring(5));
                     }
                     else if (string.Compare("Minute=", 0, line, 0, (int)7) == (int)0)
                     {
-                        Obj->HrTimer[(int)0] = (byte)sbyte.Parse(line.Substring(7));
+                        Obj->minutes = (byte)sbyte.Parse(line.Substring(7));
                     }
                     else if (string.Compare("Time=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->LenOpenner = (byte)sbyte.Parse(line.Substring(5));
+                        Obj->time = (byte)sbyte.Parse(line.Substring(5));
                     }
                     else if (string.Compare("Day=", 0, line, 0, (int)4) == (int)0)
                     {
                         byte tmp;
                         tmp = (byte)((ushort.Parse(line.Substring(4)) + 1));
-                        Obj->ModeLocation = (sbyte)((tmp == 9) ? (int)0 : (int)tmp);
+                        Obj->day = (sbyte)((tmp == 9) ? (int)0 : (int)tmp);
                     }
                     else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->Active = (byte)((sbyte.Parse(line.Substring(5)) == 0) ? (int)0 : (int)1);
+                        Obj->mode = (byte)((sbyte.Parse(line.Substring(5)) == 0) ? (int)0 : (int)1);
                     }
                     else if (string.Compare("Type=", 0, line, 0, (int)5) == (int)0)
                     {
-                        Obj->TypeLocation = (byte)sbyte.Parse(line.Substring(5));
+                        Obj->type = (byte)sbyte.Parse(line.Substring(5));
                     }
                     else if (string.Compare("TimeH=", 0, line, 0, (int)6) == (int)0)
                     {
-                        Obj->parab1 = (sbyte)uint.Parse(line.Substring(6));
+                        Obj->timeH = (sbyte)uint.Parse(line.Substring(6));
                     }
                 }
                 else if (state == (int)4)
                 {
                     if (string.Compare("IDOF=", 0, line, 0, 5) == (int)0)
                     {
-                        *(int*)(&Obj->Dir) = (int)uint.Parse(line.Substring(5));
+                        *(int*)(&Obj->IDOF) = (int)uint.Parse(line.Substring(5));
                     }
                 }
                 line = sr.ReadLine();
@@ -623,6 +623,6 @@ partial class Module1
         }
         *(int*)((sbyte*)Obj + 434) = (int)0;
         sr.Close();
-        return (Convert.ToInt16(Obj->Lock_Number));
+        return (Convert.ToInt16(Obj->NCLOCK));
     }
 }

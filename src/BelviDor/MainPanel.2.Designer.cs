@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Media;
 using System.Text;
 using System.Data;
-using CK232_K.Card;
 using System.Windows.Forms.DataVisualization.Charting;
-using KeyaMGTER;
 
 
 namespace BelviDor
@@ -360,17 +358,17 @@ namespace BelviDor
             this.DevButtonsPanel.Controls.Add(this.OpenCloseButton);
             this.DevButtonsPanel.Controls.Add(this.SettingsButton);
             this.DevButtonsPanel.Controls.Add(this.RefreshButton);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya1);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex1);
             this.DevButtonsPanel.Controls.Add(this.ConnDevLab);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya2);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya10);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya3);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya9);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya4);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya5);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya8);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya6);
-            this.DevButtonsPanel.Controls.Add(this.ButtonKeya7);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex2);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex10);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex3);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex9);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex4);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex5);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex8);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex6);
+            this.DevButtonsPanel.Controls.Add(this.ButtonValtabex7);
             this.DevButtonsPanel.Controls.Add(this.ButtonBGPanel);
             resources.ApplyResources(this.DevButtonsPanel, "DevButtonsPanel");
             this.DevButtonsPanel.Name = "DevButtonsPanel";

@@ -8,118 +8,13 @@ using System.Net.Sockets;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Net.NetworkInformation;
+using Belvidor;
 
 
 namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		public unsafe ValtabexConnection* Conn;
-
-		private DataGridViewTextBoxColumn Keys;
-
-		private TextBox LastOperationUser;
-
-		private TextBox OperationsUser;
-
-		private ProgressBar BatteryLevelBarUser;
-
-		private Label LastOperationLabelUser;
-
-		private Label OperationsLabelUser;
-
-		private Label BatteryPercentValueUser;
-
-		private Label BatteryLevelLabelUser;
-
-		private TabControl tabDeviceConfig;
-
-		private Label tcpStatusLabel;
-
-		private Label usernameLabel;
-
-		private Button ButtonValtabex9;
-
-		private Button ButtonValtabex10;
-
-		private Button ButtonValtabex1;
-
-		private Button ButtonValtabex2;
-
-		private Button ButtonValtabex4;
-
-		private Button ButtonValtabex3;
-
-		private Button ButtonValtabex8;
-
-		private Button ButtonValtabex7;
-
-		private Button ButtonValtabex6;
-
-		private Button ButtonValtabex5;
-
-		private IContainer components;
-
-		public DataGridView SectorTable;
-
-		public TextBox Code51;
-
-		public TextBox Code41;
-
-		public TextBox Code31;
-
-		public TextBox Code21;
-
-		public TextBox Code11;
-
-		public TextBox Code5;
-
-		public TextBox Code4;
-
-		public TextBox Code3;
-
-		public TextBox Code2;
-
-		public TextBox Code1;
-
-		public Button LoadProductionFileButton;
-
-		public TextBox Close;
-
-		public Button LoadProductionFileFromBarcode;
-
-		private Label labelDownloadsPath;
-
-		public unsafe FormConf* Conf;
-
-		public unsafe UTILITIY* utility;
-
-		public unsafe SQLite_OP* sqlOper;
-
-		public unsafe Sectors* m_Sectors;
-
-		public TCP_PARAMS tcpParams;
-
-		public Thread ThreadTCP;
-
-		public unsafe sbyte* dir;
-
-		public string printerCfgFile;
-
-		public string valtabexCfgFile;
-
-		public string username;
-
-		public string password;
-
-		public string curentDoWnloadPath;
-
-		public bool isBarCodeOnlyEnabled;
-
-		public bool isBatCheckEnabled;
-
-		public bool isSpecialCfgSTEnabled;
-
 		public unsafe FormConf* TakeConfPointer()
 		{
 			return Conf;

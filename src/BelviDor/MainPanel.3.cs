@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ValtabexSoft;
 
 namespace BelviDor
 {
@@ -250,19 +249,19 @@ namespace BelviDor
         {
             // Clearing with Esc and allowing the key keeps the right-button case from raising the
             // error box.
-            if (e.KeyCode == Keys.RButton)
+            if (e.KeyCode == System.Windows.Forms.Keys.RButton)
             {
                 SendKeys.Send("{Esc}"); 
                 Character = true;
             }
-            else if ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) || e.Shift || e.Control || e.Alt)
+            else if ((e.KeyCode < System.Windows.Forms.Keys.D0 || e.KeyCode > System.Windows.Forms.Keys.D9) || e.Shift || e.Control || e.Alt)
             {
-                if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) && (e.Alt || e.Control || e.Shift)) 
+                if ((e.KeyCode >= System.Windows.Forms.Keys.D0 && e.KeyCode <= System.Windows.Forms.Keys.D9) && (e.Alt || e.Control || e.Shift)) 
                     Character = false;
-                else if (((e.KeyCode == Keys.V) || (e.KeyCode == Keys.C)) && (e.Alt || e.Control || e.Shift))
+                else if (((e.KeyCode == System.Windows.Forms.Keys.V) || (e.KeyCode == System.Windows.Forms.Keys.C)) && (e.Alt || e.Control || e.Shift))
                     Character = false;
-                else if ((e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) || (e.KeyCode == Keys.Back ||
-                         e.KeyCode == Keys.Delete || e.KeyCode == Keys.Enter))
+                else if ((e.KeyCode >= System.Windows.Forms.Keys.NumPad0 && e.KeyCode <= System.Windows.Forms.Keys.NumPad9) || (e.KeyCode == System.Windows.Forms.Keys.Back ||
+                         e.KeyCode == System.Windows.Forms.Keys.Delete || e.KeyCode == System.Windows.Forms.Keys.Enter))
                     Character = true;
                 else
                     Character = false;
@@ -286,19 +285,19 @@ namespace BelviDor
         /// </summary>
         void IsNotAHexKeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) || e.Shift || e.Control || e.Alt)
+            if ((e.KeyCode < System.Windows.Forms.Keys.D0 || e.KeyCode > System.Windows.Forms.Keys.D9) || e.Shift || e.Control || e.Alt)
             {
                 // This is checked before the Ctrl+C rule below, yet it already excludes Control
                 // and Alt, so plain C is kept as a hex digit and Ctrl+C still falls through and is
                 // refused.
-                if (((e.KeyCode == Keys.A) && (!e.Control && !e.Alt)) || ((e.KeyCode == Keys.B) && (!e.Control && !e.Alt)) || ((e.KeyCode == Keys.C) && (!e.Control && !e.Alt)) || ((e.KeyCode == Keys.D) && (!e.Control && !e.Alt)) || ((e.KeyCode == Keys.E) && (!e.Control && !e.Alt)) || ((e.KeyCode == Keys.F) && (!e.Control && !e.Alt)))
+                if (((e.KeyCode == System.Windows.Forms.Keys.A) && (!e.Control && !e.Alt)) || ((e.KeyCode == System.Windows.Forms.Keys.B) && (!e.Control && !e.Alt)) || ((e.KeyCode == System.Windows.Forms.Keys.C) && (!e.Control && !e.Alt)) || ((e.KeyCode == System.Windows.Forms.Keys.D) && (!e.Control && !e.Alt)) || ((e.KeyCode == System.Windows.Forms.Keys.E) && (!e.Control && !e.Alt)) || ((e.KeyCode == System.Windows.Forms.Keys.F) && (!e.Control && !e.Alt)))
                     Character = true; // Si es una letra de la A a la F auríla añadimos correctamente
-                else if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) && (e.Alt || e.Control || e.Shift))
+                else if ((e.KeyCode >= System.Windows.Forms.Keys.D0 && e.KeyCode <= System.Windows.Forms.Keys.D9) && (e.Alt || e.Control || e.Shift))
                     Character = false;
-                else if (((e.KeyCode == Keys.V) || (e.KeyCode == Keys.C)) && (e.Alt || e.Control || e.Shift))
+                else if (((e.KeyCode == System.Windows.Forms.Keys.V) || (e.KeyCode == System.Windows.Forms.Keys.C)) && (e.Alt || e.Control || e.Shift))
                     Character = false;
-                else if ((e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) || (e.KeyCode == Keys.Back ||
-                         e.KeyCode == Keys.Delete || e.KeyCode == Keys.Enter))
+                else if ((e.KeyCode >= System.Windows.Forms.Keys.NumPad0 && e.KeyCode <= System.Windows.Forms.Keys.NumPad9) || (e.KeyCode == System.Windows.Forms.Keys.Back ||
+                         e.KeyCode == System.Windows.Forms.Keys.Delete || e.KeyCode == System.Windows.Forms.Keys.Enter))
                     Character = true;
                 else
                     Character = false;
@@ -317,17 +316,17 @@ namespace BelviDor
             switch (type)         
             {
                 case 1:	
-                    dropUsrUID.Items.Add(ValtabexTools.bls(utility, uid));
+                    dropUsrUID.Items.Add(Module1.bls(utility, uid));
                     dropUsrUID.SelectedIndex = 0;
                     break;
 
                 case 3:
-                    dropMstUID.Items.Add(ValtabexTools.bls(utility, uid));
+                    dropMstUID.Items.Add(Module1.bls(utility, uid));
                     dropMstUID.SelectedIndex = 0;
                     break;
 
                 case 4: 
-                    dropMngUID.Items.Add(ValtabexTools.bls(utility, uid));
+                    dropMngUID.Items.Add(Module1.bls(utility, uid));
                     dropMngUID.SelectedIndex = 0;
                     break;
             }
@@ -471,22 +470,22 @@ namespace BelviDor
 
         void LoadResources()
         {
-            imageList3[0] = Image.FromFile("resources\\flechD.png");
-            imageList3[1] = Image.FromFile("resources\\flechI.png");
-            imageList3[2] = Image.FromFile("resources\\GreyCard.png");
-            imageList3[3] = Image.FromFile("resources\\BlueCard.png");
-            imageList3[4] = Image.FromFile("resources\\MngCard.png");
-            imageList3[5] = Image.FromFile("resources\\MsCard.png");
-            imageList3[6] = Image.FromFile("resources\\ParamCard.png");
-            imageList3[7] = Image.FromFile("resources\\CloseSW.png");
-            imageList3[8] = Image.FromFile("resources\\OpenSW.png");
-            imageList3[9] = Image.FromFile("resources\\Elock.png");
-            imageList3[10] = Image.FromFile("resources\\targetes.png");
-            imageList3[11] = Image.FromFile("resources\\tronic_mif.png");
-            imageList3[12] = Image.FromFile("resources\\tronic_pro.png");
-            imageList3[13] = Image.FromFile("resources\\render_azul.png");
-            imageList3[14] = Image.FromFile("resources\\render_negro.47.png");
-            imageList3[15] = Image.FromFile("resources\\trslim.png");          
+            imageList3[0] = Image.FromFile("resources/flechD.png");
+            imageList3[1] = Image.FromFile("resources/flechI.png");
+            imageList3[2] = Image.FromFile("resources/GreyCard.png");
+            imageList3[3] = Image.FromFile("resources/BlueCard.png");
+            imageList3[4] = Image.FromFile("resources/MngCard.png");
+            imageList3[5] = Image.FromFile("resources/MsCard.png");
+            imageList3[6] = Image.FromFile("resources/ParamCard.png");
+            imageList3[7] = Image.FromFile("resources/CloseSW.png");
+            imageList3[8] = Image.FromFile("resources/OpenSW.png");
+            imageList3[9] = Image.FromFile("resources/Elock.png");
+            imageList3[10] = Image.FromFile("resources/targetes.png");
+            imageList3[11] = Image.FromFile("resources/tronic_mif.png");
+            imageList3[12] = Image.FromFile("resources/tronic_pro.png");
+            imageList3[13] = Image.FromFile("resources/render_azul.png");
+            imageList3[14] = Image.FromFile("resources/render_negro.47.png");
+            imageList3[15] = Image.FromFile("resources/trslim.png");          
         }
 
         unsafe void SetMifareConfigControlsEnabled(bool enable)
@@ -551,7 +550,7 @@ namespace BelviDor
 
             // The first byte of the Tronic configuration is passed to bmd, and only then are the
             // label printer controls changed. Otherwise their visibility is left as it was.
-            if (ValtabexTools.bmd(utility, (byte)(*(sbyte *)m_confTronic)))
+            if (Module1.bmd(utility, (byte)(*(sbyte *)m_confTronic)))
             {
                 labelSelector.Visible = isLabelPrinterEnabled;
                 selectLabelLabel.Visible = isLabelPrinterEnabled;

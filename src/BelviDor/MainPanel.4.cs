@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using load4com;
 using System.Resources;
 
 namespace BelviDor
@@ -442,8 +441,8 @@ namespace BelviDor
 			else
 				batCheckIniValue = "0";
 
-			// Saved as "1" or "0" under the BAT_CHECK key in keyaCfgFile.
-			Module1.bkq(utility, keyaCfgFile, "BAT_CHECK", batCheckIniValue);
+			// Saved as "1" or "0" under the BAT_CHECK key in valtabexCfgFile.
+			Module1.bkq(utility, valtabexCfgFile, "BAT_CHECK", batCheckIniValue);
 		}
 
 		private unsafe void specialCfgCBox_CheckedChanged(object sender, EventArgs e)
@@ -462,7 +461,7 @@ namespace BelviDor
 			else
 				SCfgTIniValue = "0";
 			// Saved as "1" or "0" under SPECIAL_CFG_ST_TAB.
-			Module1.bkq(utility, keyaCfgFile, "SPECIAL_CFG_ST_TAB", SCfgTIniValue);
+			Module1.bkq(utility, valtabexCfgFile, "SPECIAL_CFG_ST_TAB", SCfgTIniValue);
 		}
 
 		private void SetDownPathButton_Click(object sender, EventArgs e)
@@ -483,7 +482,7 @@ namespace BelviDor
 
 			// The setting is saved before the buttons are swapped. Exactly one of the two
 			// production load buttons is ever visible and enabled.
-			Module1.bkq(utility, keyaCfgFile, "USE_BARCODE_ONLY", barCodeOnlyIniValue);
+			Module1.bkq(utility, valtabexCfgFile, "USE_BARCODE_ONLY", barCodeOnlyIniValue);
             if (isBarCodeOnlyEnabled)
             {
                 LoadProductionFileFromBarcode.Visible = true;
@@ -506,11 +505,11 @@ namespace BelviDor
         {
             if (disposing)
             {
-                // brr runs only when disposing from code. The finally block makes sure
-                // base.Dispose still runs if brr throws.
+                // ReleaseResources runs only when disposing from code. The finally block makes sure
+                // base.Dispose still runs if ReleaseResources throws.
                 try
                 {
-                    brr();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.ComponentModel;
 
 using System.Management;
+using Belvidor;
 
 namespace BelviDor
 {

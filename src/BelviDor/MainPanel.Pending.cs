@@ -1,0 +1,543 @@
+using System;
+using System.Windows.Forms;
+
+namespace BelviDor
+{
+	public partial class MainPanel : Form
+	{
+		private void ButtonValtabex10_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex1_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex2_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex3_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex4_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex5_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex6_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex7_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex8_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void ButtonValtabex9_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void MainScanTimerTick_Tick(object sender, EventArgs e)
+		{
+			// [devices]
+		}
+
+		private void OpenCloseButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void RefreshButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[devices]");
+		}
+
+		private void TabDeviceConfig_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [devices]
+		}
+
+		private void RadioBtn_DE_CheckedChanged(object sender, EventArgs e)
+		{
+			// [language]
+		}
+
+		private void RadioBtn_FR_CheckedChanged(object sender, EventArgs e)
+		{
+			// [language]
+		}
+
+		private void RadioBtn_GB_CheckedChanged(object sender, EventArgs e)
+		{
+			// [language]
+		}
+
+		private void RadioBtn_SP_CheckedChanged(object sender, EventArgs e)
+		{
+			// [language]
+		}
+
+		private void radioBtn_CAT_CheckedChanged(object sender, EventArgs e)
+		{
+			// [language]
+		}
+
+		private void Btn_Install_DE_32_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[settings]");
+		}
+
+		private void Btn_Install_DE_64_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[settings]");
+		}
+
+		private void Btn_Install_FTDI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[settings]");
+		}
+
+		private void Btn_Install_KC_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[settings]");
+		}
+
+		private void Btn_Install_RD200_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[settings]");
+		}
+
+		private void AddInstallationButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[users]");
+		}
+
+		private void ChangeUserButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[users]");
+		}
+
+		private void IdCustList_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [users]
+		}
+
+		private void IdofList_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [users]
+		}
+
+		private void AcousticSignalTronic_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [tronic]
+		}
+
+		private void ClosedLEDTronic_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [tronic]
+		}
+
+		private void DuringHourTronic_ValueChanged(object sender, EventArgs e)
+		{
+			// [tronic]
+		}
+
+		private void LoadConfigButton_TRONIC_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void OpeningType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [tronic]
+		}
+
+		private void ProgramButtonTronic_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void ReadButtonTronic_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void SaveConfigButton_TRONIC_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void SetClockButtonTronic_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void btnReadRotativeCodes_Click_1(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[tronic]");
+		}
+
+		private void KeyType1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [elock-key]
+		}
+
+		private void AcousticSignal_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [mifare-lock]
+		}
+
+		private void AdvancedButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void ClosedLED_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [mifare-lock]
+		}
+
+		private void EraseTags_CheckedChanged(object sender, EventArgs e)
+		{
+			// [mifare-lock]
+		}
+
+		private void LoadConfigButton_MIF_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void ProgramButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void ReadButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void SaveConfigButton_MIF_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void SectorConfigKey_selectedIndexChanged(object sender, EventArgs e)
+		{
+			// [mifare-lock]
+		}
+
+		private void SetClockButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void readAllCfgMifareSectorCfg_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void updateAllCfgMifareSectorCfg_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void updateMifSectorBtn_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[mifare-lock]");
+		}
+
+		private void AcousticSignalUser_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [rd200-cards]
+		}
+
+		private void ClosedLedUser_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [rd200-cards]
+		}
+
+		private void DeleteButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void DuringHourUser_ValueChanged(object sender, EventArgs e)
+		{
+			// [rd200-cards]
+		}
+
+		private void InspectionTimeUser_KeyDown(object sender, KeyEventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void InspectionTimeUser_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void LoadConfigButtonUser_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void OpenCardSettingsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void ProgramButtonUser_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void ReadButtonUser_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void SetClockButtonUser_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void SingleUserCloseUser_KeyDown(object sender, KeyEventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void SingleUserCloseUser_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			throw new NotImplementedException("[rd200-cards]");
+		}
+
+		private void Timed_CheckedChanged(object sender, EventArgs e)
+		{
+			// [rd200-cards]
+		}
+
+		private void Type_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// [rd200-cards]
+		}
+
+		private void AddKeyButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void DeleteAllSectorsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void DeleteKeyButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void OpenMainButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void ReadSectorsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void SaveMainButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void TagSectorKeys_selectedIndexChanged(object sender, EventArgs e)
+		{
+			// [de620-sectors]
+		}
+
+		private void WriteSectorsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void tagSectorKeysProgramBtn_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void tagSectorKeysReadBtn_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		private void ExportButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void ExportTagsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void ReadRegButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void ReadTagsAssigButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void TagListButtonMIF_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void btnReadSysEvLog_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		private void EepromButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[firmware]");
+		}
+
+		private void FirmUpgdCancelButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[firmware]");
+		}
+
+		private void FirmUpgdProgramButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[firmware]");
+		}
+
+		private void FlashButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[firmware]");
+		}
+
+		private void TProg_Tick(object sender, EventArgs e)
+		{
+			// [firmware]
+		}
+
+		private void LoadProductionFileButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void LoadProductionFileFromBarcode_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void ProductionTestButtonTronic_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void ProductionTestButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void StartButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void sendSpecialCfgButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[production]");
+		}
+
+		private void tabSpecialConfigST_Enter(object sender, EventArgs e)
+		{
+			// [production]
+		}
+
+		private void applyUIDbdd_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		private void btn_assign_mng_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		private void btn_assign_mst_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		private void btn_assign_usr_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		private void searchBDD_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		private void uidTableControl_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+		{
+			throw new NotImplementedException("[uid-db]");
+		}
+
+		void CreateComListenerThread()
+		{
+			// [devices]
+		}
+
+		void initCommandData()
+		{
+			// [devices]
+		}
+
+		void setUpPermissionList()
+		{
+			// [users]
+		}
+
+		string RetrieveSysEvLogTimestamp(uint timestamp)
+		{
+			throw new NotImplementedException("[logs]");
+		}
+
+		int ChekHexCharacter(sbyte character)
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+
+		void UpdateKeyFile()
+		{
+			throw new NotImplementedException("[de620-sectors]");
+		}
+	}
+}

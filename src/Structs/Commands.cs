@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The command codes of the device frame protocol (initCommandData fills them).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct Commands
+{
+}
