@@ -618,7 +618,7 @@ internal partial class Module1
         if (0 < secondCount)
         {
             serial = (ValtabexConnection.Connection*)((IntPtr)Conn + 968);
-            device = (ValtabexConnection.DefinitionDevice*)((IntPtr)Conn + 420);
+            device = (ValtabexConnection.DefinitionDevice*)((IntPtr)Conn + 868);
             remaining = secondCount;
             do
             {

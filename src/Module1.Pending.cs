@@ -9,31 +9,6 @@ internal partial class Module1
 
     internal static bool apz;
 
-    internal static unsafe void bby(ValtabexConnection* self)
-    {
-        // [devices]
-    }
-
-    internal static unsafe int bbw(ValtabexConnection* self, ValtabexConnection.DefinitionDevice* device, ValtabexConnection.Connection* Conn)
-    {
-        throw new NotImplementedException("[devices]");
-    }
-
-    internal static unsafe void axs()
-    {
-        // [devices]
-    }
-
-    internal static unsafe int CloseHandle(void* handle)
-    {
-        throw new NotImplementedException("[devices]");
-    }
-
-    internal static unsafe int PurgeComm(void* handle, uint flags)
-    {
-        throw new NotImplementedException("[devices]");
-    }
-
     internal static unsafe int bip(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         throw new NotImplementedException("[tronic]");

@@ -5,76 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void ButtonValtabex10_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex1_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex2_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex3_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex4_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex5_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex6_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex7_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex8_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void ButtonValtabex9_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void MainScanTimerTick_Tick(object sender, EventArgs e)
-		{
-			// [devices]
-		}
-
-		private void OpenCloseButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void RefreshButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[devices]");
-		}
-
-		private void TabDeviceConfig_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [devices]
-		}
-
 		private void RadioBtn_DE_CheckedChanged(object sender, EventArgs e)
 		{
 			// [language]
@@ -508,16 +438,6 @@ namespace BelviDor
 		private void uidTableControl_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
 		{
 			throw new NotImplementedException("[uid-db]");
-		}
-
-		void CreateComListenerThread()
-		{
-			// [devices]
-		}
-
-		void initCommandData()
-		{
-			// [devices]
 		}
 
 		void setUpPermissionList()

@@ -5,14 +5,15 @@ namespace Belvidor
     /// <summary>
     /// The devices found on the serial ports. bby starts it, bbu and bbw watch it.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit, Size = 1304)]
+    [StructLayout(LayoutKind.Explicit, Size = 1088)]
     public struct ValtabexConnection
     {
         [FieldOffset(0)] public Connection Conn;
 
         /// <summary>
         /// One connected device, as the family step functions read it (entry n at n * 20): the
-        /// port, the device type (11 is the DESFire lock) and the open comm handle.
+        /// port, the device type (11 is the DESFire lock), the open comm handle, the family and
+        /// whether it still answers.
         /// </summary>
         [StructLayout(LayoutKind.Explicit, Size = 20)]
         public struct DeviceFamilyConnected
@@ -25,7 +26,7 @@ namespace Belvidor
         }
 
         /// <summary>
-        /// The definition of a device slot, laid out as a DeviceFamilyConnected entry.
+        /// The definition of a found device, laid out as a DeviceFamilyConnected entry.
         /// </summary>
         [StructLayout(LayoutKind.Explicit, Size = 20)]
         public struct DefinitionDevice
@@ -38,18 +39,22 @@ namespace Belvidor
         }
 
         /// <summary>
-        /// The connection tables, at the offsets bbu walks: the count of serial devices, their
-        /// definitions (20 bytes each) and lines (24 bytes each), then the second group.
+        /// The connection tables, at the offsets bbu walks: the names of the ports tried (16 of
+        /// 26 characters), then two groups, the locks and keys and the card readers, each with its
+        /// count, its device definitions (20 bytes each) and their lines (24 bytes each). Changed
+        /// is set when a device comes or goes.
         /// </summary>
-        [StructLayout(LayoutKind.Explicit, Size = 1304)]
+        [StructLayout(LayoutKind.Explicit, Size = 1088)]
         public unsafe struct Connection
         {
-            [FieldOffset(0)] public fixed byte Devices[400];
+            [FieldOffset(0)] public fixed sbyte Ports[416];
             [FieldOffset(416)] public int SerialCount;
-            [FieldOffset(420)] public fixed byte Definitions[100];
-            [FieldOffset(520)] public fixed byte SerialPorts[336];
-            [FieldOffset(864)] public int SecondCount;
-            [FieldOffset(968)] public fixed byte SecondPorts[336];
+            [FieldOffset(420)] public fixed byte SerialDevices[100];
+            [FieldOffset(520)] public fixed byte SerialLines[120];
+            [FieldOffset(640)] public int Changed;
+            [FieldOffset(864)] public int ReaderCount;
+            [FieldOffset(868)] public fixed byte ReaderDevices[100];
+            [FieldOffset(968)] public fixed byte ReaderLines[120];
         }
     }
 }

@@ -6,4 +6,8 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct Commands
 {
+    public byte Identify;
+    public byte ReadRegion;
+    public byte WriteRegion;
+    public byte Door;
 }

@@ -1,0 +1,189 @@
+using Belvidor;
+
+/*
+ * The frame protocol of the locks and readers on the serial lines (DeviceSim follows it too).
+ *
+ * Frame, both ways:  0x02 | LEN | CMD | DATA (LEN - 1 bytes) | CHK
+ *   LEN counts CMD and DATA (1 to 251); CHK is the XOR of LEN, CMD and every DATA byte.
+ *   Every frame is answered with CMD | 0x80, and DATA starts with a status byte: 0 done,
+ *   0xE1 bad checksum, 0xE2 unknown command, 0xE3 region or offset out of range.
+ *
+ * Commands (their codes live in Commands, filled by initCommandData):
+ *   0x01 identify        -> family, type, firmware version (ASCII, up to 16 bytes)
+ *   0x02 read region     region, offset (2 bytes, low first), length (1 byte) -> the bytes
+ *   0x03 write region    region, offset (2 bytes, low first), the bytes
+ *   0x04 door            1 open, 0 close
+ *
+ * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
+ * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open), 3 codes, 4 register, 5 tags,
+ * 6 system events (SysEventLog_s records). Writing the clock sets it; the device keeps it
+ * running. Each family's step functions move one region into or out of its struct.
+ *
+ * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
+ * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,
+ * 5 RD200 (checkType maps the types from 16 up onto the program's).
+ *
+ * Errors, as bkj reports them: -10 the frame could not be written, -11 no answer or a broken
+ * one (bad start, length or checksum), -12 the device refused the command.
+ */
+internal partial class Module1
+{
+    internal static unsafe Commands* commands;
+
+    internal static readonly object lineLock = new object();
+
+    /// <summary>
+    /// Sends one command frame on the line of handle and waits for its answer; the answer's data
+    /// after the status byte goes to answer. Returns its length, or -10, -11 or -12.
+    /// </summary>
+    internal static unsafe int Exchange(int handle, byte command, byte* data, int length, byte* answer, int answerSize)
+    {
+        SerialPort line;
+        line.Handle = handle;
+        byte* frame = stackalloc byte[256];
+        frame[0] = 0x02;
+        frame[1] = (byte)(length + 1);
+        frame[2] = command;
+        byte check = (byte)(frame[1] ^ command);
+        for (int i = 0; i < length; i++)
+        {
+            frame[3 + i] = data[i];
+            check ^= data[i];
+        }
+        frame[3 + length] = check;
+        lock (lineLock)
+        {
+            bho(&line);
+            if (bhm(&line, frame, length + 4) == 0)
+            {
+                return -10;
+            }
+            if (bhn(&line, frame, 2) != 2 || frame[0] != 0x02 || frame[1] < 2)
+            {
+                return -11;
+            }
+            int size = frame[1];
+            if (bhn(&line, frame + 2, size + 1) != size + 1)
+            {
+                return -11;
+            }
+            check = frame[1];
+            for (int i = 0; i < size; i++)
+            {
+                check ^= frame[2 + i];
+            }
+            if (check != frame[2 + size] || frame[2] != (byte)(command | 0x80))
+            {
+                return -11;
+            }
+            if (frame[3] != 0)
+            {
+                return -12;
+            }
+            int result = size - 2;
+            if (result > answerSize)
+            {
+                result = answerSize;
+            }
+            for (int i = 0; i < result; i++)
+            {
+                answer[i] = frame[4 + i];
+            }
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// Asks the device on the line what it is. Returns 1, or the Exchange error.
+    /// </summary>
+    internal static unsafe int Identify(int handle, int* family, int* type, sbyte* version)
+    {
+        byte* answer = stackalloc byte[32];
+        int length = Exchange(handle, commands->Identify, null, 0, answer, 32);
+        if (length < 0)
+        {
+            return length;
+        }
+        if (length < 2)
+        {
+            return -11;
+        }
+        *family = answer[0];
+        *type = answer[1];
+        if (version != null)
+        {
+            int i;
+            for (i = 2; i < length && i < 18; i++)
+            {
+                version[i - 2] = (sbyte)answer[i];
+            }
+            version[i - 2] = 0;
+        }
+        return 1;
+    }
+
+    /// <summary>
+    /// Reads length bytes of a region from offset, in frames of up to 200 bytes. Returns 1, or
+    /// the Exchange error.
+    /// </summary>
+    internal static unsafe int ReadRegion(int handle, byte region, int offset, byte* buffer, int length)
+    {
+        byte* request = stackalloc byte[4];
+        for (int done = 0; done < length; )
+        {
+            int part = length - done > 200 ? 200 : length - done;
+            request[0] = region;
+            request[1] = (byte)(offset + done);
+            request[2] = (byte)((offset + done) >> 8);
+            request[3] = (byte)part;
+            int got = Exchange(handle, commands->ReadRegion, request, 4, buffer + done, part);
+            if (got < 0)
+            {
+                return got;
+            }
+            if (got != part)
+            {
+                return -11;
+            }
+            done += part;
+        }
+        return 1;
+    }
+
+    /// <summary>
+    /// Writes length bytes into a region at offset, in frames of up to 200 bytes. Returns 1, or
+    /// the Exchange error.
+    /// </summary>
+    internal static unsafe int WriteRegion(int handle, byte region, int offset, byte* data, int length)
+    {
+        byte* request = stackalloc byte[203];
+        for (int done = 0; done < length; )
+        {
+            int part = length - done > 200 ? 200 : length - done;
+            request[0] = region;
+            request[1] = (byte)(offset + done);
+            request[2] = (byte)((offset + done) >> 8);
+            for (int i = 0; i < part; i++)
+            {
+                request[3 + i] = data[done + i];
+            }
+            int status = Exchange(handle, commands->WriteRegion, request, part + 3, null, 0);
+            if (status < 0)
+            {
+                return status;
+            }
+            done += part;
+        }
+        return 1;
+    }
+
+    /// <summary>
+    /// Opens (1) or closes (0) the lock's door. Returns 1, or the Exchange error.
+    /// </summary>
+    internal static unsafe int Door(int handle, int open)
+    {
+        byte state = (byte)open;
+        int status = Exchange(handle, commands->Door, &state, 1, null, 0);
+        return status < 0 ? status : 1;
+    }
+}

@@ -1,0 +1,195 @@
+// Stand-in for a lock or card reader on a serial line: it keeps the device's memory regions,
+// clock, door state and logs, and answers the program's frame protocol (described at the top of
+// src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
+// events a real lock records (openings and closings, clock set, programming).
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace DeviceSim
+{
+    public class Device
+    {
+        public const int RegionSize = 4096;
+        static readonly DateTime Epoch = new DateTime(2000, 1, 1);
+
+        public readonly int Family;
+        public readonly int Type;
+        public readonly string Version;
+        public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
+        TimeSpan clockOffset = TimeSpan.Zero;
+
+        public Device(string family)
+        {
+            switch (family)
+            {
+                case "tronic": Family = 1; Type = 1; break;
+                case "tronic-slim": Family = 1; Type = 17; break;
+                case "elock": Family = 2; Type = 2; break;
+                case "key": Family = 3; Type = 3; break;
+                case "mifare": Family = 4; Type = 4; break;
+                case "desfire": Family = 5; Type = 16; break;
+                case "rd200": Family = 6; Type = 5; break;
+                default: throw new ArgumentException("unknown family: " + family);
+            }
+            Version = "SIM " + family + " 1.0";
+            foreach (byte region in new byte[] { 0, 2, 3, 4, 5, 6 })
+            {
+                Regions[region] = new byte[RegionSize];
+            }
+        }
+
+        public DateTime Now
+        {
+            get { return DateTime.Now + clockOffset; }
+        }
+
+        public bool DoorOpen
+        {
+            get { return Regions[2][0] == 1; }
+        }
+
+        /// <summary>
+        /// Appends a record to a log region: a 2-byte count, then 8-byte records.
+        /// </summary>
+        void Log(byte region, ushort first, short data)
+        {
+            byte[] log = Regions[region];
+            int count = BitConverter.ToUInt16(log, 0);
+            int at = 2 + count * 8;
+            if (at + 8 > log.Length)
+            {
+                return;
+            }
+            BitConverter.GetBytes(first).CopyTo(log, at);
+            BitConverter.GetBytes(data).CopyTo(log, at + 2);
+            BitConverter.GetBytes((int)(Now - Epoch).TotalSeconds).CopyTo(log, at + 4);
+            BitConverter.GetBytes((ushort)(count + 1)).CopyTo(log, 0);
+            Console.WriteLine(Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (region == 4 ? (first == 1 ? "door opened" : "door closed") : first == 3 ? "clock set" : "programmed at " + data));
+        }
+
+        byte[] Clock()
+        {
+            DateTime now = Now;
+            byte[] year = BitConverter.GetBytes((short)now.Year);
+            return new byte[] { (byte)now.Second, (byte)now.Minute, (byte)now.Hour, (byte)now.Day, (byte)now.DayOfWeek, (byte)now.Month, year[0], year[1] };
+        }
+
+        void SetClock(byte[] rtc)
+        {
+            DateTime set = new DateTime(BitConverter.ToInt16(rtc, 6), rtc[5], rtc[3], rtc[2], rtc[1], rtc[0]);
+            clockOffset = set - DateTime.Now;
+        }
+
+        /// <summary>
+        /// Answers one command: the status byte first, then the result.
+        /// </summary>
+        public byte[] Answer(byte command, byte[] data)
+        {
+            switch (command)
+            {
+                case 0x01:
+                    {
+                        List<byte> answer = new List<byte> { 0, (byte)Family, (byte)Type };
+                        answer.AddRange(Encoding.ASCII.GetBytes(Version));
+                        return answer.ToArray();
+                    }
+                case 0x02:
+                case 0x03:
+                    {
+                        if (data.Length < (command == 0x02 ? 4 : 3))
+                        {
+                            return new byte[] { 0xE3 };
+                        }
+                        byte region = data[0];
+                        int offset = data[1] | (data[2] << 8);
+                        int length = command == 0x02 ? data[3] : data.Length - 3;
+                        byte[] memory = region == 1 ? Clock() : Regions.ContainsKey(region) ? Regions[region] : null;
+                        if (memory == null || offset + length > memory.Length)
+                        {
+                            return new byte[] { 0xE3 };
+                        }
+                        if (command == 0x02)
+                        {
+                            byte[] answer = new byte[length + 1];
+                            Array.Copy(memory, offset, answer, 1, length);
+                            return answer;
+                        }
+                        Array.Copy(data, 3, memory, offset, length);
+                        if (region == 1)
+                        {
+                            SetClock(memory);
+                            Log(6, 3, 0);
+                        }
+                        else if (region == 0)
+                        {
+                            Log(6, 4, (short)offset);
+                        }
+                        return new byte[] { 0 };
+                    }
+                case 0x04:
+                    {
+                        if (data.Length != 1 || Family > 5 || Family == 3)
+                        {
+                            return new byte[] { 0xE3 };
+                        }
+                        Regions[2][0] = data[0];
+                        Log(4, (ushort)(data[0] == 1 ? 1 : 2), 0);
+                        return new byte[] { 0 };
+                    }
+                default:
+                    return new byte[] { 0xE2 };
+            }
+        }
+
+        /// <summary>
+        /// Takes the bytes that came on the line, answers each whole frame; bytes before a start
+        /// byte are dropped. What is left stays in input for the next call.
+        /// </summary>
+        public virtual List<byte[]> Receive(List<byte> input)
+        {
+            List<byte[]> answers = new List<byte[]>();
+            while (true)
+            {
+                int start = input.IndexOf(0x02);
+                if (start < 0)
+                {
+                    input.Clear();
+                    return answers;
+                }
+                input.RemoveRange(0, start);
+                if (input.Count < 2 || input.Count < input[1] + 3)
+                {
+                    return answers;
+                }
+                int length = input[1];
+                byte check = 0;
+                for (int i = 1; i < length + 2; i++)
+                {
+                    check ^= input[i];
+                }
+                byte command = input[2];
+                byte[] data = input.GetRange(3, length - 1).ToArray();
+                bool good = length >= 1 && check == input[length + 2];
+                input.RemoveRange(0, length + 3);
+                answers.Add(Frame((byte)(command | 0x80), good ? Answer(command, data) : new byte[] { 0xE1 }));
+            }
+        }
+
+        public static byte[] Frame(byte command, byte[] data)
+        {
+            byte[] frame = new byte[data.Length + 4];
+            frame[0] = 0x02;
+            frame[1] = (byte)(data.Length + 1);
+            frame[2] = command;
+            byte check = (byte)(frame[1] ^ command);
+            for (int i = 0; i < data.Length; i++)
+            {
+                frame[3 + i] = data[i];
+                check ^= data[i];
+            }
+            frame[3 + data.Length] = check;
+            return frame;
+        }
+    }
+}
