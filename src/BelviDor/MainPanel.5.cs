@@ -54,6 +54,7 @@ namespace BelviDor
 
 			InitializeComponent();
 			startMainThread();
+			RestoreLanguage();
 		}
 
 		void SetTile_MainPanel()

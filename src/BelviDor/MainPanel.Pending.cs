@@ -5,31 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void RadioBtn_DE_CheckedChanged(object sender, EventArgs e)
-		{
-			// [language]
-		}
-
-		private void RadioBtn_FR_CheckedChanged(object sender, EventArgs e)
-		{
-			// [language]
-		}
-
-		private void RadioBtn_GB_CheckedChanged(object sender, EventArgs e)
-		{
-			// [language]
-		}
-
-		private void RadioBtn_SP_CheckedChanged(object sender, EventArgs e)
-		{
-			// [language]
-		}
-
-		private void radioBtn_CAT_CheckedChanged(object sender, EventArgs e)
-		{
-			// [language]
-		}
-
 		private void Btn_Install_DE_32_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[settings]");

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -18,9 +19,12 @@ namespace BelviDor.Tests
             return form;
         }
 
+        /// <summary>
+        /// A control of the form by its field name, also where its tab page is not shown.
+        /// </summary>
         public static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true)[0];
+            return (T)typeof(MainPanel).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
         }
 
         /// <summary>
