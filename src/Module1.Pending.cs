@@ -316,16 +316,6 @@ internal partial class Module1
         throw new NotImplementedException("[de620-sectors]");
     }
 
-    internal static unsafe void bkq(UTILITIY* self, string fileName, string key, string value)
-    {
-        throw new NotImplementedException("[settings]");
-    }
-
-    internal static unsafe string bku(UTILITIY* self)
-    {
-        throw new NotImplementedException("[settings]");
-    }
-
     internal static unsafe string bls(UTILITIY* self, sbyte* uid)
     {
         throw new NotImplementedException("[production]");

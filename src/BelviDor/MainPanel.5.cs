@@ -55,6 +55,7 @@ namespace BelviDor
 			InitializeComponent();
 			startMainThread();
 			RestoreLanguage();
+			RestoreSettings();
 		}
 
 		void SetTile_MainPanel()

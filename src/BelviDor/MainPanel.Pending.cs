@@ -5,31 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void Btn_Install_DE_32_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[settings]");
-		}
-
-		private void Btn_Install_DE_64_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[settings]");
-		}
-
-		private void Btn_Install_FTDI_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[settings]");
-		}
-
-		private void Btn_Install_KC_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[settings]");
-		}
-
-		private void Btn_Install_RD200_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[settings]");
-		}
-
 		private void AddInstallationButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[users]");
