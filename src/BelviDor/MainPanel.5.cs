@@ -56,6 +56,7 @@ namespace BelviDor
 			startMainThread();
 			RestoreLanguage();
 			RestoreSettings();
+			LoadUser();
 		}
 
 		void SetTile_MainPanel()

@@ -5,26 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void AddInstallationButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[users]");
-		}
-
-		private void ChangeUserButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[users]");
-		}
-
-		private void IdCustList_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [users]
-		}
-
-		private void IdofList_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [users]
-		}
-
 		private void AcousticSignalTronic_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// [tronic]
@@ -388,11 +368,6 @@ namespace BelviDor
 		private void uidTableControl_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
 		{
 			throw new NotImplementedException("[uid-db]");
-		}
-
-		void setUpPermissionList()
-		{
-			// [users]
 		}
 
 		string RetrieveSysEvLogTimestamp(uint timestamp)

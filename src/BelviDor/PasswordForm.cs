@@ -184,40 +184,102 @@ namespace BelviDor
             this.PerformLayout();
         }
 
+        /// <summary>
+        /// The placeholder texts the two boxes show while they are empty.
+        /// </summary>
+        private const string PasswordText = "Password";
+        private const string RepeatText = "Repeat password";
+
+        /// <summary>
+        /// The two boxes must hold the same password, of at least 4 characters as FILE_OP's user
+        /// file requires; ErrorLabel says what is wrong, else the form closes with OK.
+        /// </summary>
         private void ApplyButton_Click(object sender, EventArgs e)
         {
+            string password = PasswordBox.Text == PasswordText && PasswordBox.PasswordChar == '\0' ? "" : PasswordBox.Text;
+            string repeated = RepeatePasswordBox.Text == RepeatText && RepeatePasswordBox.PasswordChar == '\0' ? "" : RepeatePasswordBox.Text;
+            if (password != repeated)
+            {
+                ErrorLabel.Text = LanguageManager.GetText("err_PasswordsDiffer");
+            }
+            else if (password.Length < 4)
+            {
+                ErrorLabel.Text = LanguageManager.GetText("err_PasswordShort");
+            }
+            else
+            {
+                ErrorLabel.Text = "";
+                DialogResult = DialogResult.OK;
+                Close();
+            }
         }
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         private void PasswordBox_Enter(object sender, EventArgs e)
         {
+            if (PasswordBox.PasswordChar == '\0')
+            {
+                PasswordBox.Text = "";
+                PasswordBox.PasswordChar = '*';
+            }
         }
 
         private void PasswordBox_Leave(object sender, EventArgs e)
         {
+            if (PasswordBox.Text.Length == 0)
+            {
+                PasswordBox.PasswordChar = '\0';
+                PasswordBox.Text = PasswordText;
+            }
         }
 
         private void RepeatePasswordBox_Enter(object sender, EventArgs e)
         {
+            if (RepeatePasswordBox.PasswordChar == '\0')
+            {
+                RepeatePasswordBox.Text = "";
+                RepeatePasswordBox.PasswordChar = '*';
+            }
         }
 
         private void RepeatePasswordBox_Leave(object sender, EventArgs e)
         {
+            if (RepeatePasswordBox.Text.Length == 0)
+            {
+                RepeatePasswordBox.PasswordChar = '\0';
+                RepeatePasswordBox.Text = RepeatText;
+            }
         }
 
         private void PasswordBox_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter)
+            {
+                ApplyButton_Click(sender, e);
+            }
         }
 
         private void RepeatePasswordBox_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter)
+            {
+                ApplyButton_Click(sender, e);
+            }
         }
 
+        /// <summary>
+        /// Whatever the form closes with, what was typed and the error go.
+        /// </summary>
         private void PasswordForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            ErrorLabel.Text = "";
+            PasswordBox_Leave(sender, e);
+            RepeatePasswordBox_Leave(sender, e);
         }
 
         [HandleProcessCorruptedStateExceptions]
