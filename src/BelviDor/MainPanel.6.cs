@@ -66,14 +66,6 @@ namespace BelviDor
 			return null;
 		}
 
-		/// <summary>
-		/// The chosen device, as the family step functions take it (with n = 0).
-		/// </summary>
-		unsafe ValtabexConnection.DeviceFamilyConnected* ActiveDevice()
-		{
-			return (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
-		}
-
 		private unsafe void MainScanTimerTick_Tick(object sender, EventArgs e)
 		{
 			lock (Module1.lineLock)
@@ -142,11 +134,6 @@ namespace BelviDor
 			TabDeviceConfig_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 
-		void AddDeviceTab(TabPage page)
-		{
-			tabDeviceConfig.TabPages.Add(page);
-		}
-
 		/// <summary>
 		/// Chooses the device of a button: its type goes through checkType (a user of low
 		/// permission is refused the types from 7 up), then its family's tabs show, with the
@@ -185,50 +172,49 @@ namespace BelviDor
 			{
 				case 1:
 				case 2:
-					AddDeviceTab(tabDeviceTronicConf);
+					tabDeviceConfig.TabPages.Add(tabDeviceTronicConf);
 					tabConfigAdded = true;
 					if (device->Family == 1)
 					{
-						AddDeviceTab(tabRotativeCodes);
-						AddDeviceTab(tabSysEvLogs);
+						tabDeviceConfig.TabPages.Add(tabRotativeCodes);
+						tabDeviceConfig.TabPages.Add(tabSysEvLogs);
 					}
-					AddDeviceTab(tabFirmUpdate);
+					tabDeviceConfig.TabPages.Add(tabFirmUpdate);
 					OpenCloseButton.Visible = true;
 					break;
 				case 3:
-					AddDeviceTab(tabKeyMaster);
+					tabDeviceConfig.TabPages.Add(tabKeyMaster);
 					tabKeyConfigAdded = true;
 					break;
 				case 4:
 				case 5:
-					AddDeviceTab(tabConfigPage);
+					tabDeviceConfig.TabPages.Add(tabConfigPage);
 					tabConfigAdded = true;
-					AddDeviceTab(tabTagsAssigned);
+					tabDeviceConfig.TabPages.Add(tabTagsAssigned);
 					tabAssignedTagsAdded_MIF = true;
-					AddDeviceTab(tabRegister);
+					tabDeviceConfig.TabPages.Add(tabRegister);
 					tabRegisterAdded = true;
 					if (device->Family == 4)
 					{
-						AddDeviceTab(tabMifareSectorCfg);
+						tabDeviceConfig.TabPages.Add(tabMifareSectorCfg);
 					}
-					AddDeviceTab(tabSysEvLogs);
-					AddDeviceTab(tabFirmUpdate);
+					tabDeviceConfig.TabPages.Add(tabSysEvLogs);
+					tabDeviceConfig.TabPages.Add(tabFirmUpdate);
 					if (isSpecialCfgSTEnabled)
 					{
-						AddDeviceTab(tabSpecialConfigST);
+						tabDeviceConfig.TabPages.Add(tabSpecialConfigST);
 					}
 					OpenCloseButton.Visible = true;
 					break;
 				case 6:
-					AddDeviceTab(tabTagReader);
+					tabDeviceConfig.TabPages.Add(tabTagReader);
 					tabMifarePapamsAdded = true;
-					AddDeviceTab(tabStateUser);
-					AddDeviceTab(tabConfUser);
-					AddDeviceTab(tabAutoOpen);
+					tabDeviceConfig.TabPages.Add(tabStateUser);
+					tabDeviceConfig.TabPages.Add(tabConfUser);
+					tabDeviceConfig.TabPages.Add(tabAutoOpen);
 					UserButtonsPanel.Visible = true;
 					break;
 			}
-			tabDeviceConfig.SelectedIndex = 0;
 			TabDeviceConfig_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 

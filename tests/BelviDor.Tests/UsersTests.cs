@@ -88,7 +88,7 @@ namespace BelviDor.Tests
                 Assert.Equal(0, form.checkType(7, 1));
                 Assert.Equal("You have no permission for this device type.", Assert.Single(boxes.Shown));
                 Assert.Equal(11, form.checkType(16, 2));
-                Assert.Equal(12, form.checkType(17, 0 + 2));
+                Assert.Equal(12, form.checkType(17, 2));
                 Assert.Equal(0, form.checkType(16, 0));
                 form.SaveUserPass("NORVOFEN01", "1234");
                 Assert.Equal(7, form.checkType(16, 0));
