@@ -15,9 +15,11 @@ using Belvidor;
  *   0x04 door            1 open, 0 close
  *
  * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
- * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open), 3 codes, 4 register, 5 tags,
- * 6 system events (SysEventLog_s records). Writing the clock sets it; the device keeps it
- * running. Each family's step functions move one region into or out of its struct.
+ * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
+ * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
+ * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
+ * events (SysEventLog_s records). Writing the clock sets it; the device keeps it running. Each
+ * family's step functions move one region into or out of its struct.
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,

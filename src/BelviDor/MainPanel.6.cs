@@ -85,7 +85,7 @@ namespace BelviDor
 		/// </summary>
 		unsafe void ShowDevices()
 		{
-			string active = devType != -1 ? ButtonsPtr[indexActiveButton].Text : null;
+			string active = devType != -1 ? (string)ButtonsPtr[indexActiveButton].Tag : null;
 			int found = -1;
 			int count = 0;
 			for (int button = 0; button < ButtonsPtr.Length; button++)
@@ -100,9 +100,9 @@ namespace BelviDor
 				int image = device->Family == 1 ? (device->Type == 17 || device->Type == 12 || device->Type == 8 ? 15 : 12)
 					: device->Family == 2 ? 9 : device->Family == 3 ? 13 : device->Family == 4 ? 11 : device->Family == 5 ? 14 : 10;
 				ButtonsPtr[button].Image = imageList3[image];
-				ButtonsPtr[button].Text = LanguageManager.GetText("butt_Device_" + device->Family) + " (" +
-					new string((sbyte*)Conn + device->Port * 26).Replace("/dev/", "") + ")";
-				if (ButtonsPtr[button].Text == active)
+				ButtonsPtr[button].Tag = new string((sbyte*)Conn + device->Port * 26).Replace("/dev/", "");
+				ButtonsPtr[button].Text = LanguageManager.GetText("butt_Device_" + device->Family) + " (" + ButtonsPtr[button].Tag + ")";
+				if ((string)ButtonsPtr[button].Tag == active)
 				{
 					found = button;
 				}

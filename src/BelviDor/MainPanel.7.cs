@@ -31,7 +31,12 @@ namespace BelviDor
 			{
 				return;
 			}
+			bool placeholder = Code.Text == LanguageManager.GetText("lab_CodeInput");
 			Languages.Language = language;
+			if (placeholder)
+			{
+				Code.Text = LanguageManager.GetText("lab_CodeInput");
+			}
 			Module1.bko(utility, (int)language, configFileName);
 			ChangeTabConfigLanguage();
 			SetTile_MainPanel();

@@ -37,6 +37,7 @@ namespace DeviceSim
             {
                 Regions[region] = new byte[RegionSize];
             }
+            Regions[2][1] = 80;
         }
 
         public DateTime Now
@@ -134,12 +135,25 @@ namespace DeviceSim
                             return new byte[] { 0xE3 };
                         }
                         Regions[2][0] = data[0];
-                        Log(4, (ushort)(data[0] == 1 ? 1 : 2), 0);
+                        Regions[2][6] = (byte)(data[0] == 1 ? 1 : 2);
+                        if (data[0] == 1)
+                        {
+                            BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
+                        }
+                        Log(4, Regions[2][6], 0);
                         return new byte[] { 0 };
                     }
                 default:
                     return new byte[] { 0xE2 };
             }
+        }
+
+        /// <summary>
+        /// Carries out one line typed on DeviceSim's standard input.
+        /// </summary>
+        public virtual void Command(string line)
+        {
+            Console.WriteLine("unknown command: " + line);
         }
 
         /// <summary>

@@ -132,6 +132,18 @@ namespace DeviceSim
             {
                 line.Start(device);
                 Console.WriteLine(device.Version + " on " + args[1]);
+                Thread input = new Thread(() =>
+                {
+                    for (string typed; (typed = Console.ReadLine()) != null; )
+                    {
+                        lock (device)
+                        {
+                            device.Command(typed.Trim());
+                        }
+                    }
+                });
+                input.IsBackground = true;
+                input.Start();
                 UnixSignal.WaitAny(new[] { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) });
             }
             return 0;
