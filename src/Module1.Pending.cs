@@ -3,10 +3,6 @@ using Belvidor;
 
 internal partial class Module1
 {
-    internal static unsafe TagsProp* aof;
-
-    internal static int aoh;
-
     internal static bool apz;
 
     internal static unsafe int bip(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
@@ -314,30 +310,5 @@ internal partial class Module1
     internal static unsafe void bll(UTILITIY* self, Sectors* sectors)
     {
         throw new NotImplementedException("[de620-sectors]");
-    }
-
-    internal static unsafe string bls(UTILITIY* self, sbyte* uid)
-    {
-        throw new NotImplementedException("[production]");
-    }
-
-    internal static unsafe void bia(SQLite_OP* self, sbyte* dir)
-    {
-        // [uid-db]
-    }
-
-    internal static unsafe void bib(SQLite_OP* self, sbyte* dir)
-    {
-        // [uid-db]
-    }
-
-    internal static unsafe int bid(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
-    {
-        throw new NotImplementedException("[uid-db]");
-    }
-
-    internal static unsafe void* bpa(uint size)
-    {
-        throw new NotImplementedException("[uid-db]");
     }
 }

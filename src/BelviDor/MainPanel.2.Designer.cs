@@ -614,7 +614,7 @@ namespace BelviDor
             // 
             // uidTableControl
             //
-            this.uidTableControl.AllowUserToAddRows = false;
+            this.uidTableControl.AllowUserToAddRows = true;
             this.uidTableControl.AllowUserToResizeColumns = false;
             this.uidTableControl.AllowUserToResizeRows = false;
             this.uidTableControl.BackgroundColor = System.Drawing.SystemColors.Window;
@@ -625,6 +625,7 @@ namespace BelviDor
             resources.ApplyResources(this.uidTableControl, "uidTableControl");
             this.uidTableControl.Name = "uidTableControl";
             this.uidTableControl.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.uidTableControl_UserDeletedRow);
+            this.uidTableControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.uidTableControl_KeyDown);
             // 
             // dataGridViewTextBoxColumn4
             //

@@ -200,6 +200,7 @@ namespace BelviDor
 					}
 					tabDeviceConfig.TabPages.Add(tabSysEvLogs);
 					tabDeviceConfig.TabPages.Add(tabFirmUpdate);
+					tabDeviceConfig.TabPages.Add(tabProductionUids);
 					if (isSpecialCfgSTEnabled)
 					{
 						tabDeviceConfig.TabPages.Add(tabSpecialConfigST);

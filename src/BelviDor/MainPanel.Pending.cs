@@ -340,36 +340,6 @@ namespace BelviDor
 			// [production]
 		}
 
-		private void applyUIDbdd_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
-		private void btn_assign_mng_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
-		private void btn_assign_mst_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
-		private void btn_assign_usr_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
-		private void searchBDD_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
-		private void uidTableControl_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
-		{
-			throw new NotImplementedException("[uid-db]");
-		}
-
 		string RetrieveSysEvLogTimestamp(uint timestamp)
 		{
 			throw new NotImplementedException("[logs]");
