@@ -19,7 +19,10 @@ using Belvidor;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
  * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
  * events (SysEventLog_s records). Writing the clock sets it; the device keeps it running. Each
- * family's step functions move one region into or out of its struct.
+ * family's step functions move one region into or out of its struct. A Tronic keeps its Valtabex1
+ * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
+ * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
+ * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs).
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,

@@ -5,56 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void AcousticSignalTronic_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [tronic]
-		}
-
-		private void ClosedLEDTronic_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [tronic]
-		}
-
-		private void DuringHourTronic_ValueChanged(object sender, EventArgs e)
-		{
-			// [tronic]
-		}
-
-		private void LoadConfigButton_TRONIC_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
-		private void OpeningType_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [tronic]
-		}
-
-		private void ProgramButtonTronic_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
-		private void ReadButtonTronic_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
-		private void SaveConfigButton_TRONIC_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
-		private void SetClockButtonTronic_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
-		private void btnReadRotativeCodes_Click_1(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[tronic]");
-		}
-
 		private void KeyType1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// [elock-key]

@@ -1,9 +1,10 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The rotating codes' table.
+/// The rotating codes' table, read in two halves (bjr, bjs).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
-public struct Cdg_RotCod
+public unsafe struct Cdg_RotCod
 {
+    public fixed int Codes[100];
 }

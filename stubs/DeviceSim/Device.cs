@@ -38,6 +38,13 @@ namespace DeviceSim
                 Regions[region] = new byte[RegionSize];
             }
             Regions[2][1] = 80;
+            if (Family <= 3)
+            {
+                // A new lock or key: firmware version 5, user and control code lengths 4 and 5.
+                Regions[0][14] = 5;
+                Regions[0][7] = 4;
+                Regions[0][9] = 5;
+            }
         }
 
         public DateTime Now
@@ -153,7 +160,24 @@ namespace DeviceSim
         /// </summary>
         public virtual void Command(string line)
         {
-            Console.WriteLine("unknown command: " + line);
+            string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            switch (words.Length > 0 ? words[0] : "")
+            {
+                case "codes":
+                    // codes <code> <code> ...: the rotating codes a Tronic keeps in region 3 from
+                    // 256, their count (2 bytes), then each code (4 bytes), at most 100.
+                    int count = Math.Min(words.Length - 1, 100);
+                    BitConverter.GetBytes((ushort)count).CopyTo(Regions[3], 256);
+                    for (int i = 0; i < count; i++)
+                    {
+                        BitConverter.GetBytes(int.Parse(words[i + 1])).CopyTo(Regions[3], 258 + i * 4);
+                    }
+                    Console.WriteLine("rotating codes: " + count);
+                    break;
+                default:
+                    Console.WriteLine("unknown command: " + line);
+                    break;
+            }
         }
 
         /// <summary>
