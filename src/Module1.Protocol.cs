@@ -22,7 +22,8 @@ using Belvidor;
  * family's step functions move one region into or out of its struct. A Tronic keeps its Valtabex1
  * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
  * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
- * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs).
+ * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs). An Elock and a key keep
+ * their settings and codes at the same offsets (Module1.ElockKey.cs).
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,

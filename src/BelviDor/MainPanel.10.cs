@@ -131,30 +131,32 @@ namespace BelviDor
 		/// </summary>
 		unsafe int ReadLock(ValtabexConnection.DeviceFamilyConnected* device, Valtabex1* conf)
 		{
-			return Module1.bin(TronicObject, conf, device, 0);
+			return devType == 2 ? Module1.awt(ElockObject, conf, device, 0) : Module1.bin(TronicObject, conf, device, 0);
 		}
 
 		/// <summary>
-		/// Writes conf to the chosen lock with its family's steps (a Tronic PRO all three parts, a
-		/// SLIM the configuration and codes), reads it back and compares. Returns the bki case: 2
-		/// done, 1 refused, 11 to 13 a part not written, 0 not read back, 14 a field differs
-		/// (field is its compare code).
+		/// Writes conf to the chosen lock with its family's steps (a Tronic PRO and an Elock all
+		/// three parts, a SLIM the configuration and codes), reads it back and compares (an Elock
+		/// by the model it reads back). Returns the bki case: 2 done, 1 refused, 11 to 13 a part
+		/// not written, 0 not read back, 14 a field differs (field is its compare code).
 		/// </summary>
 		unsafe int ProgramLock(ValtabexConnection.DeviceFamilyConnected* device, Valtabex1* conf, out int field)
 		{
 			bool pro = devType == 1;
+			bool elock = devType == 2;
 			field = 0;
-			int step = pro ? Module1.biu(TronicObject, conf, device, 0) : Module1.bja(TronicObject, conf, device, 0);
+			int step = elock ? Module1.axa(ElockObject, conf, device, 0) : pro ? Module1.biu(TronicObject, conf, device, 0) : Module1.bja(TronicObject, conf, device, 0);
 			if (step != 0)
 			{
 				return step == 1 ? 1 : step + 9;
 			}
 			Module1.bki(utility, 7, StatusCommTronic);
-			if (Module1.biz(TronicObject, m_ReadCFGTronic, device, 0) != 0)
+			if ((elock ? Module1.awt(ElockObject, m_ReadCFGTronic, device, 0) : Module1.biz(TronicObject, m_ReadCFGTronic, device, 0)) != 0)
 			{
 				return 0;
 			}
-			field = pro ? Module1.bjk(TronicObject, conf, m_ReadCFGTronic) : Module1.bjl(TronicObject, conf, m_ReadCFGTronic);
+			field = elock ? Module1.axf(ElockObject, m_ReadCFGTronic->Model, conf, m_ReadCFGTronic)
+				: pro ? Module1.bjk(TronicObject, conf, m_ReadCFGTronic) : Module1.bjl(TronicObject, conf, m_ReadCFGTronic);
 			return field == 0 ? 2 : 14;
 		}
 
@@ -166,7 +168,7 @@ namespace BelviDor
 		{
 			DateTime now = DateTime.Now;
 			RTC1 written = new RTC1();
-			RTC1 read = new RTC1();
+			RTC1* read = &m_ReadCFGTronic->Clock;
 			written.Second = (sbyte)now.Second;
 			written.Minute = (sbyte)now.Minute;
 			written.Hour = (sbyte)now.Hour;
@@ -174,12 +176,13 @@ namespace BelviDor
 			written.WeekDay = (sbyte)now.DayOfWeek;
 			written.Month = (sbyte)now.Month;
 			written.Year = (short)now.Year;
-			if (Module1.WriteRegion(device->Handle, 1, 0, (byte*)&written, sizeof(RTC1)) != 1 || Module1.bjv(TronicObject, &read, device, 0) == 0)
+			if (Module1.WriteRegion(device->Handle, 1, 0, (byte*)&written, sizeof(RTC1)) != 1
+				|| (devType == 2 ? Module1.awx(ElockObject, m_ReadCFGTronic, device, 0) : Module1.bjv(TronicObject, read, device, 0)) == 0)
 			{
 				return 8;
 			}
-			ShowClock(&read);
-			return Module1.bjm(TronicObject, &written, &read) == 1 ? 2 : 15;
+			ShowClock(read);
+			return Module1.bjm(TronicObject, &written, read) == 1 ? 2 : 15;
 		}
 
 		private unsafe void ReadButtonTronic_Click(object sender, EventArgs e)
@@ -192,13 +195,17 @@ namespace BelviDor
 			ResetTronicConfigControls();
 			Module1.bki(utility, 3, StatusCommTronic);
 			CardBarTronic.Value = 50;
-			bool read = ReadLock(device, m_confTronic) == 0;
-			if (read)
+			int step = ReadLock(device, m_confTronic);
+			if (step == 0)
 			{
 				TronicConfToTab(m_confTronic);
 			}
-			CardBarTronic.Value = read ? 100 : 0;
-			Module1.bki(utility, read ? 2 : 0, StatusCommTronic);
+			CardBarTronic.Value = step == 0 ? 100 : 0;
+			Module1.bki(utility, step == 0 ? 2 : 0, StatusCommTronic);
+			if (step != 0)
+			{
+				StatusCommTronic.Text += " (" + step + ")";
+			}
 			timerTronicStates.Enabled = true;
 		}
 

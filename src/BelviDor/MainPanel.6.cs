@@ -137,7 +137,8 @@ namespace BelviDor
 		/// <summary>
 		/// Chooses the device of a button: its type goes through checkType (a user of low
 		/// permission is refused the types from 7 up), then its family's tabs show, with the
-		/// open/close button for the locks and the reader buttons for the RD200.
+		/// open/close button for the locks and the reader buttons for the RD200 (for a key, Read and
+		/// Program alone).
 		/// </summary>
 		unsafe void SelectDevice(int button)
 		{
@@ -168,6 +169,10 @@ namespace BelviDor
 			DeviceOpened = true;
 			OpenCloseButton.BackgroundImage = imageList3[8];
 			OpenCloseButton.Text = LanguageManager.GetText("butt_Open");
+			foreach (Button readerButton in new Button[] { SetClockButtonUser, LoadConfigButtonUser, SaveConfigButtonUser, DeleteButton, OpenCardSettingsButton })
+			{
+				readerButton.Visible = device->Family == 6;
+			}
 			switch (device->Family)
 			{
 				case 1:
@@ -185,6 +190,7 @@ namespace BelviDor
 				case 3:
 					tabDeviceConfig.TabPages.Add(tabKeyMaster);
 					tabKeyConfigAdded = true;
+					UserButtonsPanel.Visible = true;
 					break;
 				case 4:
 				case 5:

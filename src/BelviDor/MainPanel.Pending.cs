@@ -5,11 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void KeyType1_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [elock-key]
-		}
-
 		private void AcousticSignal_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// [mifare-lock]
@@ -111,16 +106,6 @@ namespace BelviDor
 		}
 
 		private void OpenCardSettingsButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[rd200-cards]");
-		}
-
-		private void ProgramButtonUser_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[rd200-cards]");
-		}
-
-		private void ReadButtonUser_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[rd200-cards]");
 		}

@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using Belvidor;
+
+namespace BelviDor
+{
+	public partial class MainPanel : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// The Elock object that bak built for the form.
+		/// </summary>
+		unsafe ELOCKCLASS* ElockObject
+		{
+			get { return (ELOCKCLASS*)Conf->Objects.Elock; }
+		}
+
+		/// <summary>
+		/// The key object that bak built for the form.
+		/// </summary>
+		unsafe KEYCLASS* KeyObject
+		{
+			get { return (KEYCLASS*)Conf->Objects.Key; }
+		}
+
+		/// <summary>
+		/// Reads the chosen key into the key tab: firmware version, key type and its five codes; a
+		/// failure shows the step that failed (baz).
+		/// </summary>
+		unsafe void ReadKey()
+		{
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
+			if (device == null)
+			{
+				return;
+			}
+			ResetTronicConfigControls();
+			Module1.bki(utility, 3, StatusLabelUser);
+			progressBarUser.Value = 50;
+			int step = Module1.baz(KeyObject, m_confTronic, device, 0);
+			if (step == 0)
+			{
+				Firmware1.Text = m_confTronic->Version.ToString();
+				ShowIndex(KeyType1, (byte)m_confTronic->KeyType);
+				Code11.Text = ((uint)m_confTronic->Codes[0]).ToString("X");
+				Code21.Text = ((uint)m_confTronic->Codes[1]).ToString("X");
+				Code31.Text = ((uint)m_confTronic->Codes[2]).ToString("X");
+				Code41.Text = ((uint)m_confTronic->Codes[3]).ToString("X");
+				Code51.Text = ((uint)m_confTronic->Codes[4]).ToString("X");
+			}
+			progressBarUser.Value = step == 0 ? 100 : 0;
+			Module1.bki(utility, step == 0 ? 2 : 0, StatusLabelUser);
+			if (step != 0)
+			{
+				StatusLabelUser.Text += " (" + step + ")";
+			}
+		}
+
+		/// <summary>
+		/// Programs the key tab's key type and codes into the key read last (bbg refuses a key not
+		/// read or of old firmware), reads it back and compares (bbn); a field read back different
+		/// shows its compare code.
+		/// </summary>
+		unsafe void ProgramKey()
+		{
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
+			if (device == null || CheckInputData(KeyType1, &m_confTronic->KeyType) == 0)
+			{
+				return;
+			}
+			CodeKey2(m_confTronic);
+			Module1.bki(utility, 4, StatusLabelUser);
+			progressBarUser.Value = 30;
+			int field = 0;
+			int state = 1;
+			if (Module1.bbg(KeyObject, m_confTronic, device, 0) != 0)
+			{
+				Module1.bki(utility, 7, StatusLabelUser);
+				state = Module1.baz(KeyObject, m_ReadCFGTronic, device, 0) != 0 ? 0 : (field = Module1.bbn(KeyObject, m_confTronic, m_ReadCFGTronic)) == 0 ? 2 : 14;
+			}
+			progressBarUser.Value = state == 2 ? 100 : 0;
+			Module1.bki(utility, state, StatusLabelUser);
+			if (field != 0)
+			{
+				StatusLabelUser.Text += " (" + field + ")";
+			}
+		}
+
+		/// <summary>
+		/// The reader buttons serve the key tab too.
+		/// </summary>
+		private void ReadButtonUser_Click(object sender, EventArgs e)
+		{
+			if (devType == 3)
+			{
+				ReadKey();
+			}
+		}
+
+		private void ProgramButtonUser_Click(object sender, EventArgs e)
+		{
+			if (devType == 3)
+			{
+				ProgramKey();
+			}
+		}
+
+		/// <summary>
+		/// The key's five codes can be edited while a key type is chosen; choosing one clears the
+		/// red that CheckInputData left.
+		/// </summary>
+		private void KeyType1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			Code11.ReadOnly = Code21.ReadOnly = Code31.ReadOnly = Code41.ReadOnly = Code51.ReadOnly = KeyType1.SelectedIndex < 0;
+			KeyType1.BackColor = OkBackColor;
+		}
+	}
+}
