@@ -105,19 +105,20 @@ namespace BelviDor.Tests
         }
 
         [Fact]
-        public void AnElockStoppedInAReadOrReadingBackDifferentIsReportedWithItsStep()
+        public void AnElockOfModel4ReadingBackADifferentOpeningBlockOrStoppedInAReadIsReported()
         {
             FailingDevice elock = new FailingDevice("elock");
             using (Line line = new Line("/dev/ttyUSB56"))
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(elock);
+                elock.Regions[0][0] = 4;
                 MainPanel form = StartWith("ttyUSB56");
                 Click(form, "ReadButtonTronic");
-                elock.ForgetAt = 52;
-                Set(form, "AttempErrors", "3");
+                elock.ForgetAt = 90;
+                Set(form, "MaxOpeningTronic", "200");
                 Click(form, "ProgramButtonTronic");
-                Assert.Equal("Write failed (5)", Text(form, "StatusCommTronic"));
+                Assert.Equal("Write failed (30)", Text(form, "StatusCommTronic"));
                 Assert.Equal(LanguageManager.GetText("mess_CompareFailure_Params"), boxes.Shown.Last());
 
                 elock.ForgetAt = -1;
