@@ -18,8 +18,15 @@ using Belvidor;
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
  * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
- * events (SysEventLog_s records). Writing the clock sets it; the device keeps it running. Each
- * family's step functions move one region into or out of its struct.
+ * events. Writing the clock sets it; the device keeps it running. Each family's step functions
+ * move one region into or out of its struct.
+ *
+ * Logs (regions 4, 5, 6): a 2-byte count, then the records, oldest first. A system event is a
+ * SysEventLog_s: id (2 bytes), data (2 bytes), timestamp (4 bytes, seconds since 2000-01-01 by
+ * the lock's clock); ids: 3 clock set, 4 programming (data: the configuration offset written).
+ * Register and tags records are 16 bytes: the same 8, then the card's UID (8 bytes, 0 when
+ * none). Register ids: 1 opened, 2 closed; data: 0 by the door command, 1 by a card. Tags ids:
+ * the tag's kind, 1 user, 3 master, 4 management; the timestamp is when it was assigned.
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,

@@ -250,36 +250,6 @@ namespace BelviDor
 			throw new NotImplementedException("[de620-sectors]");
 		}
 
-		private void ExportButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
-		private void ExportTagsButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
-		private void ReadRegButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
-		private void ReadTagsAssigButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
-		private void TagListButtonMIF_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
-		private void btnReadSysEvLog_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[logs]");
-		}
-
 		private void EepromButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[firmware]");
@@ -368,11 +338,6 @@ namespace BelviDor
 		private void uidTableControl_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
 		{
 			throw new NotImplementedException("[uid-db]");
-		}
-
-		string RetrieveSysEvLogTimestamp(uint timestamp)
-		{
-			throw new NotImplementedException("[logs]");
 		}
 
 		int ChekHexCharacter(sbyte character)

@@ -51,22 +51,44 @@ namespace DeviceSim
         }
 
         /// <summary>
-        /// Appends a record to a log region: a 2-byte count, then 8-byte records.
+        /// Appends a record to a log region: a 2-byte count, then 8-byte records (id, data,
+        /// timestamp); in the register and the tags, the UID of the card of the last operation
+        /// (state bytes 7..14) follows each.
         /// </summary>
         void Log(byte region, ushort first, short data)
         {
             byte[] log = Regions[region];
+            int size = region == 6 ? 8 : 16;
             int count = BitConverter.ToUInt16(log, 0);
-            int at = 2 + count * 8;
-            if (at + 8 > log.Length)
+            int at = 2 + count * size;
+            if (at + size > log.Length)
             {
                 return;
             }
             BitConverter.GetBytes(first).CopyTo(log, at);
             BitConverter.GetBytes(data).CopyTo(log, at + 2);
             BitConverter.GetBytes((int)(Now - Epoch).TotalSeconds).CopyTo(log, at + 4);
+            if (size == 16)
+            {
+                Array.Copy(Regions[2], 7, log, at + 8, 8);
+            }
             BitConverter.GetBytes((ushort)(count + 1)).CopyTo(log, 0);
-            Console.WriteLine(Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (region == 4 ? (first == 1 ? "door opened" : "door closed") : first == 3 ? "clock set" : "programmed at " + data));
+            Console.WriteLine(Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (region == 4 ? (first == 1 ? "door opened" : "door closed") : region == 5 ? "tag assigned" : first == 3 ? "clock set" : "programmed at " + data));
+        }
+
+        /// <summary>
+        /// Opens (1) or closes (0) the door and records it in the register; how: 0 by the door
+        /// command, 1 by a card.
+        /// </summary>
+        void Operate(byte open, short how)
+        {
+            Regions[2][0] = open;
+            Regions[2][6] = (byte)(open == 1 ? 1 : 2);
+            if (open == 1)
+            {
+                BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
+            }
+            Log(4, Regions[2][6], how);
         }
 
         byte[] Clock()
@@ -134,13 +156,8 @@ namespace DeviceSim
                         {
                             return new byte[] { 0xE3 };
                         }
-                        Regions[2][0] = data[0];
-                        Regions[2][6] = (byte)(data[0] == 1 ? 1 : 2);
-                        if (data[0] == 1)
-                        {
-                            BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
-                        }
-                        Log(4, Regions[2][6], 0);
+                        Array.Clear(Regions[2], 7, 8);
+                        Operate(data[0], 0);
                         return new byte[] { 0 };
                     }
                 default:
@@ -153,7 +170,54 @@ namespace DeviceSim
         /// </summary>
         public virtual void Command(string line)
         {
-            Console.WriteLine("unknown command: " + line);
+            string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            switch (words.Length > 0 ? words[0] : "")
+            {
+                case "tag":
+                    Present(words.Length > 1 ? words[1] : "", words.Length > 2 ? words[2] : "user");
+                    break;
+                default:
+                    Console.WriteLine("unknown command: " + line);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// "tag UID [user|master|management]": a card (UID in hex, up to 8 bytes) presented to a
+        /// lock opens it; the lock records it in the register and, the first time, among its
+        /// assigned tags under its kind (1 user, 3 master, 4 management).
+        /// </summary>
+        void Present(string hex, string kindName)
+        {
+            int kind = Array.IndexOf(new[] { "", "user", "", "master", "management" }, kindName);
+            byte[] uid = new byte[8];
+            try
+            {
+                for (int i = 0; i < hex.Length / 2 && hex.Length <= 16; i++)
+                {
+                    uid[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+                }
+            }
+            catch (FormatException)
+            {
+                kind = -1;
+            }
+            if ((Family != 4 && Family != 5) || kind < 1 || hex.Length == 0 || hex.Length > 16 || hex.Length % 2 != 0)
+            {
+                Console.WriteLine("no such tag or no card lock: tag " + hex + " " + kindName);
+                return;
+            }
+            uid.CopyTo(Regions[2], 7);
+            Operate(1, 1);
+            byte[] tags = Regions[5];
+            for (int at = 2; at < 2 + BitConverter.ToUInt16(tags, 0) * 16; at += 16)
+            {
+                if (BitConverter.ToUInt64(tags, at + 8) == BitConverter.ToUInt64(uid, 0))
+                {
+                    return;
+                }
+            }
+            Log(5, (ushort)kind, 0);
         }
 
         /// <summary>
