@@ -13,6 +13,8 @@ using Belvidor;
  *   0x02 read region     region, offset (2 bytes, low first), length (1 byte) -> the bytes
  *   0x03 write region    region, offset (2 bytes, low first), the bytes
  *   0x04 door            1 open, 0 close
+ *   0x05 firmware packet kind (0 flash, 1 EEPROM), address (4 bytes, low first), up to 128 bytes
+ *   0x06 firmware end    kind, size (4 bytes, low first): the image is whole, the lock keeps it
  *
  * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;

@@ -35,7 +35,7 @@ internal partial class Module1
     private static extern unsafe IntPtr libc_read(int fd, byte* buffer, UIntPtr count);
     [DllImport("libc", EntryPoint = "write", SetLastError = true)]
     private static extern unsafe IntPtr libc_write(int fd, byte* buffer, UIntPtr count);
-    [DllImport("libc", EntryPoint = "poll")]
+    [DllImport("libc", EntryPoint = "poll", SetLastError = true)]
     private static extern unsafe int libc_poll(int* fds, UIntPtr count, int timeout);
     [DllImport("libc")]
     private static extern unsafe int tcgetattr(int fd, byte* termios);
@@ -115,6 +115,10 @@ internal partial class Module1
             pollfd[0] = (int)handle;
             pollfd[1] = 1;
             int ready = libc_poll(pollfd, (UIntPtr)1u, Math.Max(left, 0));
+            if (ready < 0 && Marshal.GetLastWin32Error() == 4)
+            {
+                continue;
+            }
             if (ready <= 0)
             {
                 return ready == 0 ? 1 : 0;
@@ -122,7 +126,7 @@ internal partial class Module1
             long got = (long)libc_read((int)handle, (byte*)buffer + *read, (UIntPtr)(count - *read));
             if (got <= 0)
             {
-                if (got < 0 && Marshal.GetLastWin32Error() == 11)
+                if (got < 0 && (Marshal.GetLastWin32Error() == 11 || Marshal.GetLastWin32Error() == 4))
                 {
                     continue;
                 }

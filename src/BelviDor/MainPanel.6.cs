@@ -18,6 +18,8 @@ namespace BelviDor
 			cmd->ReadRegion = 0x02;
 			cmd->WriteRegion = 0x03;
 			cmd->Door = 0x04;
+			cmd->FirmwarePacket = 0x05;
+			cmd->FirmwareEnd = 0x06;
 			Module1.commands = cmd;
 		}
 

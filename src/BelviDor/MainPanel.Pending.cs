@@ -280,31 +280,6 @@ namespace BelviDor
 			throw new NotImplementedException("[logs]");
 		}
 
-		private void EepromButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[firmware]");
-		}
-
-		private void FirmUpgdCancelButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[firmware]");
-		}
-
-		private void FirmUpgdProgramButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[firmware]");
-		}
-
-		private void FlashButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[firmware]");
-		}
-
-		private void TProg_Tick(object sender, EventArgs e)
-		{
-			// [firmware]
-		}
-
 		private void LoadProductionFileButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[production]");

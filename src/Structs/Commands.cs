@@ -10,4 +10,6 @@ public struct Commands
     public byte ReadRegion;
     public byte WriteRegion;
     public byte Door;
+    public byte FirmwarePacket;
+    public byte FirmwareEnd;
 }

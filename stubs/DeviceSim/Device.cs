@@ -1,9 +1,11 @@
 // Stand-in for a lock or card reader on a serial line: it keeps the device's memory regions,
 // clock, door state and logs, and answers the program's frame protocol (described at the top of
 // src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
-// events a real lock records (openings and closings, clock set, programming).
+// events a real lock records (openings and closings, clock set, programming). It keeps the
+// firmware images it receives and prints their size and checksum when a transfer ends.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace DeviceSim
@@ -17,6 +19,7 @@ namespace DeviceSim
         public readonly int Type;
         public readonly string Version;
         public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
+        public readonly byte[][] Firmware = { new byte[0], new byte[0] };
         TimeSpan clockOffset = TimeSpan.Zero;
 
         public Device(string family)
@@ -141,6 +144,27 @@ namespace DeviceSim
                             BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
                         }
                         Log(4, Regions[2][6], 0);
+                        return new byte[] { 0 };
+                    }
+                case 0x05:
+                case 0x06:
+                    {
+                        int at = data.Length >= 5 ? BitConverter.ToInt32(data, 1) : -1;
+                        if (at < 0 || data[0] > 1 || Family > 5 || Family == 3)
+                        {
+                            return new byte[] { 0xE3 };
+                        }
+                        if (command == 0x06)
+                        {
+                            Array.Resize(ref Firmware[data[0]], at);
+                            Console.WriteLine((data[0] == 0 ? "flash" : "eeprom") + " received: " + at + " bytes, checksum " + Firmware[data[0]].Sum(b => (long)b).ToString("X8"));
+                            return new byte[] { 0 };
+                        }
+                        if (at + data.Length - 5 > Firmware[data[0]].Length)
+                        {
+                            Array.Resize(ref Firmware[data[0]], at + data.Length - 5);
+                        }
+                        Array.Copy(data, 5, Firmware[data[0]], at, data.Length - 5);
                         return new byte[] { 0 };
                     }
                 default:
