@@ -41,7 +41,7 @@ internal partial class Module1
             byte sum = 0;
             for (int i = 0; i < count; i++)
             {
-                record[i] = (byte)(line[i * 2] << 4 | line[i * 2 + 1]);
+                record[i] = (byte)(line[i * 2] * 16 + line[i * 2 + 1]);
                 sum += record[i];
             }
             if (sum != 0 || record[0] != count - 5)
