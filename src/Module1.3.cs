@@ -464,7 +464,7 @@ partial class Module1
                 }
                 else if (string.Compare("[BBDD]", 0, line, 0, (int)6) == (int)0)
                 {
-                    state = (int)3;
+                    state = (int)4;
                 }
                 else if (state == (int)0)
                 {

@@ -184,47 +184,6 @@ internal partial class Module1
         throw new NotImplementedException("[elock-key]");
     }
 
-    internal static unsafe int bfd(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bff(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bfg(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bfi(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bfl(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bfp(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    internal static unsafe int bfh(MIFARECLASS* self, int block, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bmd(UTILITIY* self, byte model)
-    {
-        throw new NotImplementedException("[mifare-lock]");
-    }
-
     internal static unsafe int bgk(RD200MIFARECLASS* self, T2* TAG, int block, int mode, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         throw new NotImplementedException("[rd200-cards]");

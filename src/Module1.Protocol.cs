@@ -14,11 +14,13 @@ using Belvidor;
  *   0x03 write region    region, offset (2 bytes, low first), the bytes
  *   0x04 door            1 open, 0 close
  *
- * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
+ * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
+ * settings there at the struct's own offsets), 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
- * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
- * events (SysEventLog_s records). Writing the clock sets it; the device keeps it running. Each
+ * UID of the card of the last operation, 0 when none), 3 codes (the Mifare lock: the keys of card
+ * sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system events (SysEventLog_s
+ * records). Writing the clock sets it; the device keeps it running. Each
  * family's step functions move one region into or out of its struct.
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.

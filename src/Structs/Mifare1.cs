@@ -3,10 +3,10 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// The Mifare lock configuration, at the offsets that bfq and bfr compare and the .MCFG
 /// reader/writers (bkz, blh, bli) name: [Cfg] and [Time] fields first, the lock clock at 448, the
-/// [Open] fields at 816.
+/// [Open] fields at 816. The state that bfi reads sits at 15 (operations) and 30 to 39.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 823)]
-public struct Mifare1
+public unsafe struct Mifare1
 {
     [FieldOffset(0)] public sbyte KEY_A;
     [FieldOffset(1)] public short ID_CUSTOMER;
@@ -28,6 +28,9 @@ public struct Mifare1
     [FieldOffset(27)] public sbyte LOCK_AB_TIME;
     [FieldOffset(28)] public sbyte INSPECT_TIME;
     [FieldOffset(29)] public sbyte TAG_ACCEPTED;
+    [FieldOffset(30)] public byte BATTERY;
+    [FieldOffset(31)] public byte LAST_OPERATION;
+    [FieldOffset(32)] public fixed byte UID_LAST[8];
     [FieldOffset(434)] public int EVENT_FLASH;
     [FieldOffset(448)] public RTC1 CLOCK;
     [FieldOffset(816)] public byte minutes;

@@ -38,6 +38,11 @@ namespace DeviceSim
                 Regions[region] = new byte[RegionSize];
             }
             Regions[2][1] = 80;
+            if (Family == 4 || Family == 5)
+            {
+                // The tag type a new Mifare (1) or DESFire (2) lock accepts, at Mifare1's offset.
+                Regions[0][29] = (byte)(Family - 3);
+            }
         }
 
         public DateTime Now

@@ -1,0 +1,425 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using Belvidor;
+
+namespace BelviDor
+{
+	public partial class MainPanel : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// The chosen lock's object: the DESFire lock (type 11) has its own and works through the
+		/// Mifare steps.
+		/// </summary>
+		unsafe MIFARECLASS* MifareLock()
+		{
+			return (MIFARECLASS*)(devType == 11 ? Conf->Objects.Coverk : Conf->Objects.Mifare);
+		}
+
+		/// <summary>
+		/// Selects an item, or none when the lock's value has no item.
+		/// </summary>
+		static void Choose(ComboBox combo, int index)
+		{
+			combo.SelectedIndex = index >= 0 && index < combo.Items.Count ? index : -1;
+		}
+
+		/// <summary>
+		/// Shows a value, brought within the box's range.
+		/// </summary>
+		static void Choose(NumericUpDown box, int value)
+		{
+			box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+		}
+
+		/// <summary>
+		/// Checks every setting of the Mifare configuration tab with CheckInputData (a bad one turns
+		/// red) and moves them into cfg. Returns 1 when all were good.
+		/// </summary>
+		unsafe int MifareTabToStruct(Mifare1* cfg)
+		{
+			sbyte tagType, day;
+			int good = CheckInputData(IdConfiguration, &cfg->KEY_A) & CheckInputData(IDOF, &cfg->IDOF)
+				& CheckInputData(Number, &cfg->NCLOCK) & CheckInputData(Mode, &cfg->KEY_AB)
+				& CheckInputData(ClosedLED, &cfg->LOCK_LED) & CheckInputData(AcousticSignal, &cfg->BUZ_LEVEL)
+				& CheckInputData(TagsMode, &cfg->USER_MODE) & CheckInputData(ManagementTag, &cfg->MANAGE_MODE)
+				& CheckInputData(MasterTag, &cfg->MASTER_MODE) & CheckInputData(OpenTagType, &tagType)
+				& CheckInputData(TimeZone, &cfg->CH) & CheckInputData(SingleUserClose, &cfg->LOCK_AB_TIME)
+				& CheckInputData(Inspection, &cfg->INSPECT_TIME) & CheckInputData(TagWait, &cfg->WAIT_TAG_TIME)
+				& CheckInputData(MaxCommunications, (byte*)&cfg->OUT_COMM_TIME) & CheckInputData(MaxClosing, &cfg->LOCK_TIME)
+				& CheckInputData(MaxOpening, &cfg->UNLOCK_TIME) & CheckInputData(OffsetMaxOpening, (byte*)&cfg->OFFS_UNLOCK)
+				& CheckInputData(AutoOpening, &cfg->mode) & CheckInputData(OpeningType, &cfg->type)
+				& CheckInputData(OpeningDay, &day) & CheckInputData(OpeningTimeH, &cfg->hour)
+				& CheckInputData(OpeningTimeM, &cfg->minutes) & CheckInputData(DuringHour, (byte*)&cfg->timeH)
+				& CheckInputData(DuringMinute, &cfg->time);
+			// As the .MCFG files keep them: the tag type from 1, the day from 1 with 0 for every day.
+			cfg->TAG_ACCEPTED = (sbyte)(tagType + 1);
+			cfg->day = (sbyte)(day == 8 ? 0 : day + 1);
+			cfg->EVENT_FLASH = EraseTags.Checked ? 1 : 0;
+			return good;
+		}
+
+		/// <summary>
+		/// Shows the settings of cfg in the Mifare configuration tab.
+		/// </summary>
+		unsafe void MifareStructToTab(Mifare1* cfg)
+		{
+			IdConfiguration.Text = cfg->KEY_A.ToString();
+			IDOF.Text = cfg->IDOF.ToString();
+			Number.Text = cfg->NCLOCK.ToString();
+			Choose(Mode, cfg->KEY_AB != 0 ? 1 : 0);
+			Choose(ClosedLED, cfg->LOCK_LED != 0 ? 1 : 0);
+			Choose(AcousticSignal, cfg->BUZ_LEVEL);
+			Choose(TagsMode, cfg->USER_MODE);
+			Choose(ManagementTag, cfg->MANAGE_MODE);
+			Choose(MasterTag, cfg->MASTER_MODE);
+			Choose(OpenTagType, cfg->TAG_ACCEPTED - 1);
+			Choose(TimeZone, cfg->CH);
+			SingleUserClose.Text = cfg->LOCK_AB_TIME.ToString();
+			Inspection.Text = cfg->INSPECT_TIME.ToString();
+			TagWait.Text = cfg->WAIT_TAG_TIME.ToString();
+			Choose(MaxCommunications, cfg->OUT_COMM_TIME);
+			MaxClosing.Text = cfg->LOCK_TIME.ToString();
+			MaxOpening.Text = cfg->UNLOCK_TIME.ToString();
+			Choose(OffsetMaxOpening, cfg->OFFS_UNLOCK);
+			Choose(AutoOpening, cfg->mode);
+			Choose(OpeningType, cfg->type);
+			Choose(OpeningDay, cfg->day == 0 ? 8 : cfg->day - 1);
+			Choose(OpeningTimeH, cfg->hour);
+			Choose(OpeningTimeM, cfg->minutes);
+			Choose(DuringHour, cfg->timeH);
+			Choose(DuringMinute, cfg->time);
+		}
+
+		/// <summary>
+		/// Shows the lock state and clock of cfg; with none (the DESFire lock reports neither) the
+		/// boxes are emptied.
+		/// </summary>
+		unsafe void MifareStateToTab(Mifare1* cfg)
+		{
+			Operations.Text = LastOperation.Text = UIDLastOperation.Text = BatteryPercentValue.Text = "";
+			BatteryLevel.Value = 0;
+			Date.Text = Time.Text = "";
+			if (cfg == null)
+			{
+				return;
+			}
+			Operations.Text = cfg->OPERATIONS.ToString();
+			if (cfg->LAST_OPERATION != 0)
+			{
+				LastOperation.Text = LanguageManager.GetText(cfg->LAST_OPERATION == 1 ? "butt_Open" : "butt_Close");
+			}
+			string uid = "";
+			for (int i = 0; i < 8; i++)
+			{
+				uid += cfg->UID_LAST[i].ToString("X2");
+			}
+			UIDLastOperation.Text = uid.Trim('0') == "" ? "" : uid;
+			BatteryLevel.Value = Math.Min((int)cfg->BATTERY, 100);
+			BatteryPercentValue.Text = cfg->BATTERY + "%";
+			ShowMifareClock(cfg);
+		}
+
+		/// <summary>
+		/// Shows the lock clock of cfg as date and time.
+		/// </summary>
+		unsafe void ShowMifareClock(Mifare1* cfg)
+		{
+			Date.Text = cfg->CLOCK.Day.ToString("00") + "/" + cfg->CLOCK.Month.ToString("00") + "/" + cfg->CLOCK.Year;
+			Time.Text = cfg->CLOCK.Hour.ToString("00") + ":" + cfg->CLOCK.Minute.ToString("00") + ":" + cfg->CLOCK.Second.ToString("00");
+		}
+
+		/// <summary>
+		/// Puts this computer's date and time into the clock of cfg.
+		/// </summary>
+		static unsafe void SetMifareClockNow(Mifare1* cfg)
+		{
+			DateTime now = DateTime.Now;
+			cfg->CLOCK.Second = (sbyte)now.Second;
+			cfg->CLOCK.Minute = (sbyte)now.Minute;
+			cfg->CLOCK.Hour = (sbyte)now.Hour;
+			cfg->CLOCK.Day = (sbyte)now.Day;
+			cfg->CLOCK.WeekDay = (sbyte)now.DayOfWeek;
+			cfg->CLOCK.Month = (sbyte)now.Month;
+			cfg->CLOCK.Year = (short)now.Year;
+		}
+
+		/// <summary>
+		/// Reads the chosen lock into the tab: configuration, times, opening settings, firmware,
+		/// and for the Mifare lock its state and clock.
+		/// </summary>
+		private unsafe void ReadButton_Click(object sender, EventArgs e)
+		{
+			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			if (device == null)
+			{
+				return;
+			}
+			SetMifareConfigControlsEnabled(false);
+			CardBar.Value = 0;
+			Module1.bki(utility, 3, StatusComm);
+			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, (ValtabexConnection.DeviceFamilyConnected*)device, 0) != 0)
+			{
+				Module1.bki(utility, 0, StatusComm);
+			}
+			else
+			{
+				*m_confMifare = *m_ReadCFGMifare;
+				MifareStructToTab(m_ReadCFGMifare);
+				MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
+				sbyte* version = stackalloc sbyte[18];
+				int family, type;
+				Firmware.Text = Module1.Identify(device->Handle, &family, &type, version) == 1 ? new string(version) : "";
+				CardBar.Value = 100;
+				Module1.bki(utility, 2, StatusComm);
+			}
+			SetMifareConfigControlsEnabled(true);
+			timerMifareStates.Enabled = true;
+		}
+
+		/// <summary>
+		/// Programs the tab into the lock (with the clock, which bfk sets on the Mifare lock), reads
+		/// it back and compares. A bad field turns red and nothing is sent.
+		/// </summary>
+		private unsafe void ProgramButton_Click(object sender, EventArgs e)
+		{
+			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			if (device == null || MifareTabToStruct(m_confMifare) == 0)
+			{
+				return;
+			}
+			SetMifareConfigControlsEnabled(false);
+			CardBar.Value = 0;
+			Module1.bki(utility, 4, StatusComm);
+			SetMifareClockNow(m_confMifare);
+			int status = Module1.bfk(MifareLock(), m_confMifare, device, 0);
+			if (status != 0)
+			{
+				Module1.bki(utility, status == 1 ? 11 : 8, StatusComm);
+			}
+			else
+			{
+				CardBar.Value = 50;
+				Module1.bki(utility, 7, StatusComm);
+				if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
+				{
+					Module1.bki(utility, 0, StatusComm);
+				}
+				else if (Module1.bfq(MifareLock(), m_confMifare, m_ReadCFGMifare) == 0)
+				{
+					Module1.bki(utility, 14, StatusComm);
+				}
+				else
+				{
+					MifareStructToTab(m_ReadCFGMifare);
+					MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
+					CardBar.Value = 100;
+					Module1.bki(utility, 2, StatusComm);
+				}
+			}
+			SetMifareConfigControlsEnabled(true);
+			timerMifareStates.Enabled = true;
+		}
+
+		/// <summary>
+		/// Sets the lock clock to this computer's, reads it back and compares.
+		/// </summary>
+		private unsafe void SetClockButton_Click(object sender, EventArgs e)
+		{
+			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			if (device == null)
+			{
+				return;
+			}
+			SetMifareConfigControlsEnabled(false);
+			Module1.bki(utility, 4, StatusComm);
+			SetMifareClockNow(m_confMifare);
+			if (Module1.bfp(MifareLock(), m_confMifare, device, 0) == 0)
+			{
+				Module1.bki(utility, 8, StatusComm);
+			}
+			else if (Module1.bfg(MifareLock(), m_ReadCFGMifare, device, 0) == 0)
+			{
+				Module1.bki(utility, 0, StatusComm);
+			}
+			else if (Module1.bfr(MifareLock(), m_confMifare, m_ReadCFGMifare) == 0)
+			{
+				Module1.bki(utility, 15, StatusComm);
+			}
+			else
+			{
+				ShowMifareClock(m_ReadCFGMifare);
+				Module1.bki(utility, 2, StatusComm);
+			}
+			SetMifareConfigControlsEnabled(true);
+			timerMifareStates.Enabled = true;
+		}
+
+		/// <summary>
+		/// Saves the tab as a .MCFG file: with the advanced settings shown, every setting and the
+		/// production id (blh); otherwise the basic ones (bli).
+		/// </summary>
+		private unsafe void SaveConfigButton_MIF_Click(object sender, EventArgs e)
+		{
+			if (MifareTabToStruct(m_confMifare) == 0)
+			{
+				return;
+			}
+			if (AdvancedConfigOn != 0)
+			{
+				Module1.blh(utility, m_confMifare, Firmware.Text, prod_ID.ToString());
+			}
+			else
+			{
+				Module1.bli(utility, m_confMifare, Firmware.Text);
+			}
+		}
+
+		/// <summary>
+		/// Fills the tab from a .MCFG file.
+		/// </summary>
+		private unsafe void LoadConfigButton_MIF_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openConfiguration = new OpenFileDialog();
+			openConfiguration.Filter = "MCFG files (*.MCFG)|*.MCFG|All files (*.*)|*.*";
+			openConfiguration.RestoreDirectory = true;
+			if (openConfiguration.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			int idProduct, firmware;
+			sbyte* version = stackalloc sbyte[260];
+			Module1.bkz(utility, openConfiguration.FileName, m_confMifare, &idProduct, &firmware, version);
+			MifareStructToTab(m_confMifare);
+		}
+
+		/// <summary>
+		/// Shows or hides the advanced settings: the opening offset, the tag type and the erasing of
+		/// the tags, which SetMifareConfigControlsEnabled leaves alone.
+		/// </summary>
+		private void AdvancedButton_Click(object sender, EventArgs e)
+		{
+			AdvancedConfigOn = AdvancedConfigOn == 0 ? 1 : 0;
+			OffsetMaxOpening.Visible = OffsetMaxOpeningLabel.Visible = OpenTagType.Visible = OpenTypeLabel.Visible = EraseTags.Visible = AdvancedConfigOn != 0;
+		}
+
+		/// <summary>
+		/// The erase-tags order, the tag signal and the closed LED go into the settings being edited.
+		/// </summary>
+		private unsafe void EraseTags_CheckedChanged(object sender, EventArgs e)
+		{
+			m_confMifare->EVENT_FLASH = EraseTags.Checked ? 1 : 0;
+		}
+
+		private unsafe void AcousticSignal_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			m_confMifare->BUZ_LEVEL = (sbyte)AcousticSignal.SelectedIndex;
+		}
+
+		private unsafe void ClosedLED_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			m_confMifare->LOCK_LED = (byte)ClosedLED.SelectedIndex;
+		}
+
+		/// <summary>
+		/// The sector tab's key boxes, key A then key B: those in use, or the new ones.
+		/// </summary>
+		TextBox[] MifareSectorKeyBoxes(bool inUse)
+		{
+			return inUse ? new[] { key1InUseText1, key1InUseText2, key1InUseText3, key1InUseText4, key1InUseText5, key1InUseText6,
+				key2InUseText1, key2InUseText2, key2InUseText3, key2InUseText4, key2InUseText5, key2InUseText6 }
+				: new[] { defKey1Text1, defKey1Text2, defKey1Text3, defKey1Text4, defKey1Text5, defKey1Text6,
+				defKey2Text1, defKey2Text2, defKey2Text3, defKey2Text4, defKey2Text5, defKey2Text6 };
+		}
+
+		/// <summary>
+		/// A predefined key chosen in a list fills the new key's six boxes.
+		/// </summary>
+		private void SectorConfigKey_selectedIndexChanged(object sender, EventArgs e)
+		{
+			ComboBox keyList = (ComboBox)sender;
+			string key = keyList.SelectedItem as string;
+			TextBox[] boxes = MifareSectorKeyBoxes(false);
+			for (int i = 0; key != null && i < 6; i++)
+			{
+				boxes[(keyList == Key1DropDown ? 0 : 6) + i].Text = key.Substring(i * 2, 2);
+			}
+		}
+
+		/// <summary>
+		/// Reads the keys A and B that the lock uses for the chosen card sector (region 3).
+		/// </summary>
+		private unsafe void readAllCfgMifareSectorCfg_Click(object sender, EventArgs e)
+		{
+			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			if (device == null)
+			{
+				return;
+			}
+			mifSectorCfgProgressBar.Value = 0;
+			Module1.bki(utility, 3, statusMifSectorText);
+			byte* keys = stackalloc byte[12];
+			if (Module1.ReadRegion(device->Handle, 3, mifareSectorInUse * 12, keys, 12) != 1)
+			{
+				Module1.bki(utility, 0, statusMifSectorText);
+				return;
+			}
+			TextBox[] boxes = MifareSectorKeyBoxes(true);
+			for (int i = 0; i < 12; i++)
+			{
+				boxes[i].Text = keys[i].ToString("X2");
+			}
+			mifSectorCfgProgressBar.Value = 100;
+			Module1.bki(utility, 2, statusMifSectorText);
+		}
+
+		private void updateMifSectorBtn_Click(object sender, EventArgs e)
+		{
+			WriteMifareSectorKeys(mifareSectorInUse, mifareSectorInUse);
+		}
+
+		private void updateAllCfgMifareSectorCfg_Click(object sender, EventArgs e)
+		{
+			WriteMifareSectorKeys(1, 38);
+		}
+
+		/// <summary>
+		/// Writes the new keys into the lock for the sectors first to last and reads back those of
+		/// the chosen sector. A box that is not two hex digits turns red and nothing is sent.
+		/// </summary>
+		unsafe void WriteMifareSectorKeys(int first, int last)
+		{
+			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			if (device == null)
+			{
+				return;
+			}
+			byte* keys = stackalloc byte[12];
+			TextBox[] boxes = MifareSectorKeyBoxes(false);
+			bool good = true;
+			for (int i = 0; i < 12; i++)
+			{
+				byte value = 0;
+				bool hex = boxes[i].Text.Length == 2 && byte.TryParse(boxes[i].Text, NumberStyles.HexNumber, null, out value);
+				keys[i] = value;
+				boxes[i].BackColor = hex ? OkBackColor : ErrorBackColor;
+				good &= hex;
+			}
+			if (!good)
+			{
+				return;
+			}
+			Module1.bki(utility, 4, statusMifSectorText);
+			for (int sector = first; sector <= last; sector++)
+			{
+				if (Module1.WriteRegion(device->Handle, 3, sector * 12, keys, 12) != 1)
+				{
+					Module1.bki(utility, 1, statusMifSectorText);
+					return;
+				}
+				mifSectorCfgProgressBar.Value = (sector - first + 1) * 100 / (last - first + 1);
+			}
+			readAllCfgMifareSectorCfg_Click(this, EventArgs.Empty);
+		}
+	}
+}
