@@ -16,12 +16,14 @@ using Belvidor;
  *   0x05 firmware packet kind (0 flash, 1 EEPROM), address (4 bytes, low first), up to 128 bytes
  *   0x06 firmware end    kind, size (4 bytes, low first): the image is whole, the lock keeps it
  *
- * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
+ * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
+ * settings there at the struct's own offsets), 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
- * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
- * events. Writing the clock sets it; the device keeps it running. Each
- * family's step functions move one region into or out of its struct. A Tronic keeps its Valtabex1
+ * UID of the card of the last operation, 0 when none), 3 codes (the Mifare lock: the keys of card
+ * sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system events. Writing the
+ * clock sets it; the device keeps it running. Each family's step functions move one region into
+ * or out of its struct. A Tronic keeps its Valtabex1
  * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
  * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
  * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs).

@@ -16,14 +16,14 @@ public struct Tr_Parameters
     [FieldOffset(6)] public sbyte MANAGE_MODE;
     [FieldOffset(7)] public sbyte MASTER_MODE;
     [FieldOffset(8)] public sbyte USER_MODE;
-    [FieldOffset(9)] public byte LOCK_LED;
+    [FieldOffset(9)] public sbyte OUT_COMM_TIME;
     [FieldOffset(10)] public sbyte BUZ_LEVEL;
     [FieldOffset(11)] public short LOCK_TIME;
     [FieldOffset(13)] public short UNLOCK_TIME;
     [FieldOffset(15)] public int OPERATIONS;
     [FieldOffset(19)] public int IDOF;
     [FieldOffset(23)] public short NCLOCK;
-    [FieldOffset(25)] public sbyte OUT_COMM_TIME;
+    [FieldOffset(25)] public byte LOCK_LED;
     [FieldOffset(26)] public sbyte WAIT_TAG_TIME;
     [FieldOffset(27)] public sbyte LOCK_AB_TIME;
     [FieldOffset(28)] public sbyte INSPECT_TIME;
