@@ -225,26 +225,6 @@ internal partial class Module1
         throw new NotImplementedException("[mifare-lock]");
     }
 
-    internal static unsafe int bgk(RD200MIFARECLASS* self, T2* TAG, int block, int mode, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[rd200-cards]");
-    }
-
-    internal static unsafe void bgy(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[rd200-cards]");
-    }
-
-    internal static unsafe int bgz(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
-    {
-        throw new NotImplementedException("[rd200-cards]");
-    }
-
-    internal static unsafe int bha(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n, int sector, int block, int keyType)
-    {
-        throw new NotImplementedException("[rd200-cards]");
-    }
-
     internal static unsafe int auc(DE620MIFDESCLASS* self)
     {
         throw new NotImplementedException("[de620-sectors]");

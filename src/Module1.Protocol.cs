@@ -13,6 +13,14 @@ using Belvidor;
  *   0x02 read region     region, offset (2 bytes, low first), length (1 byte) -> the bytes
  *   0x03 write region    region, offset (2 bytes, low first), the bytes
  *   0x04 door            1 open, 0 close
+ *   0x10 card request    -> 1 when a card is on the reader, 0 when none
+ *   0x11 card select     -> the card's UID (4 to 10 bytes); every sector closed again
+ *   0x12 authenticate    sector, key type (0 key A, 1 key B), the key (6 bytes): opens the sector
+ *   0x13 read block      sector, block -> its 16 bytes (the sector open)
+ *   0x14 write block     sector, block, the 16 bytes (the sector open)
+ * The card commands (RD200 reader) work on a Mifare 4K card: sectors 0 to 31 of 4 blocks, 32 to
+ * 39 of 16, of 16 bytes each, the last block of a sector its trailer (key A, access bits, key B).
+ * Status 0xE4: no card on the reader, or the card refused (a wrong key, a sector not open).
  *
  * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;

@@ -590,7 +590,6 @@ namespace BelviDor
         void ResetUserControls()
         {
             // RESET MIFARE USER CONTROLS
-            IdofCustUser.Text = "";
             FirmwareUser.Text = "";
             IdConfigurationUser.Text = "";
             IdCustomerUser.Text = "";

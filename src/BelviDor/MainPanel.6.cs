@@ -18,6 +18,11 @@ namespace BelviDor
 			cmd->ReadRegion = 0x02;
 			cmd->WriteRegion = 0x03;
 			cmd->Door = 0x04;
+			cmd->CardRequest = 0x10;
+			cmd->CardSelect = 0x11;
+			cmd->CardAuthenticate = 0x12;
+			cmd->CardRead = 0x13;
+			cmd->CardWrite = 0x14;
 			Module1.commands = cmd;
 		}
 
@@ -212,6 +217,7 @@ namespace BelviDor
 					tabDeviceConfig.TabPages.Add(tabStateUser);
 					tabDeviceConfig.TabPages.Add(tabConfUser);
 					tabDeviceConfig.TabPages.Add(tabAutoOpen);
+					FillCardCombos();
 					UserButtonsPanel.Visible = true;
 					break;
 			}

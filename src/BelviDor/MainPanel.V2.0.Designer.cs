@@ -358,6 +358,7 @@ namespace BelviDor
             resources.ApplyResources(this.SaveConfigButtonUser, "SaveConfigButtonUser");
             this.SaveConfigButtonUser.Name = "SaveConfigButtonUser";
             this.SaveConfigButtonUser.UseVisualStyleBackColor = false;
+            this.SaveConfigButtonUser.Click += new System.EventHandler(this.SaveConfigButtonUser_Click);
             this.SetClockButtonUser.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.SetClockButtonUser.FlatAppearance.BorderSize = 0;
             resources.ApplyResources(this.SetClockButtonUser, "SetClockButtonUser");

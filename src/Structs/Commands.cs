@@ -10,4 +10,9 @@ public struct Commands
     public byte ReadRegion;
     public byte WriteRegion;
     public byte Door;
+    public byte CardRequest;
+    public byte CardSelect;
+    public byte CardAuthenticate;
+    public byte CardRead;
+    public byte CardWrite;
 }

@@ -2,11 +2,12 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The parameters a card reader or a parameter card carries: the Mifare1 layout up to 822 (aty,
-/// bgu and bgv compare the two types at the same offsets), then the reader's own fields that bgu
-/// and bhb compare.
+/// bgu and bgv compare the two types at the same offsets; the lock state a lock leaves on the card
+/// at 15 and 30 to 39), then the reader's own fields that bgu and bhb compare, and the keypad's
+/// attempts and blocking.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 928)]
-public struct Tr_Parameters
+public unsafe struct Tr_Parameters
 {
     [FieldOffset(0)] public sbyte KEY_A;
     [FieldOffset(1)] public short ID_CUSTOMER;
@@ -28,6 +29,9 @@ public struct Tr_Parameters
     [FieldOffset(27)] public sbyte LOCK_AB_TIME;
     [FieldOffset(28)] public sbyte INSPECT_TIME;
     [FieldOffset(29)] public sbyte TAG_ACCEPTED;
+    [FieldOffset(30)] public byte BATTERY;
+    [FieldOffset(31)] public byte LAST_OPERATION;
+    [FieldOffset(32)] public fixed byte UID_LAST[8];
     [FieldOffset(434)] public int EVENT_FLASH;
     [FieldOffset(448)] public RTC1 CLOCK;
     [FieldOffset(816)] public byte minutes;
@@ -37,6 +41,8 @@ public struct Tr_Parameters
     [FieldOffset(820)] public byte mode;
     [FieldOffset(821)] public byte type;
     [FieldOffset(822)] public sbyte timeH;
+    [FieldOffset(823)] public sbyte ATTEMPT_ERRORS;
+    [FieldOffset(824)] public sbyte BLOCKING;
     [FieldOffset(875)] public int USER_CODE;
     [FieldOffset(893)] public sbyte TIMED;
     [FieldOffset(915)] public short OPEN_HOUR;

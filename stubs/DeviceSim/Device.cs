@@ -1,7 +1,8 @@
 // Stand-in for a lock or card reader on a serial line: it keeps the device's memory regions,
 // clock, door state and logs, and answers the program's frame protocol (described at the top of
 // src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
-// events a real lock records (openings and closings, clock set, programming).
+// events a real lock records (openings and closings, clock set, programming). The RD200 reader
+// holds one Card and answers the card commands on it.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -17,6 +18,7 @@ namespace DeviceSim
         public readonly int Type;
         public readonly string Version;
         public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
+        public readonly Card Card;
         TimeSpan clockOffset = TimeSpan.Zero;
 
         public Device(string family)
@@ -38,6 +40,10 @@ namespace DeviceSim
                 Regions[region] = new byte[RegionSize];
             }
             Regions[2][1] = 80;
+            if (Family == 6)
+            {
+                Card = new Card();
+            }
         }
 
         public DateTime Now
@@ -144,8 +150,51 @@ namespace DeviceSim
                         return new byte[] { 0 };
                     }
                 default:
-                    return new byte[] { 0xE2 };
+                    return Card == null || command < 0x10 || command > 0x14 ? new byte[] { 0xE2 } : CardAnswer(command, data);
             }
+        }
+
+        /// <summary>
+        /// Answers a card command of the reader; 0xE4 when there is no card or the card refuses.
+        /// </summary>
+        byte[] CardAnswer(byte command, byte[] data)
+        {
+            List<byte> answer = new List<byte> { 0 };
+            switch (command)
+            {
+                case 0x10:
+                    answer.Add((byte)(Card.Present ? 1 : 0));
+                    break;
+                case 0x11:
+                    if (!Card.Present)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    Card.Select();
+                    answer.AddRange(Card.Uid);
+                    break;
+                case 0x12:
+                    if (data.Length != 8 || !Card.Authenticate(data[0], data[1], new List<byte>(data).GetRange(2, 6).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+                case 0x13:
+                    byte[] block = data.Length == 2 ? Card.Read(data[0], data[1]) : null;
+                    if (block == null)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    answer.AddRange(block);
+                    break;
+                default:
+                    if (data.Length != 18 || !Card.Write(data[0], data[1], new List<byte>(data).GetRange(2, 16).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+            }
+            return answer.ToArray();
         }
 
         /// <summary>
@@ -153,6 +202,12 @@ namespace DeviceSim
         /// </summary>
         public virtual void Command(string line)
         {
+            if (Card != null && (line == "remove" || line == "insert"))
+            {
+                Card.Present = line == "insert";
+                Console.WriteLine(line == "insert" ? "card put on the reader" : "card taken off the reader");
+                return;
+            }
             Console.WriteLine("unknown command: " + line);
         }
 
