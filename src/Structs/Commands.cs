@@ -12,4 +12,9 @@ public struct Commands
     public byte Door;
     public byte FirmwarePacket;
     public byte FirmwareEnd;
+    public byte CardRequest;
+    public byte CardSelect;
+    public byte CardAuthenticate;
+    public byte CardRead;
+    public byte CardWrite;
 }

@@ -2,7 +2,8 @@
 // clock, door state and logs, and answers the program's frame protocol (described at the top of
 // src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
 // events a real lock records (openings and closings, clock set, programming). It keeps the
-// firmware images it receives and prints their size and checksum when a transfer ends.
+// firmware images it receives and prints their size and checksum when a transfer ends. The RD200
+// reader holds one Card and answers the card commands on it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +21,7 @@ namespace DeviceSim
         public readonly string Version;
         public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
         public readonly byte[][] Firmware = { new byte[0], new byte[0] };
+        public readonly Card Card;
         TimeSpan clockOffset = TimeSpan.Zero;
 
         public Device(string family)
@@ -52,6 +54,10 @@ namespace DeviceSim
             {
                 // The tag type a new Mifare (1) or DESFire (2) lock accepts, at Mifare1's offset.
                 Regions[0][29] = (byte)(Family - 3);
+            }
+            if (Family == 6)
+            {
+                Card = new Card();
             }
         }
 
@@ -197,8 +203,51 @@ namespace DeviceSim
                         return new byte[] { 0 };
                     }
                 default:
-                    return new byte[] { 0xE2 };
+                    return Card == null || command < 0x10 || command > 0x14 ? new byte[] { 0xE2 } : CardAnswer(command, data);
             }
+        }
+
+        /// <summary>
+        /// Answers a card command of the reader; 0xE4 when there is no card or the card refuses.
+        /// </summary>
+        byte[] CardAnswer(byte command, byte[] data)
+        {
+            List<byte> answer = new List<byte> { 0 };
+            switch (command)
+            {
+                case 0x10:
+                    answer.Add((byte)(Card.Present ? 1 : 0));
+                    break;
+                case 0x11:
+                    if (!Card.Present)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    Card.Select();
+                    answer.AddRange(Card.Uid);
+                    break;
+                case 0x12:
+                    if (data.Length != 8 || !Card.Authenticate(data[0], data[1], new List<byte>(data).GetRange(2, 6).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+                case 0x13:
+                    byte[] block = data.Length == 2 ? Card.Read(data[0], data[1]) : null;
+                    if (block == null)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    answer.AddRange(block);
+                    break;
+                default:
+                    if (data.Length != 18 || !Card.Write(data[0], data[1], new List<byte>(data).GetRange(2, 16).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+            }
+            return answer.ToArray();
         }
 
         /// <summary>
@@ -223,6 +272,15 @@ namespace DeviceSim
                 case "tag":
                     Present(words.Length > 1 ? words[1] : "", words.Length > 2 ? words[2] : "user");
                     break;
+                case "remove":
+                case "insert":
+                    if (Card != null)
+                    {
+                        Card.Present = words[0] == "insert";
+                        Console.WriteLine(Card.Present ? "card put on the reader" : "card taken off the reader");
+                        break;
+                    }
+                    goto default;
                 default:
                     Console.WriteLine("unknown command: " + line);
                     break;
