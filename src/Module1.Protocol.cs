@@ -13,17 +13,36 @@ using Belvidor;
  *   0x02 read region     region, offset (2 bytes, low first), length (1 byte) -> the bytes
  *   0x03 write region    region, offset (2 bytes, low first), the bytes
  *   0x04 door            1 open, 0 close
+ *   0x05 firmware packet kind (0 flash, 1 EEPROM), address (4 bytes, low first), up to 128 bytes
+ *   0x06 firmware end    kind, size (4 bytes, low first): the image is whole, the lock keeps it
+ *   0x10 card request    -> 1 when a card is on the reader, 0 when none
+ *   0x11 card select     -> the card's UID (4 to 10 bytes); every sector closed again
+ *   0x12 authenticate    sector, key type (0 key A, 1 key B), the key (6 bytes): opens the sector
+ *   0x13 read block      sector, block -> its 16 bytes (the sector open)
+ *   0x14 write block     sector, block, the 16 bytes (the sector open)
+ * The card commands (RD200 reader) work on a Mifare 4K card: sectors 0 to 31 of 4 blocks, 32 to
+ * 39 of 16, of 16 bytes each, the last block of a sector its trailer (key A, access bits, key B).
+ * Status 0xE4: no card on the reader, or the card refused (a wrong key, a sector not open).
  *
- * Regions of device memory: 0 configuration, 1 clock (RTC1: second, minute, hour, day, week
+ * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
+ * settings there at the struct's own offsets), 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
- * UID of the card of the last operation, 0 when none), 3 codes, 4 register, 5 tags, 6 system
- * events (SysEventLog_s records). Writing the clock sets it; the device keeps it running. Each
- * family's step functions move one region into or out of its struct. A Tronic keeps its Valtabex1
+ * UID of the card of the last operation, 0 when none), 3 codes (the Mifare lock: the keys of card
+ * sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system events. Writing the
+ * clock sets it; the device keeps it running. Each family's step functions move one region into
+ * or out of its struct. A Tronic keeps its Valtabex1
  * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
  * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
  * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs). An Elock and a key keep
  * their settings and codes at the same offsets (Module1.ElockKey.cs).
+ *
+ * Logs (regions 4, 5, 6): a 2-byte count, then the records, oldest first. A system event is a
+ * SysEventLog_s: id (2 bytes), data (2 bytes), timestamp (4 bytes, seconds since 2000-01-01 by
+ * the lock's clock); ids: 3 clock set, 4 programming (data: the configuration offset written).
+ * Register and tags records are 16 bytes: the same 8, then the card's UID (8 bytes, 0 when
+ * none). Register ids: 1 opened, 2 closed; data: 0 by the door command, 1 by a card. Tags ids:
+ * the tag's kind, 1 user, 3 master, 4 management; the timestamp is when it was assigned.
  *
  * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,

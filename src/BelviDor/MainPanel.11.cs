@@ -26,13 +26,8 @@ namespace BelviDor
 		/// Reads the chosen key into the key tab: firmware version, key type and its five codes; a
 		/// failure shows the step that failed (baz).
 		/// </summary>
-		unsafe void ReadKey()
+		unsafe void ReadKey(ValtabexConnection.DeviceFamilyConnected* device)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
-			if (device == null)
-			{
-				return;
-			}
 			ResetTronicConfigControls();
 			Module1.bki(utility, 3, StatusLabelUser);
 			progressBarUser.Value = 50;
@@ -60,10 +55,9 @@ namespace BelviDor
 		/// read or of old firmware), reads it back and compares (bbn); a field read back different
 		/// shows its compare code.
 		/// </summary>
-		unsafe void ProgramKey()
+		unsafe void ProgramKey(ValtabexConnection.DeviceFamilyConnected* device)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
-			if (device == null || CheckInputData(KeyType1, &m_confTronic->KeyType) == 0)
+			if (CheckInputData(KeyType1, &m_confTronic->KeyType) == 0)
 			{
 				return;
 			}
@@ -82,25 +76,6 @@ namespace BelviDor
 			if (field != 0)
 			{
 				StatusLabelUser.Text += " (" + field + ")";
-			}
-		}
-
-		/// <summary>
-		/// The reader buttons serve the key tab too.
-		/// </summary>
-		private void ReadButtonUser_Click(object sender, EventArgs e)
-		{
-			if (devType == 3)
-			{
-				ReadKey();
-			}
-		}
-
-		private void ProgramButtonUser_Click(object sender, EventArgs e)
-		{
-			if (devType == 3)
-			{
-				ProgramKey();
 			}
 		}
 

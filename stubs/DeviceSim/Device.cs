@@ -1,9 +1,12 @@
 // Stand-in for a lock or card reader on a serial line: it keeps the device's memory regions,
 // clock, door state and logs, and answers the program's frame protocol (described at the top of
 // src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
-// events a real lock records (openings and closings, clock set, programming).
+// events a real lock records (openings and closings, clock set, programming). It keeps the
+// firmware images it receives and prints their size and checksum when a transfer ends. The RD200
+// reader holds one Card and answers the card commands on it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace DeviceSim
@@ -17,6 +20,8 @@ namespace DeviceSim
         public readonly int Type;
         public readonly string Version;
         public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
+        public readonly byte[][] Firmware = { new byte[0], new byte[0] };
+        public readonly Card Card;
         TimeSpan clockOffset = TimeSpan.Zero;
 
         public Device(string family)
@@ -45,6 +50,15 @@ namespace DeviceSim
                 Regions[0][7] = 4;
                 Regions[0][9] = 5;
             }
+            if (Family == 4 || Family == 5)
+            {
+                // The tag type a new Mifare (1) or DESFire (2) lock accepts, at Mifare1's offset.
+                Regions[0][29] = (byte)(Family - 3);
+            }
+            if (Family == 6)
+            {
+                Card = new Card();
+            }
         }
 
         public DateTime Now
@@ -58,22 +72,44 @@ namespace DeviceSim
         }
 
         /// <summary>
-        /// Appends a record to a log region: a 2-byte count, then 8-byte records.
+        /// Appends a record to a log region: a 2-byte count, then 8-byte records (id, data,
+        /// timestamp); in the register and the tags, the UID of the card of the last operation
+        /// (state bytes 7..14) follows each.
         /// </summary>
         void Log(byte region, ushort first, short data)
         {
             byte[] log = Regions[region];
+            int size = region == 6 ? 8 : 16;
             int count = BitConverter.ToUInt16(log, 0);
-            int at = 2 + count * 8;
-            if (at + 8 > log.Length)
+            int at = 2 + count * size;
+            if (at + size > log.Length)
             {
                 return;
             }
             BitConverter.GetBytes(first).CopyTo(log, at);
             BitConverter.GetBytes(data).CopyTo(log, at + 2);
             BitConverter.GetBytes((int)(Now - Epoch).TotalSeconds).CopyTo(log, at + 4);
+            if (size == 16)
+            {
+                Array.Copy(Regions[2], 7, log, at + 8, 8);
+            }
             BitConverter.GetBytes((ushort)(count + 1)).CopyTo(log, 0);
-            Console.WriteLine(Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (region == 4 ? (first == 1 ? "door opened" : "door closed") : first == 3 ? "clock set" : "programmed at " + data));
+            Console.WriteLine(Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (region == 4 ? (first == 1 ? "door opened" : "door closed") : region == 5 ? "tag assigned" : first == 3 ? "clock set" : "programmed at " + data));
+        }
+
+        /// <summary>
+        /// Opens (1) or closes (0) the door and records it in the register; how: 0 by the door
+        /// command, 1 by a card.
+        /// </summary>
+        void Operate(byte open, short how)
+        {
+            Regions[2][0] = open;
+            Regions[2][6] = (byte)(open == 1 ? 1 : 2);
+            if (open == 1)
+            {
+                BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
+            }
+            Log(4, Regions[2][6], how);
         }
 
         byte[] Clock()
@@ -141,18 +177,77 @@ namespace DeviceSim
                         {
                             return new byte[] { 0xE3 };
                         }
-                        Regions[2][0] = data[0];
-                        Regions[2][6] = (byte)(data[0] == 1 ? 1 : 2);
-                        if (data[0] == 1)
+                        Array.Clear(Regions[2], 7, 8);
+                        Operate(data[0], 0);
+                        return new byte[] { 0 };
+                    }
+                case 0x05:
+                case 0x06:
+                    {
+                        int at = data.Length >= 5 ? BitConverter.ToInt32(data, 1) : -1;
+                        if (at < 0 || data[0] > 1 || Family > 5 || Family == 3)
                         {
-                            BitConverter.GetBytes(BitConverter.ToInt32(Regions[2], 2) + 1).CopyTo(Regions[2], 2);
+                            return new byte[] { 0xE3 };
                         }
-                        Log(4, Regions[2][6], 0);
+                        if (command == 0x06)
+                        {
+                            Array.Resize(ref Firmware[data[0]], at);
+                            Console.WriteLine((data[0] == 0 ? "flash" : "eeprom") + " received: " + at + " bytes, checksum " + Firmware[data[0]].Sum(b => (long)b).ToString("X8"));
+                            return new byte[] { 0 };
+                        }
+                        if (at + data.Length - 5 > Firmware[data[0]].Length)
+                        {
+                            Array.Resize(ref Firmware[data[0]], at + data.Length - 5);
+                        }
+                        Array.Copy(data, 5, Firmware[data[0]], at, data.Length - 5);
                         return new byte[] { 0 };
                     }
                 default:
-                    return new byte[] { 0xE2 };
+                    return Card == null || command < 0x10 || command > 0x14 ? new byte[] { 0xE2 } : CardAnswer(command, data);
             }
+        }
+
+        /// <summary>
+        /// Answers a card command of the reader; 0xE4 when there is no card or the card refuses.
+        /// </summary>
+        byte[] CardAnswer(byte command, byte[] data)
+        {
+            List<byte> answer = new List<byte> { 0 };
+            switch (command)
+            {
+                case 0x10:
+                    answer.Add((byte)(Card.Present ? 1 : 0));
+                    break;
+                case 0x11:
+                    if (!Card.Present)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    Card.Select();
+                    answer.AddRange(Card.Uid);
+                    break;
+                case 0x12:
+                    if (data.Length != 8 || !Card.Authenticate(data[0], data[1], new List<byte>(data).GetRange(2, 6).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+                case 0x13:
+                    byte[] block = data.Length == 2 ? Card.Read(data[0], data[1]) : null;
+                    if (block == null)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    answer.AddRange(block);
+                    break;
+                default:
+                    if (data.Length != 18 || !Card.Write(data[0], data[1], new List<byte>(data).GetRange(2, 16).ToArray()))
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    break;
+            }
+            return answer.ToArray();
         }
 
         /// <summary>
@@ -174,10 +269,60 @@ namespace DeviceSim
                     }
                     Console.WriteLine("rotating codes: " + count);
                     break;
+                case "tag":
+                    Present(words.Length > 1 ? words[1] : "", words.Length > 2 ? words[2] : "user");
+                    break;
+                case "remove":
+                case "insert":
+                    if (Card != null)
+                    {
+                        Card.Present = words[0] == "insert";
+                        Console.WriteLine(Card.Present ? "card put on the reader" : "card taken off the reader");
+                        break;
+                    }
+                    goto default;
                 default:
                     Console.WriteLine("unknown command: " + line);
                     break;
             }
+        }
+
+        /// <summary>
+        /// "tag UID [user|master|management]": a card (UID in hex, up to 8 bytes) presented to a
+        /// lock opens it; the lock records it in the register and, the first time, among its
+        /// assigned tags under its kind (1 user, 3 master, 4 management).
+        /// </summary>
+        void Present(string hex, string kindName)
+        {
+            int kind = Array.IndexOf(new[] { "", "user", "", "master", "management" }, kindName);
+            byte[] uid = new byte[8];
+            try
+            {
+                for (int i = 0; i < hex.Length / 2 && hex.Length <= 16; i++)
+                {
+                    uid[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+                }
+            }
+            catch (FormatException)
+            {
+                kind = -1;
+            }
+            if ((Family != 4 && Family != 5) || kind < 1 || hex.Length == 0 || hex.Length > 16 || hex.Length % 2 != 0)
+            {
+                Console.WriteLine("no such tag or no card lock: tag " + hex + " " + kindName);
+                return;
+            }
+            uid.CopyTo(Regions[2], 7);
+            Operate(1, 1);
+            byte[] tags = Regions[5];
+            for (int at = 2; at < 2 + BitConverter.ToUInt16(tags, 0) * 16; at += 16)
+            {
+                if (BitConverter.ToUInt64(tags, at + 8) == BitConverter.ToUInt64(uid, 0))
+                {
+                    return;
+                }
+            }
+            Log(5, (ushort)kind, 0);
         }
 
         /// <summary>
