@@ -34,7 +34,8 @@ using Belvidor;
  * or out of its struct. A Tronic keeps its Valtabex1
  * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
  * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
- * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs).
+ * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs). An Elock and a key keep
+ * their settings and codes at the same offsets (Module1.ElockKey.cs).
  *
  * Logs (regions 4, 5, 6): a 2-byte count, then the records, oldest first. A system event is a
  * SysEventLog_s: id (2 bytes), data (2 bytes), timestamp (4 bytes, seconds since 2000-01-01 by

@@ -288,7 +288,7 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Reads the card on the chosen reader into the tabs.
+		/// Reads the card on the chosen reader into the tabs, or the chosen key into the key tab.
 		/// </summary>
 		private unsafe void ReadButtonUser_Click(object sender, EventArgs e)
 		{
@@ -299,6 +299,9 @@ namespace BelviDor
 			}
 			switch (device->Family)
 			{
+				case 3:
+					ReadKey(device);
+					break;
 				case 6:
 					ReadCardOnReader(device);
 					break;
@@ -306,7 +309,7 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Programs the tabs onto the card on the chosen reader.
+		/// Programs the tabs onto the card on the chosen reader, or the key tab onto the chosen key.
 		/// </summary>
 		private unsafe void ProgramButtonUser_Click(object sender, EventArgs e)
 		{
@@ -317,6 +320,9 @@ namespace BelviDor
 			}
 			switch (device->Family)
 			{
+				case 3:
+					ProgramKey(device);
+					break;
 				case 6:
 					ProgramCardOnReader(device);
 					break;

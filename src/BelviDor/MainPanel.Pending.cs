@@ -5,11 +5,6 @@ namespace BelviDor
 {
 	public partial class MainPanel : Form
 	{
-		private void KeyType1_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			// [elock-key]
-		}
-
 		private void AddKeyButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException("[de620-sectors]");
