@@ -17,10 +17,13 @@ using Belvidor;
  *   0x06 firmware end    kind, size (4 bytes, low first): the image is whole, the lock keeps it
  *
  * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
- * settings there at the struct's own offsets), 1 clock (RTC1: second, minute, hour, day, week
+ * settings there at the struct's own offsets, and their device id at 440: 0 PRO, 12 SLIM, as bla
+ * gives it), 1 clock (RTC1: second, minute, hour, day, week
  * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
  * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
- * UID of the card of the last operation, 0 when none), 3 codes (the Mifare lock: the keys of card
+ * UID of the card of the last operation, 0 when none; 32..33: the lock's verification report, an
+ * ErrorReport_u as bed decodes it, 0 when good; 34..35: the keys of a Tronic's keypad pressed, bit
+ * n for key n), 3 codes (the Mifare lock: the keys of card
  * sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system events. Writing the
  * clock sets it; the device keeps it running. Each family's step functions move one region into
  * or out of its struct. A Tronic keeps its Valtabex1

@@ -584,7 +584,8 @@ namespace BelviDor
             this.Update();
             ResetDeviceButtons();
 
-            this.butt11.BackColor = SystemColors.GradientInactiveCaption;
+            foreach (Control key in tronicKeyPadPanel.Controls)
+                key.BackColor = SystemColors.GradientInactiveCaption;
         }
 
         void ResetUserControls()

@@ -130,6 +130,7 @@ namespace BelviDor
 		{
 			devType = -1;
 			RemoveAllTabs();
+			ShowProductionPanel(false);
 			ResetDeviceButtons();
 			OpenCloseButton.Visible = false;
 			UserButtonsPanel.Visible = false;
@@ -159,6 +160,7 @@ namespace BelviDor
 			ResetDeviceButtons();
 			ButtonsPtr[button].BackColor = SystemColors.GradientActiveCaption;
 			RemoveAllTabs();
+			ShowProductionPanel(false);
 			scanningLabel.Visible = false;
 			UserButtonsPanel.Visible = false;
 			OpenCloseButton.Visible = false;
@@ -202,7 +204,6 @@ namespace BelviDor
 					}
 					tabDeviceConfig.TabPages.Add(tabSysEvLogs);
 					tabDeviceConfig.TabPages.Add(tabFirmUpdate);
-					tabDeviceConfig.TabPages.Add(tabProductionUids);
 					if (isSpecialCfgSTEnabled)
 					{
 						tabDeviceConfig.TabPages.Add(tabSpecialConfigST);

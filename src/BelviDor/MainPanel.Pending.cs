@@ -135,41 +135,6 @@ namespace BelviDor
 			throw new NotImplementedException("[de620-sectors]");
 		}
 
-		private void LoadProductionFileButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void LoadProductionFileFromBarcode_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void ProductionTestButtonTronic_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void ProductionTestButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void StartButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void sendSpecialCfgButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("[production]");
-		}
-
-		private void tabSpecialConfigST_Enter(object sender, EventArgs e)
-		{
-			// [production]
-		}
-
 		int ChekHexCharacter(sbyte character)
 		{
 			throw new NotImplementedException("[de620-sectors]");

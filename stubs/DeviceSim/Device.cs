@@ -162,6 +162,10 @@ namespace DeviceSim
                         else if (region == 0)
                         {
                             Log(6, 4, (short)offset);
+                            if ((Family == 4 || Family == 5) && offset <= 440 && offset + length > 440)
+                            {
+                                Console.WriteLine("device id " + memory[440] + ": " + (memory[440] == 12 ? "SLIM" : "PRO"));
+                            }
                         }
                         return new byte[] { 0 };
                     }
@@ -219,6 +223,18 @@ namespace DeviceSim
                         BitConverter.GetBytes(int.Parse(words[i + 1])).CopyTo(Regions[3], 258 + i * 4);
                     }
                     Console.WriteLine("rotating codes: " + count);
+                    break;
+                case "key":
+                    // key <n>: a Tronic's keypad key n (0 to 11) is pressed; the lock keeps the keys
+                    // pressed as bits of state bytes 34..35.
+                    int key;
+                    if (Family != 1 || words.Length != 2 || !int.TryParse(words[1], out key) || key < 0 || key > 11)
+                    {
+                        Console.WriteLine("no such key or no keypad: " + line);
+                        break;
+                    }
+                    BitConverter.GetBytes((ushort)(BitConverter.ToUInt16(Regions[2], 34) | 1 << key)).CopyTo(Regions[2], 34);
+                    Console.WriteLine("key " + key + " pressed");
                     break;
                 case "tag":
                     Present(words.Length > 1 ? words[1] : "", words.Length > 2 ? words[2] : "user");

@@ -42,26 +42,6 @@ namespace BelviDor.Tests
             }));
         }
 
-        /// <summary>
-        /// Accepts the next file dialog with the given file.
-        /// </summary>
-        static Timer AcceptFileDialog(string path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         static Device LockWithSettings(string family)
         {
             Device device = new Device(family);
@@ -226,21 +206,21 @@ namespace BelviDor.Tests
                     C<Button>(form, "ReadButton").PerformClick();
                     string read = Snapshot(form);
                     Assert.False(C<ComboBox>(form, "OpenTagType").Visible);
-                    using (AcceptFileDialog(basic))
+                    using (TheProgram.AcceptFileDialog(basic))
                     {
                         C<Button>(form, "SaveConfigButton_MIF").PerformClick();
                     }
                     Assert.DoesNotContain("TagAccepted=", File.ReadAllText(basic));
                     C<Button>(form, "AdvancedButton").PerformClick();
                     Assert.True(C<ComboBox>(form, "OpenTagType").Visible);
-                    using (AcceptFileDialog(full))
+                    using (TheProgram.AcceptFileDialog(full))
                     {
                         C<Button>(form, "SaveConfigButton_MIF").PerformClick();
                     }
                     Assert.Contains("TagAccepted=0\nMode=1\nLockLed=1", File.ReadAllText(full));
                     Edit(form);
                     C<ComboBox>(form, "OpenTagType").SelectedIndex = 1;
-                    using (AcceptFileDialog(full))
+                    using (TheProgram.AcceptFileDialog(full))
                     {
                         C<Button>(form, "LoadConfigButton_MIF").PerformClick();
                     }

@@ -57,6 +57,26 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
+        /// Accepts the next file dialog with the given file.
+        /// </summary>
+        public static System.Windows.Forms.Timer AcceptFileDialog(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// Runs the message loop until the condition holds, at most seconds long.
         /// </summary>
         public static bool Wait(Func<bool> condition, int seconds)

@@ -16,7 +16,8 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// Starts the program, chooses the Mifare lock on ttyUSB90 and shows the production UID tab.
+        /// Starts the program, chooses the Mifare lock on ttyUSB90, opens its production panel and shows
+        /// the production UID tab.
         /// </summary>
         static MainPanel StartOnUidTab()
         {
@@ -25,6 +26,7 @@ namespace BelviDor.Tests
             Assert.True(TheProgram.Wait(() => (mifare = Enumerable.Range(1, 10).Select(i => TheProgram.Find<Button>(form, "ButtonValtabex" + i))
                 .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(ttyUSB90)"))) != null, 5));
             mifare.PerformClick();
+            TheProgram.Find<Button>(form, "ProductionTestButton").PerformClick();
             TabControl tabs = TheProgram.Find<TabControl>(form, "tabDeviceConfig");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Name == "tabProductionUids");
             Application.DoEvents();
