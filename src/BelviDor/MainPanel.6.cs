@@ -135,6 +135,7 @@ namespace BelviDor
 		{
 			devType = -1;
 			RemoveAllTabs();
+			ShowProductionPanel(false);
 			ResetDeviceButtons();
 			OpenCloseButton.Visible = false;
 			UserButtonsPanel.Visible = false;
@@ -165,6 +166,7 @@ namespace BelviDor
 			ResetDeviceButtons();
 			ButtonsPtr[button].BackColor = SystemColors.GradientActiveCaption;
 			RemoveAllTabs();
+			ShowProductionPanel(false);
 			scanningLabel.Visible = false;
 			UserButtonsPanel.Visible = false;
 			OpenCloseButton.Visible = false;
@@ -213,7 +215,6 @@ namespace BelviDor
 					}
 					tabDeviceConfig.TabPages.Add(tabSysEvLogs);
 					tabDeviceConfig.TabPages.Add(tabFirmUpdate);
-					tabDeviceConfig.TabPages.Add(tabProductionUids);
 					if (isSpecialCfgSTEnabled)
 					{
 						tabDeviceConfig.TabPages.Add(tabSpecialConfigST);
