@@ -286,10 +286,15 @@ namespace BelviDor
 
 		/// <summary>
 		/// The Tronic configuration tab needs the taller window; every other tab uses the main
-		/// size.
+		/// size. While the production panel is open, the production UID tab shows its UID
+		/// drop-downs in place of the test steps.
 		/// </summary>
 		private void TabDeviceConfig_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (prodTestOn != 0)
+			{
+				setUpProductionPanel(tabDeviceConfig.SelectedTab != tabProductionUids);
+			}
 			if (tabDeviceConfig.SelectedTab == tabDeviceTronicConf)
 			{
 				this.MaximumSize = new Size(PANEL_TRONIC_SIZE_X, PANEL_TRONIC_SIZE_Y);

@@ -128,6 +128,10 @@ namespace BelviDor.Tests
                     Assert.Equal(new object[] { "04BEEF" }, TheProgram.Find<ComboBox>(form, "dropMstUID").Items.Cast<object>());
                     Assert.Equal(new object[] { "04BEEF" }, TheProgram.Find<ComboBox>(form, "dropUsrUID").Items.Cast<object>());
                     Assert.Equal(new object[] { "04C0FFEE" }, TheProgram.Find<ComboBox>(form, "dropMngUID").Items.Cast<object>());
+                    Assert.True(TheProgram.Find<Panel>(form, "productionUIDPanel").Visible);
+                    TabControl tabs = TheProgram.Find<TabControl>(form, "tabDeviceConfig");
+                    tabs.SelectedIndex = 0;
+                    Assert.False(TheProgram.Find<Panel>(form, "productionUIDPanel").Visible);
                 }
                 finally
                 {
