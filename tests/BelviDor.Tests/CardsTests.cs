@@ -191,27 +191,11 @@ namespace BelviDor.Tests
             }
         }
 
-        static Timer AcceptFileDialog(string path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void AParameterCardSavedToAFileLoadsBackIntoTheTabs()
         {
             string file = Path.Combine(Path.GetTempPath(), "cards-test.MCFG");
+            File.Delete(file);
             string[] carried = Params.Keys.Take(15).ToArray();
             using (Line line = new Line("/dev/ttyUSB68"))
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
@@ -225,7 +209,7 @@ namespace BelviDor.Tests
                     {
                         Set(form, field.Key, field.Value);
                     }
-                    using (AcceptFileDialog(file))
+                    using (TheProgram.AcceptFileDialog(file))
                     {
                         Press(form, "SaveConfigButtonUser");
                     }
@@ -235,7 +219,7 @@ namespace BelviDor.Tests
                         Set(form, name, 0);
                     }
                     C<TextBox>(form, "IDOFCard").Text = "1";
-                    using (AcceptFileDialog(file))
+                    using (TheProgram.AcceptFileDialog(file))
                     {
                         Press(form, "LoadConfigButtonUser");
                     }

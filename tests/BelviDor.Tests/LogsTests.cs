@@ -38,26 +38,6 @@ namespace BelviDor.Tests
             }
         }
 
-        /// <summary>
-        /// Accepts the next file dialog with path, as a user typing it in and pressing Save.
-        /// </summary>
-        static Timer SaveAs(string path)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
-                {
-                    object owner = dialog.GetType().GetField("owner", Hidden).GetValue(dialog);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(owner)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(owner)).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         static void Present(Device device, string line)
         {
             lock (device)
@@ -87,7 +67,7 @@ namespace BelviDor.Tests
                 string file = Path.Combine(Path.GetTempPath(), "register-75.txt");
                 File.Delete(file);
                 using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
-                using (SaveAs(file))
+                using (TheProgram.AcceptFileDialog(file))
                 {
                     TheProgram.Find<Button>(form, "ExportButton").PerformClick();
                     Assert.Equal(new[] { "The file was created." }, boxes.Shown);
@@ -119,7 +99,7 @@ namespace BelviDor.Tests
                 string file = Path.Combine(Path.GetTempPath(), "tags-76.txt");
                 File.Delete(file);
                 using (new TheProgram.MessageBoxes())
-                using (SaveAs(file))
+                using (TheProgram.AcceptFileDialog(file))
                 {
                     TheProgram.Find<Button>(form, "ExportTagsButton").PerformClick();
                 }

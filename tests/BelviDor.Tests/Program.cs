@@ -57,7 +57,8 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// Accepts the next file dialog with the given file.
+        /// Accepts the file dialogs shown while it lives with the given file, trying again until the
+        /// dialog has gone.
         /// </summary>
         public static System.Windows.Forms.Timer AcceptFileDialog(string path)
         {
@@ -67,7 +68,6 @@ namespace BelviDor.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
                 if (dialog != null)
                 {
-                    timer.Stop();
                     dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     ((Button)dialog.AcceptButton).PerformClick();
                 }
