@@ -110,8 +110,8 @@ internal partial class Module1
     /// <summary>
     /// One scan: drops the devices that went, forgets the ports no longer listed, and tries each
     /// new port that opens once: a device that answers identify within 300 ms joins its group
-    /// (RD200 readers with the readers, the others with the locks), a port that answers nothing is
-    /// left. Returns 1 when the devices changed, and sets Changed.
+    /// (the readers, RD200 and DE620, with the readers, the others with the locks), a port that
+    /// answers nothing is left. Returns 1 when the devices changed, and sets Changed.
     /// </summary>
     internal static unsafe int ScanPorts(ValtabexConnection* self)
     {
@@ -159,7 +159,7 @@ internal partial class Module1
                 int group = 416;
                 if (Identify(*(int*)&line, &family, &type, null) == 1)
                 {
-                    group = family == 6 ? 864 : 416;
+                    group = family >= 6 ? 864 : 416;
                 }
                 int* count = (int*)((nint)self + group);
                 if (family <= 0 || *count >= 5)

@@ -15,14 +15,20 @@ using Belvidor;
  *   0x04 door            1 open, 0 close
  *   0x05 firmware packet kind (0 flash, 1 EEPROM), address (4 bytes, low first), up to 128 bytes
  *   0x06 firmware end    kind, size (4 bytes, low first): the image is whole, the lock keeps it
- *   0x10 card request    -> 1 when a card is on the reader, 0 when none
+ *   0x10 card request    -> 1 when a card is on the reader, 0 when none; its type (77 Mifare 4K,
+ *                           65 DESFire)
  *   0x11 card select     -> the card's UID (4 to 10 bytes); every sector closed again
  *   0x12 authenticate    sector, key type (0 key A, 1 key B), the key (6 bytes): opens the sector
  *   0x13 read block      sector, block -> its 16 bytes (the sector open)
  *   0x14 write block     sector, block, the 16 bytes (the sector open)
  * The card commands (RD200 reader) work on a Mifare 4K card: sectors 0 to 31 of 4 blocks, 32 to
  * 39 of 16, of 16 bytes each, the last block of a sector its trailer (key A, access bits, key B).
- * Status 0xE4: no card on the reader, or the card refused (a wrong key, a sector not open).
+ *   0x20 application     -> the DESFire card's application: its AID (3 bytes), the size of its
+ *                           data (2 bytes, low first)
+ *   0x21 read data       offset (2 bytes, low first), length (1 byte) -> the application's bytes
+ *   0x22 write data      offset (2 bytes, low first), the bytes
+ * Status 0xE4: no card on the reader, or the card refused (a wrong key, a sector not open, a
+ * command of the other kind of card).
  *
  * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
  * settings there at the struct's own offsets), 1 clock (RTC1: second, minute, hour, day, week
@@ -43,9 +49,10 @@ using Belvidor;
  * none). Register ids: 1 opened, 2 closed; data: 0 by the door command, 1 by a card. Tags ids:
  * the tag's kind, 1 user, 3 master, 4 management; the timestamp is when it was assigned.
  *
- * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader.
+ * Families: 1 Tronic, 2 Elock, 3 key, 4 Mifare lock, 5 DESFire lock, 6 RD200 reader, 7 DE620
+ * reader (its card commands come from its maker's library, stubs/DE620Library.cs).
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,
- * 5 RD200 (checkType maps the types from 16 up onto the program's).
+ * 5 RD200, 6 DE620 (checkType maps the types from 16 up onto the program's).
  *
  * Errors, as bkj reports them: -10 the frame could not be written, -11 no answer or a broken
  * one (bad start, length or checksum), -12 the device refused the command.

@@ -302,6 +302,9 @@ namespace BelviDor
 				case 6:
 					ReadCardOnReader(device);
 					break;
+				case 7:
+					ReadCardOnDE620(device);
+					break;
 			}
 		}
 
@@ -319,6 +322,9 @@ namespace BelviDor
 			{
 				case 6:
 					ProgramCardOnReader(device);
+					break;
+				case 7:
+					ProgramCardOnDE620(device);
 					break;
 			}
 		}

@@ -57,6 +57,7 @@ namespace BelviDor
 			RestoreLanguage();
 			RestoreSettings();
 			LoadUser();
+			LoadKeyFile();
 		}
 
 		void SetTile_MainPanel()

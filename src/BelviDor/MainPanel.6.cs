@@ -25,6 +25,9 @@ namespace BelviDor
 			cmd->CardAuthenticate = 0x12;
 			cmd->CardRead = 0x13;
 			cmd->CardWrite = 0x14;
+			cmd->Application = 0x20;
+			cmd->ReadData = 0x21;
+			cmd->WriteData = 0x22;
 			Module1.commands = cmd;
 		}
 
@@ -144,7 +147,7 @@ namespace BelviDor
 		/// <summary>
 		/// Chooses the device of a button: its type goes through checkType (a user of low
 		/// permission is refused the types from 7 up), then its family's tabs show, with the
-		/// open/close button for the locks and the reader buttons for the RD200.
+		/// open/close button for the locks and the reader buttons for the RD200 and the DE620.
 		/// </summary>
 		unsafe void SelectDevice(int button)
 		{
@@ -214,6 +217,10 @@ namespace BelviDor
 					}
 					OpenCloseButton.Visible = true;
 					break;
+				case 7:
+					tabDeviceConfig.TabPages.Add(tabProductionRegister);
+					tabDeviceConfig.TabPages.Add(tabTagSectorKeys);
+					goto case 6;
 				case 6:
 					tabDeviceConfig.TabPages.Add(tabTagReader);
 					tabMifarePapamsAdded = true;
@@ -279,7 +286,7 @@ namespace BelviDor
 
 		/// <summary>
 		/// The Tronic configuration tab needs the taller window; every other tab uses the main
-		/// size.
+		/// size. The map buttons show with the sector table, the reader buttons with the card tabs.
 		/// </summary>
 		private void TabDeviceConfig_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -299,6 +306,8 @@ namespace BelviDor
 				ButtonBGPanel.Size = new Size(BACK_PANEL_SIZE_X, BACK_PANEL_SIZE_Y);
 				OpenCloseButton.Location = new Point(OPN_BUTT_POSX, OPN_BUTT_POSY);
 			}
+			OpenMainButton.Visible = SaveMainButton.Visible = tabDeviceConfig.SelectedTab == tabProductionRegister;
+			UserButtonsPanel.Visible = tabDeviceConfig.TabPages.Contains(tabTagReader) && !OpenMainButton.Visible && tabDeviceConfig.SelectedTab != tabTagSectorKeys;
 		}
 
 		/// <summary>

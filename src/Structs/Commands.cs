@@ -17,4 +17,7 @@ public struct Commands
     public byte CardAuthenticate;
     public byte CardRead;
     public byte CardWrite;
+    public byte Application;
+    public byte ReadData;
+    public byte WriteData;
 }

@@ -3,9 +3,13 @@
 // src/Module1.Protocol.cs). It stores and returns what the program writes; it records the
 // events a real lock records (openings and closings, clock set, programming). It keeps the
 // firmware images it receives and prints their size and checksum when a transfer ends. The RD200
-// reader holds one Card and answers the card commands on it.
+// reader holds one Card and answers the card commands on it; the DE620 reader holds a Mifare 4K
+// Card and a DESFire card with one application (AID 000001, a data file of 1024 bytes), either of
+// which lies on it, kept in a file when one is named (the Mifare card's blocks, the application's
+// data, the DESFire card's UID) so that a later run reads what an earlier one wrote.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 
@@ -22,9 +26,16 @@ namespace DeviceSim
         public readonly Dictionary<byte, byte[]> Regions = new Dictionary<byte, byte[]>();
         public readonly byte[][] Firmware = { new byte[0], new byte[0] };
         public readonly Card Card;
+        public readonly byte[] Application;
+        public readonly byte[] DesfireUid = { 0x04, 0xD3, 0x5F, 0x00, 0x00, 0x00, 0x00 };
+        /// <summary>
+        /// The DESFire card lies on the DE620 reader (when its card is present), not the Mifare card.
+        /// </summary>
+        public bool Desfire;
+        readonly string file;
         TimeSpan clockOffset = TimeSpan.Zero;
 
-        public Device(string family)
+        public Device(string family, string file = null)
         {
             switch (family)
             {
@@ -35,6 +46,7 @@ namespace DeviceSim
                 case "mifare": Family = 4; Type = 4; break;
                 case "desfire": Family = 5; Type = 16; break;
                 case "rd200": Family = 6; Type = 5; break;
+                case "de620": Family = 7; Type = 6; break;
                 default: throw new ArgumentException("unknown family: " + family);
             }
             Version = "SIM " + family + " 1.0";
@@ -55,9 +67,38 @@ namespace DeviceSim
                 // The tag type a new Mifare (1) or DESFire (2) lock accepts, at Mifare1's offset.
                 Regions[0][29] = (byte)(Family - 3);
             }
-            if (Family == 6)
+            if (Family >= 6)
             {
                 Card = new Card();
+            }
+            if (Family == 7)
+            {
+                Application = new byte[1024];
+                new Random().NextBytes(DesfireUid);
+                DesfireUid[0] = 0x04;
+                this.file = file;
+                if (file != null && File.Exists(file))
+                {
+                    byte[] kept = File.ReadAllBytes(file);
+                    for (int block = 0; block < 256; block++)
+                    {
+                        Array.Copy(kept, block * 16, Card.Blocks[block], 0, 16);
+                    }
+                    Array.Copy(kept, 0, Card.Uid, 0, 7);
+                    Array.Copy(kept, 4096, Application, 0, 1024);
+                    Array.Copy(kept, 5120, DesfireUid, 0, 7);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the DE620's cards to its file.
+        /// </summary>
+        void Keep()
+        {
+            if (file != null)
+            {
+                File.WriteAllBytes(file, Card.Blocks.SelectMany(block => block).Concat(Application).Concat(DesfireUid).ToArray());
             }
         }
 
@@ -203,20 +244,27 @@ namespace DeviceSim
                         return new byte[] { 0 };
                     }
                 default:
-                    return Card == null || command < 0x10 || command > 0x14 ? new byte[] { 0xE2 } : CardAnswer(command, data);
+                    return Card == null || command < 0x10 || command > 0x14 && (Application == null || command < 0x20 || command > 0x22) ? new byte[] { 0xE2 } : CardAnswer(command, data);
             }
         }
 
         /// <summary>
-        /// Answers a card command of the reader; 0xE4 when there is no card or the card refuses.
+        /// Answers a card command of the reader; 0xE4 when there is no card or the card refuses (the
+        /// DESFire card the Mifare card's commands, the Mifare card the application's).
         /// </summary>
         byte[] CardAnswer(byte command, byte[] data)
         {
             List<byte> answer = new List<byte> { 0 };
+            if (Card.Present && Desfire != command >= 0x20 && command >= 0x12)
+            {
+                return new byte[] { 0xE4 };
+            }
+            int offset = data.Length >= 2 ? data[0] | data[1] << 8 : -1;
             switch (command)
             {
                 case 0x10:
                     answer.Add((byte)(Card.Present ? 1 : 0));
+                    answer.Add((byte)(Desfire ? 65 : 77));
                     break;
                 case 0x11:
                     if (!Card.Present)
@@ -224,7 +272,29 @@ namespace DeviceSim
                         return new byte[] { 0xE4 };
                     }
                     Card.Select();
-                    answer.AddRange(Card.Uid);
+                    answer.AddRange(Desfire ? DesfireUid : Card.Uid);
+                    break;
+                case 0x20:
+                    if (!Card.Present)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    answer.AddRange(new byte[] { 1, 0, 0, 0, 4 });
+                    break;
+                case 0x21:
+                    if (!Card.Present || data.Length != 3 || offset + data[2] > Application.Length)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    answer.AddRange(Application.Skip(offset).Take(data[2]));
+                    break;
+                case 0x22:
+                    if (!Card.Present || offset < 0 || offset + data.Length - 2 > Application.Length)
+                    {
+                        return new byte[] { 0xE4 };
+                    }
+                    Array.Copy(data, 2, Application, offset, data.Length - 2);
+                    Keep();
                     break;
                 case 0x12:
                     if (data.Length != 8 || !Card.Authenticate(data[0], data[1], new List<byte>(data).GetRange(2, 6).ToArray()))
@@ -245,6 +315,7 @@ namespace DeviceSim
                     {
                         return new byte[] { 0xE4 };
                     }
+                    Keep();
                     break;
             }
             return answer.ToArray();
@@ -277,7 +348,8 @@ namespace DeviceSim
                     if (Card != null)
                     {
                         Card.Present = words[0] == "insert";
-                        Console.WriteLine(Card.Present ? "card put on the reader" : "card taken off the reader");
+                        Desfire = Card.Present && Application != null && words.Length > 1 && words[1] == "desfire";
+                        Console.WriteLine(Card.Present ? (Desfire ? "DESFire " : "") + "card put on the reader" : "card taken off the reader");
                         break;
                     }
                     goto default;

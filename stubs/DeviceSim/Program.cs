@@ -1,6 +1,6 @@
 // Stand-in for a lock or card reader on a USB serial adapter: one Device on a pseudo-terminal,
 // linked as the given /dev/ttyUSBn so that the program finds it among the serial ports.
-//   mono DeviceSim.exe <tronic|tronic-slim|elock|key|mifare|desfire|rd200> /dev/ttyUSB0
+//   mono DeviceSim.exe <tronic|tronic-slim|elock|key|mifare|desfire|rd200|de620> /dev/ttyUSB0 [card file]
 // It runs until stopped (Ctrl+C or kill), then removes the link.
 using System;
 using System.Collections.Generic;
@@ -122,12 +122,12 @@ namespace DeviceSim
     {
         public static int Main(string[] args)
         {
-            if (args.Length != 2)
+            if (args.Length != 2 && args.Length != 3)
             {
-                Console.Error.WriteLine("usage: DeviceSim <tronic|tronic-slim|elock|key|mifare|desfire|rd200> /dev/ttyUSBn");
+                Console.Error.WriteLine("usage: DeviceSim <tronic|tronic-slim|elock|key|mifare|desfire|rd200|de620> /dev/ttyUSBn [card file]");
                 return 2;
             }
-            Device device = new Device(args[0]);
+            Device device = new Device(args[0], args.Length > 2 ? args[2] : null);
             using (Line line = new Line(args[1]))
             {
                 line.Start(device);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceSim;
 using Xunit;
+using static BelviDor.Tests.TheProgram;
 
 namespace BelviDor.Tests
 {
@@ -20,15 +21,6 @@ namespace BelviDor.Tests
             C<Button>(form, button).PerformClick();
         }
 
-        static MainPanel ChooseReader(string port)
-        {
-            MainPanel form = TheProgram.Start();
-            Button button = null;
-            TheProgram.Wait(() => (button = Enumerable.Range(1, 10).Select(i => C<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"))) != null, 5);
-            button.PerformClick();
-            return form;
-        }
-
         static byte[] ParamBlock(Device reader, int offset)
         {
             return reader.Card.Blocks[Card.Block(32 + offset / 16 / 15, offset / 16 % 15)];
@@ -42,23 +34,6 @@ namespace BelviDor.Tests
             { "OpeningTimeClockMinuteUser", 30 }, { "DuringHourUser", 2 }, { "DuringMinuteUser", 15 },
             { "BlockingUser", 3 }, { "AttemptErrorsUser", 2 }, { "UserCodeUser", 1234 }, { "MasterCodeUser", 4321 },
         };
-
-        static void Set(Form form, string name, int value)
-        {
-            Control control = C<Control>(form, name);
-            if (control is ComboBox)
-            {
-                ((ComboBox)control).SelectedIndex = value;
-            }
-            else
-            {
-                if (control is NumericUpDown)
-                {
-                    ((NumericUpDown)control).Value = value;
-                }
-                control.Text = value.ToString();
-            }
-        }
 
         static int[] Get(Form form, IEnumerable<string> names)
         {
@@ -189,23 +164,6 @@ namespace BelviDor.Tests
                     form.Close();
                 }
             }
-        }
-
-        static Timer AcceptFileDialog(string path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         [Fact]

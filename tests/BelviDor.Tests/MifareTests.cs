@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceSim;
 using Xunit;
+using static BelviDor.Tests.TheProgram;
 
 namespace BelviDor.Tests
 {
@@ -40,26 +41,6 @@ namespace BelviDor.Tests
                 Control c = C<Control>(form, name);
                 return c is ComboBox ? ((ComboBox)c).SelectedIndex.ToString() : c is NumericUpDown ? ((NumericUpDown)c).Value.ToString() : c.Text;
             }));
-        }
-
-        /// <summary>
-        /// Accepts the next file dialog with the given file.
-        /// </summary>
-        static Timer AcceptFileDialog(string path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         static Device LockWithSettings(string family)

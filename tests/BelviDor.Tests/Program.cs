@@ -57,6 +57,58 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
+        /// Starts the program and chooses the device on port (ttyUSBn) once its button shows.
+        /// </summary>
+        public static MainPanel ChooseReader(string port)
+        {
+            MainPanel form = Start();
+            Button button = null;
+            Wait(() => (button = Enumerable.Range(1, 10).Select(i => Find<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"))) != null, 5);
+            button.PerformClick();
+            return form;
+        }
+
+        /// <summary>
+        /// Sets a control of the form as a user would: a combo's item, a box's number.
+        /// </summary>
+        public static void Set(Form form, string name, int value)
+        {
+            Control control = Find<Control>(form, name);
+            if (control is ComboBox)
+            {
+                ((ComboBox)control).SelectedIndex = value;
+            }
+            else
+            {
+                if (control is NumericUpDown)
+                {
+                    ((NumericUpDown)control).Value = value;
+                }
+                control.Text = value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Fills the next file dialog the program opens with path and accepts it.
+        /// </summary>
+        public static System.Windows.Forms.Timer AcceptFileDialog(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
         /// Runs the message loop until the condition holds, at most seconds long.
         /// </summary>
         public static bool Wait(Func<bool> condition, int seconds)
