@@ -305,6 +305,9 @@ namespace BelviDor
 				case 6:
 					ReadCardOnReader(device);
 					break;
+				case 7:
+					ReadCardOnDE620(device);
+					break;
 			}
 		}
 
@@ -325,6 +328,9 @@ namespace BelviDor
 					break;
 				case 6:
 					ProgramCardOnReader(device);
+					break;
+				case 7:
+					ProgramCardOnDE620(device);
 					break;
 			}
 		}

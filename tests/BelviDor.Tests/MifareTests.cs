@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DeviceSim;
 using Xunit;
+using static BelviDor.Tests.TheProgram;
 
 namespace BelviDor.Tests
 {

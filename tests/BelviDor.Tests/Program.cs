@@ -57,6 +57,38 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
+        /// Starts the program and chooses the device on port (ttyUSBn) once its button shows.
+        /// </summary>
+        public static MainPanel ChooseReader(string port)
+        {
+            MainPanel form = Start();
+            Button button = null;
+            Wait(() => (button = Enumerable.Range(1, 10).Select(i => Find<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"))) != null, 5);
+            button.PerformClick();
+            return form;
+        }
+
+        /// <summary>
+        /// Sets a control of the form as a user would: a combo's item, a box's number.
+        /// </summary>
+        public static void Set(Form form, string name, int value)
+        {
+            Control control = Find<Control>(form, name);
+            if (control is ComboBox)
+            {
+                ((ComboBox)control).SelectedIndex = value;
+            }
+            else
+            {
+                if (control is NumericUpDown)
+                {
+                    ((NumericUpDown)control).Value = value;
+                }
+                control.Text = value.ToString();
+            }
+        }
+
+        /// <summary>
         /// Accepts the file dialogs shown while it lives with the given file, trying again until the
         /// dialog has gone.
         /// </summary>
