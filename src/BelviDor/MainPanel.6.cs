@@ -183,7 +183,7 @@ namespace BelviDor
 			OpenCloseButton.Text = LanguageManager.GetText("butt_Open");
 			foreach (Button readerButton in new Button[] { SetClockButtonUser, LoadConfigButtonUser, SaveConfigButtonUser, DeleteButton, OpenCardSettingsButton })
 			{
-				readerButton.Visible = device->Family == 6;
+				readerButton.Visible = device->Family >= 6;
 			}
 			switch (device->Family)
 			{
@@ -320,7 +320,7 @@ namespace BelviDor
 				OpenCloseButton.Location = new Point(OPN_BUTT_POSX, OPN_BUTT_POSY);
 			}
 			OpenMainButton.Visible = SaveMainButton.Visible = tabDeviceConfig.SelectedTab == tabProductionRegister;
-			UserButtonsPanel.Visible = tabDeviceConfig.TabPages.Contains(tabTagReader) && !OpenMainButton.Visible && tabDeviceConfig.SelectedTab != tabTagSectorKeys;
+			UserButtonsPanel.Visible = (tabDeviceConfig.TabPages.Contains(tabTagReader) || tabDeviceConfig.TabPages.Contains(tabKeyMaster)) && !OpenMainButton.Visible && tabDeviceConfig.SelectedTab != tabTagSectorKeys;
 		}
 
 		/// <summary>

@@ -15,6 +15,9 @@ namespace BelviDor.Tests
         public static MainPanel Start()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // Mono's file dialogs fall back to the desktop folder when the last folder they used has
+            // gone, and refuse to save while that folder does not exist.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             MainPanel form = new MainPanel();
             form.Show();
             Application.DoEvents();
