@@ -113,6 +113,7 @@ namespace BelviDor
 			if (tcpParams == null)
 			{
 				tcpParams = new TCP_PARAMS();
+				tcpParams.form = this;
 			}
 			Thread currentThread = ThreadTCP;
 			if (currentThread == null || !currentThread.IsAlive)
