@@ -57,9 +57,18 @@ namespace BelviDor
 		/// <summary>
 		/// Selects a combo's item by a value read, or none when the combo has no such item.
 		/// </summary>
-		static void ShowIndex(ComboBox combo, byte index)
+		static void ShowValue(ComboBox combo, int index)
 		{
-			combo.SelectedIndex = index < combo.Items.Count ? index : -1;
+			combo.SelectedIndex = index >= 0 && index < combo.Items.Count ? index : -1;
+		}
+
+		/// <summary>
+		/// Shows a value read in a number box, brought within the box's range.
+		/// </summary>
+		static void ShowValue(NumericUpDown box, int value)
+		{
+			box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+			box.Text = box.Value.ToString();
 		}
 
 		/// <summary>
@@ -70,11 +79,11 @@ namespace BelviDor
 			FirmwareTronic.Text = conf->Version.ToString();
 			IdConfigurationTronic.Text = ((byte)conf->IdConfiguration).ToString();
 			IdCustomer.Text = conf->IdCustomer.ToString();
-			ShowIndex(ModeTronic, (byte)conf->Mode);
-			ShowIndex(Entrance, (byte)conf->Entrance);
-			ShowIndex(AcousticSignalTronic, (byte)conf->AcousticSignal);
-			ShowIndex(ClosedLEDTronic, conf->ClosedLED);
-			ShowIndex(KeyType, (byte)conf->KeyType);
+			ShowValue(ModeTronic, (byte)conf->Mode);
+			ShowValue(Entrance, (byte)conf->Entrance);
+			ShowValue(AcousticSignalTronic, (byte)conf->AcousticSignal);
+			ShowValue(ClosedLEDTronic, conf->ClosedLED);
+			ShowValue(KeyType, (byte)conf->KeyType);
 			AttempErrors.Text = ((byte)conf->AttemptErrors).ToString();
 			Blocking.Text = ((byte)conf->Blocking).ToString();
 			KeyPadRefresh.Text = ((byte)conf->KeyPadRefresh).ToString();
@@ -106,10 +115,10 @@ namespace BelviDor
 			BatteryLevelTronic.Value = Math.Min((int)conf->State.Battery, BatteryLevelTronic.Maximum);
 			BatteryPercentValueTronic.Text = conf->State.Battery + "%";
 			ShowClock(&conf->Clock);
-			ShowIndex(TimeZoneTronic, (byte)conf->TimeZone);
-			ShowIndex(AutoOpeningTronic, (byte)conf->AutoOpening);
-			ShowIndex(OpeningTypeTronic, (byte)conf->OpeningType);
-			ShowIndex(OpeningDayTronic, (byte)conf->OpeningDay);
+			ShowValue(TimeZoneTronic, (byte)conf->TimeZone);
+			ShowValue(AutoOpeningTronic, (byte)conf->AutoOpening);
+			ShowValue(OpeningTypeTronic, (byte)conf->OpeningType);
+			ShowValue(OpeningDayTronic, (byte)conf->OpeningDay);
 			OpeningTimeClockHour.Text = (conf->OpeningTime / 60).ToString();
 			OpeningTimeClockMinute.Text = (conf->OpeningTime % 60).ToString();
 			DuringHourTronic.Text = (conf->During / 60).ToString();

@@ -35,7 +35,7 @@ namespace BelviDor
 			if (step == 0)
 			{
 				Firmware1.Text = m_confTronic->Version.ToString();
-				ShowIndex(KeyType1, (byte)m_confTronic->KeyType);
+				ShowValue(KeyType1, (byte)m_confTronic->KeyType);
 				Code11.Text = ((uint)m_confTronic->Codes[0]).ToString("X");
 				Code21.Text = ((uint)m_confTronic->Codes[1]).ToString("X");
 				Code31.Text = ((uint)m_confTronic->Codes[2]).ToString("X");

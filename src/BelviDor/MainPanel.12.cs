@@ -17,22 +17,6 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Selects an item, or none when the lock's value has no item.
-		/// </summary>
-		static void Choose(ComboBox combo, int index)
-		{
-			combo.SelectedIndex = index >= 0 && index < combo.Items.Count ? index : -1;
-		}
-
-		/// <summary>
-		/// Shows a value, brought within the box's range.
-		/// </summary>
-		static void Choose(NumericUpDown box, int value)
-		{
-			box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
-		}
-
-		/// <summary>
 		/// Checks every setting of the Mifare configuration tab with CheckInputData (a bad one turns
 		/// red) and moves them into cfg. Returns 1 when all were good.
 		/// </summary>
@@ -67,28 +51,28 @@ namespace BelviDor
 			IdConfiguration.Text = cfg->KEY_A.ToString();
 			IDOF.Text = cfg->IDOF.ToString();
 			Number.Text = cfg->NCLOCK.ToString();
-			Choose(Mode, cfg->KEY_AB != 0 ? 1 : 0);
-			Choose(ClosedLED, cfg->LOCK_LED != 0 ? 1 : 0);
-			Choose(AcousticSignal, cfg->BUZ_LEVEL);
-			Choose(TagsMode, cfg->USER_MODE);
-			Choose(ManagementTag, cfg->MANAGE_MODE);
-			Choose(MasterTag, cfg->MASTER_MODE);
-			Choose(OpenTagType, cfg->TAG_ACCEPTED - 1);
-			Choose(TimeZone, cfg->CH);
+			ShowValue(Mode, cfg->KEY_AB != 0 ? 1 : 0);
+			ShowValue(ClosedLED, cfg->LOCK_LED != 0 ? 1 : 0);
+			ShowValue(AcousticSignal, cfg->BUZ_LEVEL);
+			ShowValue(TagsMode, cfg->USER_MODE);
+			ShowValue(ManagementTag, cfg->MANAGE_MODE);
+			ShowValue(MasterTag, cfg->MASTER_MODE);
+			ShowValue(OpenTagType, cfg->TAG_ACCEPTED - 1);
+			ShowValue(TimeZone, cfg->CH);
 			SingleUserClose.Text = cfg->LOCK_AB_TIME.ToString();
 			Inspection.Text = cfg->INSPECT_TIME.ToString();
 			TagWait.Text = cfg->WAIT_TAG_TIME.ToString();
-			Choose(MaxCommunications, cfg->OUT_COMM_TIME);
+			ShowValue(MaxCommunications, cfg->OUT_COMM_TIME);
 			MaxClosing.Text = cfg->LOCK_TIME.ToString();
 			MaxOpening.Text = cfg->UNLOCK_TIME.ToString();
-			Choose(OffsetMaxOpening, cfg->OFFS_UNLOCK);
-			Choose(AutoOpening, cfg->mode);
-			Choose(OpeningType, cfg->type);
-			Choose(OpeningDay, cfg->day == 0 ? 8 : cfg->day - 1);
-			Choose(OpeningTimeH, cfg->hour);
-			Choose(OpeningTimeM, cfg->minutes);
-			Choose(DuringHour, cfg->timeH);
-			Choose(DuringMinute, cfg->time);
+			ShowValue(OffsetMaxOpening, cfg->OFFS_UNLOCK);
+			ShowValue(AutoOpening, cfg->mode);
+			ShowValue(OpeningType, cfg->type);
+			ShowValue(OpeningDay, cfg->day == 0 ? 8 : cfg->day - 1);
+			ShowValue(OpeningTimeH, cfg->hour);
+			ShowValue(OpeningTimeM, cfg->minutes);
+			ShowValue(DuringHour, cfg->timeH);
+			ShowValue(DuringMinute, cfg->time);
 		}
 
 		/// <summary>

@@ -26,17 +26,6 @@ namespace BelviDor
 			}
 		}
 
-		static void SetCardCombo(ComboBox combo, int index)
-		{
-			combo.SelectedIndex = index >= 0 && index < combo.Items.Count ? index : -1;
-		}
-
-		static void SetCardNumber(NumericUpDown box, int value)
-		{
-			box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
-			box.Text = box.Value.ToString();
-		}
-
 		static unsafe void SetCardDate(R* date, DateTime value)
 		{
 			date->Second = 0;
@@ -65,11 +54,11 @@ namespace BelviDor
 		unsafe void ShowCard(T2* card)
 		{
 			UID.Text = new string(card->Uid);
-			SetCardCombo(Type, card->Type);
+			ShowValue(Type, card->Type);
 			IDOFCard.Text = card->Idof.ToString();
 			NumberCard.Text = card->Number.ToString();
 			LockState.Text = card->LockState == 1 ? LanguageManager.GetText("butt_Open") : card->LockState == 2 ? LanguageManager.GetText("butt_Close") : "";
-			SetCardCombo(LockerType, card->LockerType);
+			ShowValue(LockerType, card->LockerType);
 			Battery.Value = Math.Min((int)card->Battery, Battery.Maximum);
 			Timed.Checked = (card->Flags & 32) != 0;
 			Timed_CheckedChanged(Timed, EventArgs.Empty);
@@ -111,10 +100,10 @@ namespace BelviDor
 			IdCustomerUser.Text = p->ID_CUSTOMER.ToString();
 			IDOFCard.Text = p->IDOF.ToString();
 			NumberUser.Text = p->NCLOCK.ToString();
-			SetCardCombo(ModeUser, p->KEY_AB != 0 ? 1 : 0);
-			SetCardCombo(ClosedLedUser, p->LOCK_LED != 0 ? 1 : 0);
-			SetCardCombo(AcousticSignalUser, p->BUZ_LEVEL);
-			SetCardCombo(TimeZoneUser, p->CH);
+			ShowValue(ModeUser, p->KEY_AB != 0 ? 1 : 0);
+			ShowValue(ClosedLedUser, p->LOCK_LED != 0 ? 1 : 0);
+			ShowValue(AcousticSignalUser, p->BUZ_LEVEL);
+			ShowValue(TimeZoneUser, p->CH);
 			TagWaitUser.Text = p->WAIT_TAG_TIME.ToString();
 			InspectionTimeUser.Text = p->INSPECT_TIME.ToString();
 			SingleUserCloseUser.Text = p->LOCK_AB_TIME.ToString();
@@ -122,13 +111,13 @@ namespace BelviDor
 			AttemptErrorsUser.Text = p->ATTEMPT_ERRORS.ToString();
 			UserCodeUser.Text = p->USER_CODE.ToString();
 			MasterCodeUser.Text = p->MASTER_CODE.ToString();
-			SetCardCombo(AutoOpeningUser, p->mode);
-			SetCardCombo(OpeningTypeUser, p->type);
-			SetCardCombo(OpeningDayUser, p->day == 0 ? 8 : p->day - 1);
-			SetCardNumber(OpeningTimeClockHourUser, p->hour);
-			SetCardNumber(OpeningTimeClockMinuteUser, p->minutes);
-			SetCardNumber(DuringHourUser, p->timeH);
-			SetCardNumber(DuringMinuteUser, p->time);
+			ShowValue(AutoOpeningUser, p->mode);
+			ShowValue(OpeningTypeUser, p->type);
+			ShowValue(OpeningDayUser, p->day == 0 ? 8 : p->day - 1);
+			ShowValue(OpeningTimeClockHourUser, p->hour);
+			ShowValue(OpeningTimeClockMinuteUser, p->minutes);
+			ShowValue(DuringHourUser, p->timeH);
+			ShowValue(DuringMinuteUser, p->time);
 		}
 
 		/// <summary>
@@ -432,7 +421,7 @@ namespace BelviDor
 			SetShowStatus_BatteryVisualElements_User(false);
 			ShowParams(m_ParamMifare);
 			FirmwareUser.Text = new string(version);
-			SetCardCombo(Type, 2);
+			ShowValue(Type, 2);
 		}
 
 		/// <summary>

@@ -56,7 +56,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB65");
+                MainPanel form = StartAndChoose("ttyUSB65");
                 try
                 {
                     FillCard(form, 1);
@@ -112,7 +112,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(new ForgetfulReader());
-                MainPanel form = ChooseReader("ttyUSB66");
+                MainPanel form = StartAndChoose("ttyUSB66");
                 try
                 {
                     FillCard(form, 3);
@@ -135,7 +135,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB67");
+                MainPanel form = StartAndChoose("ttyUSB67");
                 try
                 {
                     FillCard(form, 2);
@@ -176,7 +176,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(new Device("rd200"));
-                MainPanel form = ChooseReader("ttyUSB68");
+                MainPanel form = StartAndChoose("ttyUSB68");
                 try
                 {
                     FillCard(form, 2);
@@ -220,7 +220,7 @@ namespace BelviDor.Tests
                 line.Start(reader);
                 reader.Card.Blocks[Card.Block(2, 1)][12] = 4;
                 reader.Card.Blocks[Card.Block(2, 1)][0] = 77;
-                MainPanel form = ChooseReader("ttyUSB69");
+                MainPanel form = StartAndChoose("ttyUSB69");
                 try
                 {
                     Press(form, "DeleteButton");
@@ -248,7 +248,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB65");
+                MainPanel form = StartAndChoose("ttyUSB65");
                 try
                 {
                     Press(form, "SetClockButtonUser");

@@ -45,7 +45,7 @@ namespace BelviDor.Tests
                 using (MessageBoxes boxes = new MessageBoxes())
                 {
                     line.Start(reader);
-                    MainPanel form = ChooseReader("ttyUSB70");
+                    MainPanel form = StartAndChoose("ttyUSB70");
                     try
                     {
                         Assert.Equal(new[] { "tabProductionRegister", "tabTagSectorKeys", "tabTagReader", "tabStateUser", "tabConfUser", "tabAutoOpen" },
@@ -72,7 +72,7 @@ namespace BelviDor.Tests
                 using (MessageBoxes boxes = new MessageBoxes())
                 {
                     line.Start(new Device("de620", file));
-                    MainPanel form = ChooseReader("ttyUSB71");
+                    MainPanel form = StartAndChoose("ttyUSB71");
                     try
                     {
                         Press(form, "ReadSectorsButton");
@@ -101,7 +101,7 @@ namespace BelviDor.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB72");
+                MainPanel form = StartAndChoose("ttyUSB72");
                 try
                 {
                     Press(form, "ReadSectorsButton");
@@ -147,7 +147,7 @@ namespace BelviDor.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB73");
+                MainPanel form = StartAndChoose("ttyUSB73");
                 try
                 {
                     Press(form, "ReadSectorsButton");
@@ -183,7 +183,7 @@ namespace BelviDor.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB74");
+                MainPanel form = StartAndChoose("ttyUSB74");
                 try
                 {
                     C<TabControl>(form, "tabDeviceConfig").SelectedTab = C<TabPage>(form, "tabTagSectorKeys");
@@ -219,7 +219,7 @@ namespace BelviDor.Tests
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 line.Start(reader);
-                MainPanel form = ChooseReader("ttyUSB70");
+                MainPanel form = StartAndChoose("ttyUSB70");
                 try
                 {
                     C<TabControl>(form, "tabDeviceConfig").SelectedTab = C<TabPage>(form, "tabTagReader");

@@ -9,16 +9,6 @@ namespace BelviDor.Tests
 {
     public class ElockKeyTests
     {
-        static MainPanel StartWith(string port)
-        {
-            MainPanel form = TheProgram.Start();
-            Func<Button> button = () => Enumerable.Range(1, 10).Select(i => TheProgram.Find<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"));
-            Assert.True(TheProgram.Wait(() => button() != null, 5));
-            button().PerformClick();
-            return form;
-        }
-
         static void Click(Form form, string button)
         {
             TheProgram.Find<Button>(form, button).PerformClick();
@@ -80,7 +70,7 @@ namespace BelviDor.Tests
             {
                 line.Start(elock);
                 elock.Answer(0x03, new byte[] { 1, 0, 0, 0, 0, 12, 1, 1, 1, 0xD1, 0x07 });
-                MainPanel form = StartWith("ttyUSB55");
+                MainPanel form = TheProgram.StartAndChoose("ttyUSB55");
                 Click(form, "ReadButtonTronic");
                 Assert.Equal("5", Text(form, "FirmwareTronic"));
                 Assert.Equal("01/01/2001", Text(form, "DateTronic"));
@@ -95,7 +85,7 @@ namespace BelviDor.Tests
                 Assert.True(Math.Abs((elock.Now - DateTime.Now).TotalSeconds) < 3);
                 form.Close();
 
-                form = StartWith("ttyUSB55");
+                form = TheProgram.StartAndChoose("ttyUSB55");
                 Click(form, "ReadButtonTronic");
                 Assert.Equal(ElockSettings, ElockSettings.Select(s => s.Split('=')[0] + "=" + Text(form, s.Split('=')[0])));
                 Assert.Equal(DateTime.Now.ToString("dd'/'MM'/'yyyy"), Text(form, "DateTronic"));
@@ -113,7 +103,7 @@ namespace BelviDor.Tests
             {
                 line.Start(elock);
                 elock.Regions[0][0] = 4;
-                MainPanel form = StartWith("ttyUSB56");
+                MainPanel form = TheProgram.StartAndChoose("ttyUSB56");
                 Click(form, "ReadButtonTronic");
                 elock.ForgetAt = 90;
                 Set(form, "MaxOpeningTronic", "200");
@@ -140,7 +130,7 @@ namespace BelviDor.Tests
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
             {
                 line.Start(key);
-                MainPanel form = StartWith("ttyUSB57");
+                MainPanel form = TheProgram.StartAndChoose("ttyUSB57");
                 Assert.True(TheProgram.Find<Button>(form, "ProgramButtonUser").Visible);
                 Assert.False(TheProgram.Find<Button>(form, "SetClockButtonUser").Visible);
                 Click(form, "ReadButtonUser");
@@ -155,7 +145,7 @@ namespace BelviDor.Tests
                 Assert.Equal(3, key.Regions[3][119]);
                 form.Close();
 
-                form = StartWith("ttyUSB57");
+                form = TheProgram.StartAndChoose("ttyUSB57");
                 Click(form, "ReadButtonUser");
                 Assert.Equal(KeySettings, KeySettings.Select(s => s.Split('=')[0] + "=" + Text(form, s.Split('=')[0])));
                 form.Close();
@@ -172,7 +162,7 @@ namespace BelviDor.Tests
             {
                 line.Start(key);
                 key.Regions[0][52] = 3;
-                MainPanel form = StartWith("ttyUSB58");
+                MainPanel form = TheProgram.StartAndChoose("ttyUSB58");
                 Click(form, "ReadButtonUser");
                 ComboBox type = TheProgram.Find<ComboBox>(form, "KeyType1");
                 type.SelectedIndex = -1;

@@ -64,10 +64,7 @@ namespace BelviDor.Tests
         static MainPanel StartWith(string port)
         {
             MainPanel form = TheProgram.Start();
-            Func<Button> button = () => Enumerable.Range(1, 10).Select(i => TheProgram.Find<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"));
-            Assert.True(TheProgram.Wait(() => button() != null, 5));
-            button().PerformClick();
+            TheProgram.Choose(form, port);
             TabControl tabs = TheProgram.Find<TabControl>(form, "tabDeviceConfig");
             tabs.SelectedTab = TheProgram.Find<TabPage>(form, "tabFirmUpdate");
             return form;

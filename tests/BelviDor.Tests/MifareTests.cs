@@ -27,10 +27,7 @@ namespace BelviDor.Tests
         {
             MainPanel form = TheProgram.Start();
             form.Security->Level = level;
-            Func<Button> button = () => Enumerable.Range(1, 10).Select(i => C<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"));
-            Assert.True(TheProgram.Wait(() => button() != null, 5));
-            button().PerformClick();
+            TheProgram.Choose(form, port);
             return form;
         }
 

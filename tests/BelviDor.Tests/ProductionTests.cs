@@ -44,10 +44,7 @@ namespace BelviDor.Tests
         {
             File.WriteAllLines(Path.Combine(Folder, "settings.cfg"), new[] { "DEBUG;0", "DOWNLOADS_PATH;" + downloads }.Concat(settings));
             MainPanel form = TheProgram.Start();
-            Func<Button> button = () => Enumerable.Range(1, 10).Select(i => C<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"));
-            Assert.True(TheProgram.Wait(() => button() != null, 5));
-            button().PerformClick();
+            TheProgram.Choose(form, port);
             return form;
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace BelviDor.Tests
 {
@@ -60,14 +61,22 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// Starts the program and chooses the device on port (ttyUSBn) once its button shows.
+        /// Chooses the device on port (ttyUSBn) once its button shows.
         /// </summary>
-        public static MainPanel ChooseReader(string port)
+        public static void Choose(MainPanel form, string port)
+        {
+            Button button = null;
+            Assert.True(Wait(() => (button = Enumerable.Range(1, 10).Select(i => Find<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"))) != null, 5));
+            button.PerformClick();
+        }
+
+        /// <summary>
+        /// Starts the program and chooses the device on port.
+        /// </summary>
+        public static MainPanel StartAndChoose(string port)
         {
             MainPanel form = Start();
-            Button button = null;
-            Wait(() => (button = Enumerable.Range(1, 10).Select(i => Find<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"))) != null, 5);
-            button.PerformClick();
+            Choose(form, port);
             return form;
         }
 

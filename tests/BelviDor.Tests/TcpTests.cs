@@ -60,9 +60,7 @@ namespace BelviDor.Tests
                     Label status = C<Label>(form, "tcpStatusLabel");
                     Assert.EndsWith(":" + Port, status.Text);
                     string listening = status.Text;
-                    Func<Button> button = () => Enumerable.Range(1, 10).Select(i => C<Button>(form, "ButtonValtabex" + i)).FirstOrDefault(b => b.Visible && b.Text.EndsWith("(ttyUSB91)"));
-                    Assert.True(TheProgram.Wait(() => button() != null, 5));
-                    button().PerformClick();
+                    TheProgram.Choose(form, "ttyUSB91");
                     C<Button>(form, "ProductionTestButton").PerformClick();
 
                     using (TcpClient client = new TcpClient())

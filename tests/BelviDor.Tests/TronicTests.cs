@@ -58,10 +58,7 @@ namespace BelviDor.Tests
             {
                 form.Security->Level = level;
             }
-            Func<Button> button = () => Enumerable.Range(1, 10).Select(i => TheProgram.Find<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(" + port + ")"));
-            Assert.True(TheProgram.Wait(() => button() != null, 5));
-            button().PerformClick();
+            TheProgram.Choose(form, port);
             return form;
         }
 

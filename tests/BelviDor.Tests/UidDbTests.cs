@@ -21,11 +21,7 @@ namespace BelviDor.Tests
         /// </summary>
         static MainPanel StartOnUidTab()
         {
-            MainPanel form = TheProgram.Start();
-            Button mifare = null;
-            Assert.True(TheProgram.Wait(() => (mifare = Enumerable.Range(1, 10).Select(i => TheProgram.Find<Button>(form, "ButtonValtabex" + i))
-                .FirstOrDefault(b => b.Visible && b.Text.EndsWith("(ttyUSB90)"))) != null, 5));
-            mifare.PerformClick();
+            MainPanel form = TheProgram.StartAndChoose("ttyUSB90");
             TheProgram.Find<Button>(form, "ProductionTestButton").PerformClick();
             TabControl tabs = TheProgram.Find<TabControl>(form, "tabDeviceConfig");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Name == "tabProductionUids");
