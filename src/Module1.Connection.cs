@@ -67,13 +67,7 @@ internal partial class Module1
 
     private static unsafe void SetPortName(ValtabexConnection* self, int slot, string name)
     {
-        sbyte* text = (sbyte*)((nint)self + slot * 26);
-        int i = 0;
-        for (; i < name.Length && i < 25; i++)
-        {
-            text[i] = (sbyte)name[i];
-        }
-        text[i] = 0;
+        CopyText((sbyte*)((nint)self + slot * 26), 26, name);
     }
 
     /// <summary>

@@ -33,12 +33,7 @@ internal partial class Module1
         {
             return status == 0 || status == -12 ? -9 : status;
         }
-        for (int i = 0; i < length; i++)
-        {
-            self->Uid[2 * i] = (sbyte)"0123456789ABCDEF"[answer[i] >> 4];
-            self->Uid[2 * i + 1] = (sbyte)"0123456789ABCDEF"[answer[i] & 15];
-            self->Uid[2 * i + 2] = 0;
-        }
+        UidText(answer, length, self->Uid);
         self->Selected = 1;
         return 0;
     }
@@ -106,7 +101,10 @@ internal partial class Module1
         return false;
     }
 
-    static int BlockCount(int sector)
+    /// <summary>
+    /// How many blocks a sector of a Mifare 4K card has: 4 in sectors 0 to 31, 16 after.
+    /// </summary>
+    internal static int BlockCount(int sector)
     {
         return sector < 32 ? 4 : 16;
     }

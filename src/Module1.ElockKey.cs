@@ -3,9 +3,9 @@ using Belvidor;
 /*
  * The Elock's and the key's steps, over the Tronic's layout (Module1.Tronic.cs): Valtabex1 bytes
  * at their own offsets of the device's regions.
- *   Elock (awt reads, axa writes): configuration region 0, 0 to 56 (awu, axb); codes region 3,
- *   57 to 68 and 119 to 139 (awv, axc); state region 2 into 94 (aww); clock region 1 into 69
- *   (awx); opening block region 0, 89 to 93 (awy, axd).
+ *   Elock (awt reads, axa writes): each step is the Tronic's of the same part: configuration
+ *   (awu, axb as bip, biv); codes (awv, axc as biq, biw); state (aww as bir); clock (awx as bis);
+ *   opening block (awy, axd as bit, bix).
  *   Key (baz reads, bbg writes): settings region 0, 0 to 19 (bba, bbh); code settings region 0,
  *   20 to 56 (bbb, bbi); codes region 3, 57 to 68 (bbc, bbj); opening block region 0, 89 to 93
  *   (bbd, bbk); key type region 3, 119 (bbe, bbl); the five key codes region 3, 120 to 139 (bbf,
@@ -18,7 +18,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int awu(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveTronic(Conn, n, 0, ELPRO, 0, 57, false);
+        return bip(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -26,11 +26,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int awv(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (MoveTronic(Conn, n, 3, ELPRO, 57, 69, false) == 0)
-        {
-            return 0;
-        }
-        return MoveTronic(Conn, n, 3, ELPRO, 119, 140, false);
+        return biq(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -38,7 +34,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int aww(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveRegion(Conn, n, 2, 0, &ELPRO->State, sizeof(Status1), false);
+        return bir(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -46,7 +42,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int awx(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveRegion(Conn, n, 1, 0, &ELPRO->Clock, sizeof(RTC1), false);
+        return bis(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -54,7 +50,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int awy(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveTronic(Conn, n, 0, ELPRO, 89, 94, false);
+        return bit(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -62,7 +58,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int axb(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveTronic(Conn, n, 0, ELPRO, 0, 57, true);
+        return biv(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -70,11 +66,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int axc(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (MoveTronic(Conn, n, 3, ELPRO, 57, 69, true) == 0)
-        {
-            return 0;
-        }
-        return MoveTronic(Conn, n, 3, ELPRO, 119, 140, true);
+        return biw(null, ELPRO, Conn, n);
     }
 
     /// <summary>
@@ -82,7 +74,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int axd(ELOCKCLASS* self, Valtabex1* ELPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return MoveTronic(Conn, n, 0, ELPRO, 89, 94, true);
+        return bix(null, ELPRO, Conn, n);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ReadLog(ValtabexConnection.DeviceFamilyConnected* Conn, int n, byte region, byte* records, ProgressBar bar)
     {
-        int handle = *(int*)((System.IntPtr)Conn + n * 20 + 8);
+        int handle = Conn[n].Handle;
         int size = region == 6 ? sizeof(SysEventLog_s) : 16;
         ushort count;
         int status = ReadRegion(handle, region, 0, (byte*)&count, 2);

@@ -41,11 +41,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int bfh(MIFARECLASS* self, int block, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        int handle = *(int*)((nint)Conn + n * 20 + 8);
         if (block == 3)
         {
             byte* state = stackalloc byte[15];
-            if (ReadRegion(handle, 2, 0, state, 15) != 1)
+            if (MoveRegion(Conn, n, 2, 0, state, 15, false) == 0)
             {
                 return 0;
             }
@@ -59,7 +58,7 @@ internal partial class Module1
         }
         int offset = block == 0 ? 0 : block == 1 ? 816 : 448;
         int length = block == 0 ? 30 : block == 1 ? 7 : 8;
-        return ReadRegion(handle, (byte)(block == 2 ? 1 : 0), block == 2 ? 0 : offset, (byte*)MIFARE + offset, length) == 1 ? 1 : 0;
+        return MoveRegion(Conn, n, (byte)(block == 2 ? 1 : 0), block == 2 ? 0 : offset, (byte*)MIFARE + offset, length, false);
     }
 
     /// <summary>
@@ -68,12 +67,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int bfl(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        int handle = *(int*)((nint)Conn + n * 20 + 8);
-        if (WriteRegion(handle, 0, 0, (byte*)MIFARE, 30) != 1 || WriteRegion(handle, 0, 434, (byte*)MIFARE + 434, 4) != 1)
+        if (MoveRegion(Conn, n, 0, 0, MIFARE, 30, true) == 0 || MoveRegion(Conn, n, 0, 434, (byte*)MIFARE + 434, 4, true) == 0)
         {
             return 0;
         }
-        return WriteRegion(handle, 0, 816, (byte*)MIFARE + 816, 7) == 1 ? 1 : 0;
+        return MoveRegion(Conn, n, 0, 816, (byte*)MIFARE + 816, 7, true);
     }
 
     /// <summary>
@@ -81,15 +79,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int bfp(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return WriteRegion(*(int*)((nint)Conn + n * 20 + 8), 1, 0, (byte*)MIFARE + 448, 8) == 1 ? 1 : 0;
-    }
-
-    /// <summary>
-    /// Whether a Tronic model byte is one of the two models that bla knows ('P' and 'S').
-    /// </summary>
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bmd(UTILITIY* self, byte model)
-    {
-        return model == 0x50 || model == 0x53;
+        return MoveRegion(Conn, n, 1, 0, (byte*)MIFARE + 448, 8, true);
     }
 }

@@ -213,6 +213,51 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Moves length bytes between data and a region of the device of entry n, from offset: out
+    /// of the device when write is false. Returns 1, or 0 when the exchange failed.
+    /// </summary>
+    internal static unsafe int MoveRegion(ValtabexConnection.DeviceFamilyConnected* Conn, int n, byte region, int offset, void* data, int length, bool write)
+    {
+        int handle = Conn[n].Handle;
+        int status = write ? WriteRegion(handle, region, offset, (byte*)data, length) : ReadRegion(handle, region, offset, (byte*)data, length);
+        return status == 1 ? 1 : 0;
+    }
+
+    /// <summary>
+    /// Opens a sector of the card on a reader with a key (6 bytes) as key A (keyType 0) or B (1).
+    /// Returns 1, or the Exchange error.
+    /// </summary>
+    internal static unsafe int CardAuthenticate(int handle, int sector, int keyType, byte* key)
+    {
+        byte* request = stackalloc byte[8];
+        request[0] = (byte)sector;
+        request[1] = (byte)keyType;
+        for (int i = 0; i < 6; i++)
+        {
+            request[2 + i] = key[i];
+        }
+        int status = Exchange(handle, commands->CardAuthenticate, request, 8, null, 0);
+        return status < 0 ? status : 1;
+    }
+
+    /// <summary>
+    /// Reads a block of the card's open sector into data (16 bytes), or writes data to it.
+    /// Returns 1, or the Exchange error.
+    /// </summary>
+    internal static unsafe int CardMove(int handle, int sector, int block, byte* data, bool write)
+    {
+        byte* request = stackalloc byte[18];
+        request[0] = (byte)sector;
+        request[1] = (byte)block;
+        for (int i = 0; write && i < 16; i++)
+        {
+            request[2 + i] = data[i];
+        }
+        int status = write ? Exchange(handle, commands->CardWrite, request, 18, null, 0) : Exchange(handle, commands->CardRead, request, 2, data, 16);
+        return status < 0 ? status : !write && status != 16 ? -11 : 1;
+    }
+
+    /// <summary>
     /// Opens (1) or closes (0) the lock's door. Returns 1, or the Exchange error.
     /// </summary>
     internal static unsafe int Door(int handle, int open)

@@ -53,14 +53,25 @@ internal partial class Module1
             byte* uid = stackalloc byte[11];
             int length = Exchange(Conn[n].Handle, commands->CardSelect, null, 0, uid, 11);
             self->Status = length == -12 || length == 0 || length > 10 ? -9 : length < 0 ? length : 0;
-            for (int i = 0; i < length && self->Status == 0; i++)
+            if (self->Status == 0)
             {
-                TAG->Uid[2 * i] = (sbyte)"0123456789ABCDEF"[uid[i] >> 4];
-                TAG->Uid[2 * i + 1] = (sbyte)"0123456789ABCDEF"[uid[i] & 15];
-                TAG->Uid[2 * i + 2] = 0;
+                UidText(uid, length, TAG->Uid);
             }
         }
         return self->Status;
+    }
+
+    /// <summary>
+    /// Writes a card's UID (length bytes) as hex digits into text, ending with a 0.
+    /// </summary>
+    internal static unsafe void UidText(byte* uid, int length, sbyte* text)
+    {
+        for (int i = 0; i < length; i++)
+        {
+            text[2 * i] = (sbyte)"0123456789ABCDEF"[uid[i] >> 4];
+            text[2 * i + 1] = (sbyte)"0123456789ABCDEF"[uid[i] & 15];
+        }
+        text[2 * length] = 0;
     }
 
     /// <summary>
@@ -82,32 +93,17 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int CardBlock(int handle, int sector, int block, int keyType, byte* data, bool write)
     {
-        byte* request = stackalloc byte[18];
-        request[0] = (byte)sector;
-        request[1] = (byte)keyType;
-        for (int i = 2; i < 8; i++)
+        byte* key = stackalloc byte[6];
+        for (int i = 0; i < 6; i++)
         {
-            request[i] = 0xFF;
+            key[i] = 0xFF;
         }
-        int status = Exchange(handle, commands->CardAuthenticate, request, 8, null, 0);
+        int status = CardAuthenticate(handle, sector, keyType, key);
         if (status < 0)
         {
             return status == -12 ? -17 : status;
         }
-        request[1] = (byte)block;
-        if (write)
-        {
-            for (int i = 0; i < 16; i++)
-            {
-                request[2 + i] = data[i];
-            }
-            status = Exchange(handle, commands->CardWrite, request, 18, null, 0);
-        }
-        else
-        {
-            status = Exchange(handle, commands->CardRead, request, 2, data, 16);
-            status = status >= 0 && status != 16 ? -11 : status;
-        }
+        status = CardMove(handle, sector, block, data, write);
         return status < 0 ? status : 0;
     }
 

@@ -24,17 +24,6 @@ internal partial class Module1
     internal const int RotCodAt = 256;
 
     /// <summary>
-    /// Moves length bytes between data and a region of the device of entry n, from offset: out
-    /// of the device when write is false. Returns 1, or 0 when the exchange failed.
-    /// </summary>
-    internal static unsafe int MoveRegion(ValtabexConnection.DeviceFamilyConnected* Conn, int n, byte region, int offset, void* data, int length, bool write)
-    {
-        int handle = Conn[n].Handle;
-        int status = write ? WriteRegion(handle, region, offset, (byte*)data, length) : ReadRegion(handle, region, offset, (byte*)data, length);
-        return status == 1 ? 1 : 0;
-    }
-
-    /// <summary>
     /// Moves the struct's bytes from..to-1 to or from the same offsets of a region.
     /// </summary>
     static unsafe int MoveTronic(ValtabexConnection.DeviceFamilyConnected* Conn, int n, byte region, Valtabex1* TCPRO, int from, int to, bool write)

@@ -36,4 +36,13 @@ internal partial class Module1
     {
         return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
     }
+
+    /// <summary>
+    /// Whether a Tronic model byte is one of the two models that bla knows ('P' and 'S').
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool bmd(UTILITIY* self, byte model)
+    {
+        return model == 0x50 || model == 0x53;
+    }
 }

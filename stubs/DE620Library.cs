@@ -35,14 +35,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DEA_Authenticate(int handle, int sector, int keyType, byte* key)
     {
-        byte* request = stackalloc byte[8];
-        request[0] = (byte)sector;
-        request[1] = (byte)keyType;
-        for (int i = 0; i < 6; i++)
-        {
-            request[2 + i] = key[i];
-        }
-        int status = Exchange(handle, commands->CardAuthenticate, request, 8, null, 0);
+        int status = CardAuthenticate(handle, sector, keyType, key);
         return status < 0 ? status : 0;
     }
 
@@ -51,15 +44,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DEA_Block(int handle, int sector, int block, byte* buffer, bool write)
     {
-        byte* request = stackalloc byte[18];
-        request[0] = (byte)sector;
-        request[1] = (byte)block;
-        for (int i = 0; write && i < 16; i++)
-        {
-            request[2 + i] = buffer[i];
-        }
-        int status = write ? Exchange(handle, commands->CardWrite, request, 18, null, 0) : Exchange(handle, commands->CardRead, request, 2, buffer, 16);
-        return status < 0 ? status : !write && status != 16 ? -11 : 0;
+        int status = CardMove(handle, sector, block, buffer, write);
+        return status < 0 ? status : 0;
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace BelviDor
 	public partial class MainPanel : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The chosen lock's entry in the connection table, or null while none is chosen.
+		/// The chosen device's entry in the connection table, or null while none is chosen.
 		/// </summary>
 		unsafe ValtabexConnection.DeviceFamilyConnected* ChosenLock()
 		{
@@ -111,10 +111,10 @@ namespace BelviDor
 			Code4.Text = ((uint)conf->Codes[3]).ToString("X");
 			Code5.Text = ((uint)conf->Codes[4]).ToString("X");
 			OperationsTronic.Text = conf->State.Operations.ToString();
-			LastOpertionTronic.Text = conf->State.LastOperation == 1 ? LanguageManager.GetText("butt_Open") : conf->State.LastOperation == 2 ? LanguageManager.GetText("butt_Close") : "";
+			LastOpertionTronic.Text = OperationText(conf->State.LastOperation);
 			BatteryLevelTronic.Value = Math.Min((int)conf->State.Battery, BatteryLevelTronic.Maximum);
 			BatteryPercentValueTronic.Text = conf->State.Battery + "%";
-			ShowClock(&conf->Clock);
+			ShowClock(&conf->Clock, DateTronic, TimeTronic);
 			ShowValue(TimeZoneTronic, (byte)conf->TimeZone);
 			ShowValue(AutoOpeningTronic, (byte)conf->AutoOpening);
 			ShowValue(OpeningTypeTronic, (byte)conf->OpeningType);
@@ -126,12 +126,47 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Shows a lock's clock in the tab's date and time boxes.
+		/// The text of a lock's last operation or door state: 1 opened, 2 closed, else none.
 		/// </summary>
-		unsafe void ShowClock(RTC1* rtc)
+		static string OperationText(int operation)
 		{
-			DateTronic.Text = rtc->Day.ToString("00") + "/" + rtc->Month.ToString("00") + "/" + rtc->Year;
-			TimeTronic.Text = rtc->Hour.ToString("00") + ":" + rtc->Minute.ToString("00") + ":" + rtc->Second.ToString("00");
+			return operation == 1 ? LanguageManager.GetText("butt_Open") : operation == 2 ? LanguageManager.GetText("butt_Close") : "";
+		}
+
+		/// <summary>
+		/// The UID of the card of a lock's last operation (8 bytes) as hex text, none when it is 0.
+		/// </summary>
+		static unsafe string LastUidText(byte* uid)
+		{
+			string text = "";
+			for (int i = 0; i < 8; i++)
+			{
+				text += uid[i].ToString("X2");
+			}
+			return text.Trim('0') == "" ? "" : text;
+		}
+
+		/// <summary>
+		/// Shows a clock in a date box and a time box.
+		/// </summary>
+		static unsafe void ShowClock(RTC1* rtc, TextBox date, TextBox time)
+		{
+			date.Text = rtc->Day.ToString("00") + "/" + rtc->Month.ToString("00") + "/" + rtc->Year;
+			time.Text = rtc->Hour.ToString("00") + ":" + rtc->Minute.ToString("00") + ":" + rtc->Second.ToString("00");
+		}
+
+		/// <summary>
+		/// Puts a date and time into a clock.
+		/// </summary>
+		static unsafe void FillClock(RTC1* rtc, DateTime value)
+		{
+			rtc->Second = (sbyte)value.Second;
+			rtc->Minute = (sbyte)value.Minute;
+			rtc->Hour = (sbyte)value.Hour;
+			rtc->Day = (sbyte)value.Day;
+			rtc->WeekDay = (sbyte)value.DayOfWeek;
+			rtc->Month = (sbyte)value.Month;
+			rtc->Year = (short)value.Year;
 		}
 
 		/// <summary>
@@ -175,22 +210,15 @@ namespace BelviDor
 		/// </summary>
 		unsafe int SetLockClock(ValtabexConnection.DeviceFamilyConnected* device)
 		{
-			DateTime now = DateTime.Now;
-			RTC1 written = new RTC1();
+			RTC1 written;
 			RTC1* read = &m_ReadCFGTronic->Clock;
-			written.Second = (sbyte)now.Second;
-			written.Minute = (sbyte)now.Minute;
-			written.Hour = (sbyte)now.Hour;
-			written.Day = (sbyte)now.Day;
-			written.WeekDay = (sbyte)now.DayOfWeek;
-			written.Month = (sbyte)now.Month;
-			written.Year = (short)now.Year;
+			FillClock(&written, DateTime.Now);
 			if (Module1.WriteRegion(device->Handle, 1, 0, (byte*)&written, sizeof(RTC1)) != 1
 				|| (devType == 2 ? Module1.awx(ElockObject, m_ReadCFGTronic, device, 0) : Module1.bjv(TronicObject, read, device, 0)) == 0)
 			{
 				return 8;
 			}
-			ShowClock(read);
+			ShowClock(read, DateTronic, TimeTronic);
 			return Module1.bjm(TronicObject, &written, read) == 1 ? 2 : 15;
 		}
 
@@ -259,11 +287,12 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Asks for a settings file; returns its name, or null when the user cancels.
+		/// Asks for a settings file of the given extension (TCFG, MCFG); returns its name, or null
+		/// when the user cancels.
 		/// </summary>
-		static string TronicFileDialog(FileDialog dialog)
+		static string AskSettingsFile(FileDialog dialog, string extension)
 		{
-			dialog.Filter = "TCFG files (*.TCFG)|*.TCFG|All files (*.*)|*.*";
+			dialog.Filter = extension + " files (*." + extension + ")|*." + extension + "|All files (*.*)|*.*";
 			dialog.RestoreDirectory = true;
 			return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
 		}
@@ -291,7 +320,7 @@ namespace BelviDor
 
 		private void SaveConfigButton_TRONIC_Click(object sender, EventArgs e)
 		{
-			string file = TronicFileDialog(new SaveFileDialog());
+			string file = AskSettingsFile(new SaveFileDialog(), "TCFG");
 			if (file != null)
 			{
 				SaveTronicConfig(file);
@@ -300,7 +329,7 @@ namespace BelviDor
 
 		private void LoadConfigButton_TRONIC_Click(object sender, EventArgs e)
 		{
-			string file = TronicFileDialog(new OpenFileDialog());
+			string file = AskSettingsFile(new OpenFileDialog(), "TCFG");
 			if (file != null)
 			{
 				LoadTronicConfig(file);

@@ -89,43 +89,64 @@ namespace BelviDor
 				return;
 			}
 			Operations.Text = cfg->OPERATIONS.ToString();
-			if (cfg->LAST_OPERATION != 0)
-			{
-				LastOperation.Text = LanguageManager.GetText(cfg->LAST_OPERATION == 1 ? "butt_Open" : "butt_Close");
-			}
-			string uid = "";
-			for (int i = 0; i < 8; i++)
-			{
-				uid += cfg->UID_LAST[i].ToString("X2");
-			}
-			UIDLastOperation.Text = uid.Trim('0') == "" ? "" : uid;
+			LastOperation.Text = OperationText(cfg->LAST_OPERATION);
+			UIDLastOperation.Text = LastUidText(cfg->UID_LAST);
 			BatteryLevel.Value = Math.Min((int)cfg->BATTERY, 100);
 			BatteryPercentValue.Text = cfg->BATTERY + "%";
-			ShowMifareClock(cfg);
+			ShowClock(&cfg->CLOCK, Date, Time);
 		}
 
 		/// <summary>
-		/// Shows the lock clock of cfg as date and time.
+		/// The firmware version the device gives when identified, or none when it does not answer
+		/// (status 1, or the Exchange error).
 		/// </summary>
-		unsafe void ShowMifareClock(Mifare1* cfg)
+		static unsafe string FirmwareOf(ValtabexConnection.DeviceFamilyConnected* device, out int status)
 		{
-			Date.Text = cfg->CLOCK.Day.ToString("00") + "/" + cfg->CLOCK.Month.ToString("00") + "/" + cfg->CLOCK.Year;
-			Time.Text = cfg->CLOCK.Hour.ToString("00") + ":" + cfg->CLOCK.Minute.ToString("00") + ":" + cfg->CLOCK.Second.ToString("00");
+			sbyte* version = stackalloc sbyte[18];
+			int family, type;
+			status = Module1.Identify(device->Handle, &family, &type, version);
+			return status == 1 ? new string(version) : "";
 		}
 
 		/// <summary>
-		/// Puts this computer's date and time into the clock of cfg.
+		/// Programs cfg into the lock with this computer's clock (bfk), reads it back into
+		/// m_ReadCFGMifare and compares (bfq). Returns the bki case: 2 done, 11 or 8 not written,
+		/// 0 not read back, 14 a field differs.
 		/// </summary>
-		static unsafe void SetMifareClockNow(Mifare1* cfg)
+		unsafe int ProgramMifare(ValtabexConnection.DeviceFamilyConnected* device, Mifare1* cfg)
 		{
-			DateTime now = DateTime.Now;
-			cfg->CLOCK.Second = (sbyte)now.Second;
-			cfg->CLOCK.Minute = (sbyte)now.Minute;
-			cfg->CLOCK.Hour = (sbyte)now.Hour;
-			cfg->CLOCK.Day = (sbyte)now.Day;
-			cfg->CLOCK.WeekDay = (sbyte)now.DayOfWeek;
-			cfg->CLOCK.Month = (sbyte)now.Month;
-			cfg->CLOCK.Year = (short)now.Year;
+			FillClock(&cfg->CLOCK, DateTime.Now);
+			int status = Module1.bfk(MifareLock(), cfg, device, 0);
+			if (status != 0)
+			{
+				return status == 1 ? 11 : 8;
+			}
+			CardBar.Value = 50;
+			Module1.bki(utility, 7, StatusComm);
+			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
+			{
+				return 0;
+			}
+			return Module1.bfq(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 14 : 2;
+		}
+
+		/// <summary>
+		/// Sets the lock clock to this computer's (bfp), reads it back into m_ReadCFGMifare and
+		/// compares (bfr). Returns the bki case: 2 done, 8 not written, 0 not read back, 15 the clock
+		/// differs.
+		/// </summary>
+		unsafe int SetMifareClock(ValtabexConnection.DeviceFamilyConnected* device, Mifare1* cfg)
+		{
+			FillClock(&cfg->CLOCK, DateTime.Now);
+			if (Module1.bfp(MifareLock(), cfg, device, 0) == 0)
+			{
+				return 8;
+			}
+			if (Module1.bfg(MifareLock(), m_ReadCFGMifare, device, 0) == 0)
+			{
+				return 0;
+			}
+			return Module1.bfr(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 15 : 2;
 		}
 
 		/// <summary>
@@ -134,7 +155,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void ReadButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -142,7 +163,7 @@ namespace BelviDor
 			SetMifareConfigControlsEnabled(false);
 			CardBar.Value = 0;
 			Module1.bki(utility, 3, StatusComm);
-			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, (ValtabexConnection.DeviceFamilyConnected*)device, 0) != 0)
+			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
 			{
 				Module1.bki(utility, 0, StatusComm);
 			}
@@ -151,9 +172,8 @@ namespace BelviDor
 				*m_confMifare = *m_ReadCFGMifare;
 				MifareStructToTab(m_ReadCFGMifare);
 				MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
-				sbyte* version = stackalloc sbyte[18];
-				int family, type;
-				Firmware.Text = Module1.Identify(device->Handle, &family, &type, version) == 1 ? new string(version) : "";
+				int status;
+				Firmware.Text = FirmwareOf(device, out status);
 				CardBar.Value = 100;
 				Module1.bki(utility, 2, StatusComm);
 			}
@@ -167,7 +187,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void ProgramButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null || MifareTabToStruct(m_confMifare) == 0)
 			{
 				return;
@@ -175,32 +195,14 @@ namespace BelviDor
 			SetMifareConfigControlsEnabled(false);
 			CardBar.Value = 0;
 			Module1.bki(utility, 4, StatusComm);
-			SetMifareClockNow(m_confMifare);
-			int status = Module1.bfk(MifareLock(), m_confMifare, device, 0);
-			if (status != 0)
+			int state = ProgramMifare(device, m_confMifare);
+			if (state == 2)
 			{
-				Module1.bki(utility, status == 1 ? 11 : 8, StatusComm);
+				MifareStructToTab(m_ReadCFGMifare);
+				MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
+				CardBar.Value = 100;
 			}
-			else
-			{
-				CardBar.Value = 50;
-				Module1.bki(utility, 7, StatusComm);
-				if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
-				{
-					Module1.bki(utility, 0, StatusComm);
-				}
-				else if (Module1.bfq(MifareLock(), m_confMifare, m_ReadCFGMifare) == 0)
-				{
-					Module1.bki(utility, 14, StatusComm);
-				}
-				else
-				{
-					MifareStructToTab(m_ReadCFGMifare);
-					MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
-					CardBar.Value = 100;
-					Module1.bki(utility, 2, StatusComm);
-				}
-			}
+			Module1.bki(utility, state, StatusComm);
 			SetMifareConfigControlsEnabled(true);
 			timerMifareStates.Enabled = true;
 		}
@@ -210,31 +212,19 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void SetClockButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
 			}
 			SetMifareConfigControlsEnabled(false);
 			Module1.bki(utility, 4, StatusComm);
-			SetMifareClockNow(m_confMifare);
-			if (Module1.bfp(MifareLock(), m_confMifare, device, 0) == 0)
+			int state = SetMifareClock(device, m_confMifare);
+			if (state == 2)
 			{
-				Module1.bki(utility, 8, StatusComm);
+				ShowClock(&m_ReadCFGMifare->CLOCK, Date, Time);
 			}
-			else if (Module1.bfg(MifareLock(), m_ReadCFGMifare, device, 0) == 0)
-			{
-				Module1.bki(utility, 0, StatusComm);
-			}
-			else if (Module1.bfr(MifareLock(), m_confMifare, m_ReadCFGMifare) == 0)
-			{
-				Module1.bki(utility, 15, StatusComm);
-			}
-			else
-			{
-				ShowMifareClock(m_ReadCFGMifare);
-				Module1.bki(utility, 2, StatusComm);
-			}
+			Module1.bki(utility, state, StatusComm);
 			SetMifareConfigControlsEnabled(true);
 			timerMifareStates.Enabled = true;
 		}
@@ -264,16 +254,14 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void LoadConfigButton_MIF_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog openConfiguration = new OpenFileDialog();
-			openConfiguration.Filter = "MCFG files (*.MCFG)|*.MCFG|All files (*.*)|*.*";
-			openConfiguration.RestoreDirectory = true;
-			if (openConfiguration.ShowDialog() != DialogResult.OK)
+			string file = AskSettingsFile(new OpenFileDialog(), "MCFG");
+			if (file == null)
 			{
 				return;
 			}
 			int idProduct, firmware;
 			sbyte* version = stackalloc sbyte[260];
-			Module1.bkz(utility, openConfiguration.FileName, m_confMifare, &idProduct, &firmware, version);
+			Module1.bkz(utility, file, m_confMifare, &idProduct, &firmware, version);
 			MifareStructToTab(m_confMifare);
 		}
 
@@ -321,13 +309,38 @@ namespace BelviDor
 		/// </summary>
 		private void SectorConfigKey_selectedIndexChanged(object sender, EventArgs e)
 		{
-			ComboBox keyList = (ComboBox)sender;
+			ShowPredefinedKey((ComboBox)sender, MifareSectorKeyBoxes(false), sender != Key1DropDown);
+		}
+
+		/// <summary>
+		/// A predefined key chosen in keyList fills the six boxes of key A, or of key B (the last
+		/// six of boxes).
+		/// </summary>
+		static void ShowPredefinedKey(ComboBox keyList, TextBox[] boxes, bool keyB)
+		{
 			string key = keyList.SelectedItem as string;
-			TextBox[] boxes = MifareSectorKeyBoxes(false);
 			for (int i = 0; key != null && i < 6; i++)
 			{
-				boxes[(keyList == Key1DropDown ? 0 : 6) + i].Text = key.Substring(i * 2, 2);
+				boxes[(keyB ? 6 : 0) + i].Text = key.Substring(i * 2, 2);
 			}
+		}
+
+		/// <summary>
+		/// The twelve key boxes (key A, then key B) as bytes; a box that is not two hex digits
+		/// turns red. Returns whether all were good.
+		/// </summary>
+		unsafe bool ReadKeyBoxes(TextBox[] boxes, byte* keys)
+		{
+			bool good = true;
+			for (int i = 0; i < 12; i++)
+			{
+				byte value = 0;
+				bool hex = boxes[i].Text.Length == 2 && byte.TryParse(boxes[i].Text, NumberStyles.HexNumber, null, out value);
+				keys[i] = value;
+				boxes[i].BackColor = hex ? OkBackColor : ErrorBackColor;
+				good &= hex;
+			}
+			return good;
 		}
 
 		/// <summary>
@@ -335,7 +348,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void readAllCfgMifareSectorCfg_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -373,23 +386,13 @@ namespace BelviDor
 		/// </summary>
 		unsafe void WriteMifareSectorKeys(int first, int last)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
 			}
 			byte* keys = stackalloc byte[12];
-			TextBox[] boxes = MifareSectorKeyBoxes(false);
-			bool good = true;
-			for (int i = 0; i < 12; i++)
-			{
-				byte value = 0;
-				bool hex = boxes[i].Text.Length == 2 && byte.TryParse(boxes[i].Text, NumberStyles.HexNumber, null, out value);
-				keys[i] = value;
-				boxes[i].BackColor = hex ? OkBackColor : ErrorBackColor;
-				good &= hex;
-			}
-			if (!good)
+			if (!ReadKeyBoxes(MifareSectorKeyBoxes(false), keys))
 			{
 				return;
 			}

@@ -26,15 +26,13 @@ namespace BelviDor
 			}
 		}
 
+		/// <summary>
+		/// Puts a date and time, to the minute, into a card's date (laid out as RTC1).
+		/// </summary>
 		static unsafe void SetCardDate(R* date, DateTime value)
 		{
+			FillClock((RTC1*)date, value);
 			date->Second = 0;
-			date->Minute = (sbyte)value.Minute;
-			date->Hour = (sbyte)value.Hour;
-			date->Day = (sbyte)value.Day;
-			date->WeekDay = (sbyte)value.DayOfWeek;
-			date->Month = (sbyte)value.Month;
-			date->Year = (short)value.Year;
 		}
 
 		/// <summary>
@@ -57,7 +55,7 @@ namespace BelviDor
 			ShowValue(Type, card->Type);
 			IDOFCard.Text = card->Idof.ToString();
 			NumberCard.Text = card->Number.ToString();
-			LockState.Text = card->LockState == 1 ? LanguageManager.GetText("butt_Open") : card->LockState == 2 ? LanguageManager.GetText("butt_Close") : "";
+			LockState.Text = OperationText(card->LockState);
 			ShowValue(LockerType, card->LockerType);
 			Battery.Value = Math.Min((int)card->Battery, Battery.Maximum);
 			Timed.Checked = (card->Flags & 32) != 0;
@@ -141,27 +139,16 @@ namespace BelviDor
 			return good;
 		}
 
-		unsafe void ShowCardClock(RTC1* clock)
-		{
-			DateUser.Text = clock->Day.ToString("00") + "/" + clock->Month.ToString("00") + "/" + clock->Year;
-			TimeUser.Text = clock->Hour.ToString("00") + ":" + clock->Minute.ToString("00") + ":" + clock->Second.ToString("00");
-		}
-
 		/// <summary>
 		/// Shows the lock state a parameter card carries: clock, operations, last operation and its
 		/// card, battery.
 		/// </summary>
 		unsafe void ShowCardState(Tr_Parameters* p)
 		{
-			ShowCardClock(&p->CLOCK);
+			ShowClock(&p->CLOCK, DateUser, TimeUser);
 			OperationsUser.Text = p->OPERATIONS.ToString();
-			LastOperationUser.Text = p->LAST_OPERATION == 1 ? LanguageManager.GetText("butt_Open") : p->LAST_OPERATION == 2 ? LanguageManager.GetText("butt_Close") : "";
-			string uid = "";
-			for (int i = 0; i < 8; i++)
-			{
-				uid += p->UID_LAST[i].ToString("X2");
-			}
-			LastUIDOperationUser.Text = uid.Trim('0') == "" ? "" : uid;
+			LastOperationUser.Text = OperationText(p->LAST_OPERATION);
+			LastUIDOperationUser.Text = LastUidText(p->UID_LAST);
 			BatteryLevelBarUser.Value = Math.Min((int)p->BATTERY, BatteryLevelBarUser.Maximum);
 			BatteryPercentValueUser.Text = p->BATTERY + "%";
 			SetShowStatus_BatteryVisualElements_User(true);
@@ -281,7 +268,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void ReadButtonUser_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -305,7 +292,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void ProgramButtonUser_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -330,17 +317,13 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void SetClockButtonUser_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
 			}
 			Module1.bki(utility, 4, StatusLabelUser);
-			DateTime now = DateTime.Now;
-			RTC1* clock = &m_ParamMifare->CLOCK;
-			// RTC1 is laid out as R.
-			SetCardDate((R*)clock, now);
-			clock->Second = (sbyte)now.Second;
+			FillClock(&m_ParamMifare->CLOCK, DateTime.Now);
 			Tr_Parameters read;
 			int status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
 			if (status == 0)
@@ -358,8 +341,8 @@ namespace BelviDor
 				CardError(status);
 				return;
 			}
-			ShowCardClock(&read.CLOCK);
-			Module1.bki(utility, *(long*)&read.CLOCK == *(long*)clock ? 2 : 15, StatusLabelUser);
+			ShowClock(&read.CLOCK, DateUser, TimeUser);
+			Module1.bki(utility, Module1.bfr(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
@@ -368,7 +351,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void DeleteButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -404,10 +387,8 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void LoadConfigButtonUser_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog open = new OpenFileDialog();
-			open.Filter = "MCFG files (*.MCFG)|*.MCFG|All files (*.*)|*.*";
-			open.RestoreDirectory = true;
-			if (open.ShowDialog() != DialogResult.OK)
+			string file = AskSettingsFile(new OpenFileDialog(), "MCFG");
+			if (file == null)
 			{
 				return;
 			}
@@ -415,7 +396,7 @@ namespace BelviDor
 			int firmware;
 			sbyte* version = stackalloc sbyte[260];
 			version[0] = 0;
-			Module1.bkz(utility, open.FileName, m_ParamMifare, &idProd, &firmware, version);
+			Module1.bkz(utility, file, m_ParamMifare, &idProd, &firmware, version);
 			ResetUserControls();
 			EnableUserControls();
 			SetShowStatus_BatteryVisualElements_User(false);

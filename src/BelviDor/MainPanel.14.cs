@@ -113,10 +113,10 @@ namespace BelviDor
 		unsafe void ShowSectors(sbyte* blocks, int count, KeyDic* keys)
 		{
 			SectorTable.Rows.Clear();
-			for (int sector = 0, first = 0; first < count; first += sector++ < 32 ? 4 : 16)
+			for (int sector = 0, first = 0; first < count; first += Module1.BlockCount(sector++))
 			{
 				string text = "";
-				for (int block = first; block < first + (sector < 32 ? 4 : 16) && block < count; block++)
+				for (int block = first; block < first + Module1.BlockCount(sector) && block < count; block++)
 				{
 					text += "\r\n";
 					for (int i = 0; i < 16; i++)
@@ -136,7 +136,7 @@ namespace BelviDor
 		unsafe bool SectorLeft(KeyDic* keys, int blocks)
 		{
 			bool left = false;
-			for (int sector = 0, first = 0; sector < 40 && first < blocks; first += sector++ < 32 ? 4 : 16)
+			for (int sector = 0, first = 0; sector < 40 && first < blocks; first += Module1.BlockCount(sector++))
 			{
 				left |= keys->Sector[sector] < 0;
 			}
@@ -153,7 +153,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void ReadSectorsButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -189,7 +189,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void WriteSectorsButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
@@ -257,13 +257,7 @@ namespace BelviDor
 		/// </summary>
 		private void TagSectorKeys_selectedIndexChanged(object sender, EventArgs e)
 		{
-			ComboBox keyList = (ComboBox)sender;
-			string key = keyList.SelectedItem as string;
-			TextBox[] boxes = TagSectorKeyBoxes();
-			for (int i = 0; key != null && i < 6; i++)
-			{
-				boxes[(keyList == tagSectorKeysPredefinedKeysDropdown1 ? 0 : 6) + i].Text = key.Substring(i * 2, 2);
-			}
+			ShowPredefinedKey((ComboBox)sender, TagSectorKeyBoxes(), sender != tagSectorKeysPredefinedKeysDropdown1);
 		}
 
 		private void tagSectorKeysReadBtn_Click(object sender, EventArgs e)
@@ -284,21 +278,14 @@ namespace BelviDor
 		/// </summary>
 		unsafe void SectorKeysOnDE620(bool program)
 		{
-			ValtabexConnection.DeviceFamilyConnected* device = (ValtabexConnection.DeviceFamilyConnected*)DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;
 			}
 			TextBox[] boxes = TagSectorKeyBoxes();
 			byte* newKeys = stackalloc byte[12];
-			bool good = true;
-			for (int i = 0; program && i < 12; i++)
-			{
-				bool hex = boxes[i].Text.Length == 2 && byte.TryParse(boxes[i].Text, NumberStyles.HexNumber, null, out newKeys[i]);
-				boxes[i].BackColor = hex ? OkBackColor : ErrorBackColor;
-				good &= hex;
-			}
-			if (!good)
+			if (program && !ReadKeyBoxes(boxes, newKeys))
 			{
 				return;
 			}

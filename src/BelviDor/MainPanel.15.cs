@@ -17,12 +17,12 @@ namespace BelviDor
 		/// </summary>
 		unsafe int ReadLockLog(byte region, byte* records, ProgressBar bar, int emptyCode)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return 0;
 			}
-			int count = Module1.ReadLog((ValtabexConnection.DeviceFamilyConnected*)device, 0, region, records, bar);
+			int count = Module1.ReadLog(device, 0, region, records, bar);
 			if (count <= 0)
 			{
 				Module1.bkj(utility, count == 0 ? emptyCode : count);

@@ -66,7 +66,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void FirmUpgdProgramButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null || TProg.Enabled)
 			{
 				return;

@@ -205,10 +205,8 @@ namespace BelviDor
 		/// </summary>
 		unsafe bool FirmwareMatches(ValtabexConnection.DeviceFamilyConnected* device, out string firmware)
 		{
-			sbyte* version = stackalloc sbyte[18];
-			int family, type;
-			int status = Module1.Identify(device->Handle, &family, &type, version);
-			firmware = status == 1 ? new string(version) : "";
+			int status;
+			firmware = FirmwareOf(device, out status);
 			if (status != 1)
 			{
 				Module1.bkj(utility, status);
@@ -254,10 +252,7 @@ namespace BelviDor
 			}
 			else
 			{
-				SetMifareClockNow(prod_mifCfg);
-				int status = Module1.bfk(MifareLock(), prod_mifCfg, device, 0);
-				state = status != 0 ? (status == 1 ? 11 : 8) : Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0 ? 0
-					: Module1.bfq(MifareLock(), prod_mifCfg, m_ReadCFGMifare) == 0 ? 14 : 2;
+				state = ProgramMifare(device, prod_mifCfg);
 			}
 			Module1.bki(utility, state, tronic ? StatusCommTronic : StatusComm);
 			return state == 2;
@@ -275,9 +270,7 @@ namespace BelviDor
 			}
 			else
 			{
-				SetMifareClockNow(prod_mifCfg);
-				state = Module1.bfp(MifareLock(), prod_mifCfg, device, 0) == 0 ? 8 : Module1.bfg(MifareLock(), m_ReadCFGMifare, device, 0) == 0 ? 0
-					: Module1.bfr(MifareLock(), prod_mifCfg, m_ReadCFGMifare) == 0 ? 15 : 2;
+				state = SetMifareClock(device, prod_mifCfg);
 			}
 			Module1.bki(utility, state, tronic ? StatusCommTronic : StatusComm);
 			return state == 2;

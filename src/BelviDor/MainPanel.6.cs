@@ -141,7 +141,6 @@ namespace BelviDor
 			ShowProductionPanel(false);
 			ResetDeviceButtons();
 			OpenCloseButton.Visible = false;
-			UserButtonsPanel.Visible = false;
 			TabDeviceConfig_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 
@@ -171,7 +170,6 @@ namespace BelviDor
 			RemoveAllTabs();
 			ShowProductionPanel(false);
 			scanningLabel.Visible = false;
-			UserButtonsPanel.Visible = false;
 			OpenCloseButton.Visible = false;
 			tabConfigAdded = false;
 			tabKeyConfigAdded = false;
@@ -202,7 +200,6 @@ namespace BelviDor
 				case 3:
 					tabDeviceConfig.TabPages.Add(tabKeyMaster);
 					tabKeyConfigAdded = true;
-					UserButtonsPanel.Visible = true;
 					break;
 				case 4:
 				case 5:
@@ -235,7 +232,6 @@ namespace BelviDor
 					tabDeviceConfig.TabPages.Add(tabConfUser);
 					tabDeviceConfig.TabPages.Add(tabAutoOpen);
 					FillCardCombos();
-					UserButtonsPanel.Visible = true;
 					break;
 			}
 			TabDeviceConfig_SelectedIndexChanged(this, EventArgs.Empty);
@@ -348,7 +344,7 @@ namespace BelviDor
 		/// </summary>
 		private unsafe void OpenCloseButton_Click(object sender, EventArgs e)
 		{
-			ValtabexConnection.DefinitionDevice* device = DeviceOfButton(indexActiveButton);
+			ValtabexConnection.DeviceFamilyConnected* device = ChosenLock();
 			if (device == null)
 			{
 				return;

@@ -273,7 +273,8 @@ namespace BelviDor
         }
 
         /// <summary>
-        /// Whatever the form closes with, what was typed and the error go.
+        /// Whatever the form closes with, the error goes and an empty box shows its placeholder
+        /// again.
         /// </summary>
         private void PasswordForm_FormClosed(object sender, FormClosedEventArgs e)
         {
