@@ -289,9 +289,9 @@ namespace BelviDor
 
 		/// <summary>
 		/// The Tronic configuration tab needs the taller window; every other tab uses the main
-		/// size. The map buttons show with the sector table, the reader buttons with the card tabs.
-		/// While the production panel is open, the production UID tab shows its UID drop-downs in
-		/// place of the test steps.
+		/// size. The map buttons show with the sector table, the reader buttons with the card tabs
+		/// and the key tab. While the production panel is open, the production UID tab shows its UID
+		/// drop-downs in place of the test steps.
 		/// </summary>
 		private void TabDeviceConfig_SelectedIndexChanged(object sender, EventArgs e)
 		{
