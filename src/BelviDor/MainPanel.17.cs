@@ -321,8 +321,8 @@ namespace BelviDor
 				for (int key = 0; key < 12; key++)
 				{
 					tronicKeyPadPanel.Controls["butt" + key].BackColor = (keys >> key & 1) != 0 ? Color.LimeGreen : SystemColors.GradientInactiveCaption;
+					tronicKeyPadPanel.Controls["butt" + key].Refresh();
 				}
-				tronicKeyPadPanel.Refresh();
 			}
 			if (!answered)
 			{
