@@ -324,6 +324,11 @@ namespace BelviDor
 			}
 			Module1.bki(utility, 4, StatusLabelUser);
 			FillClock(&m_ParamMifare->CLOCK, DateTime.Now);
+			if (device->Family == 7)
+			{
+				RewriteCardOnDE620(device, false);
+				return;
+			}
 			Tr_Parameters read;
 			int status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
 			if (status == 0)
@@ -357,6 +362,11 @@ namespace BelviDor
 				return;
 			}
 			Module1.bki(utility, 4, StatusLabelUser);
+			if (device->Family == 7)
+			{
+				RewriteCardOnDE620(device, true);
+				return;
+			}
 			T2 empty = new T2();
 			int status = Module1.bgm(Reader, &empty, &empty.ExpirationDate, &empty.ActivationDate, device, 0);
 			if (status == 0)

@@ -367,5 +367,47 @@ namespace BelviDor
 			Module1.bki(utility, state, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
+
+		/// <summary>
+		/// Set clock and Delete on the DE620, with a Mifare or a DESFire card: reads the card (aua),
+		/// puts m_ParamMifare's clock into its parameters or, with empty, empties its card part,
+		/// writes it (atx) and reads it back, then shows the clock compared with bfr, or the card.
+		/// </summary>
+		unsafe void RewriteCardOnDE620(ValtabexConnection.DeviceFamilyConnected* device, bool empty)
+		{
+			int status = Module1.FindCard(De620, device, 0);
+			if (status < 0)
+			{
+				CardError(status);
+				return;
+			}
+			T2 card;
+			Tr_Parameters read;
+			if (Module1.aua(De620, &read, &card, device, 0) == 0)
+			{
+				Module1.bki(utility, 0, StatusLabelUser);
+				return;
+			}
+			if (empty)
+			{
+				card = new T2();
+			}
+			else
+			{
+				read.CLOCK = m_ParamMifare->CLOCK;
+			}
+			int state = Module1.atx(De620, &read, &card, device, 0) == 0 ? 1 : Module1.aua(De620, &read, m_CardInfo, device, 0) == 0 ? 0 : 2;
+			if (state == 2 && empty)
+			{
+				ShowReadCard();
+			}
+			else if (state == 2)
+			{
+				ShowClock(&read.CLOCK, DateUser, TimeUser);
+				state = Module1.bfr(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15;
+			}
+			Module1.bki(utility, state, StatusLabelUser);
+			timerUserStates.Enabled = true;
+		}
 	}
 }

@@ -68,10 +68,11 @@ namespace BelviDor
         unsafe int CheckInputData(ComboBox comboBox, sbyte * index)
         {
             // SelectedIndex is -1 when nothing is chosen, so the lower bound rejects an empty
-            // selection. The upper bound rejects an index left stale after the items changed.
-            if(comboBox.SelectedIndex < comboBox.Items.Count && comboBox.SelectedIndex >= 0)
+            // selection. The upper bound rejects an index left stale after the items changed. A
+            // combo turned off (the external sensor's opening day) is not required: empty, it is 0.
+            if(comboBox.SelectedIndex < comboBox.Items.Count && comboBox.SelectedIndex >= 0 || !comboBox.Enabled)
             {
-                *index = (sbyte)comboBox.SelectedIndex;
+                *index = (sbyte)Math.Max(comboBox.SelectedIndex, 0);
                 comboBox.BackColor = OkBackColor;
                 comboBox.Refresh();
                 return 1;
@@ -140,7 +141,8 @@ namespace BelviDor
 
         unsafe int CheckInputData(NumericUpDown numBox, byte* val)
         {
-            if (numBox.Text == "")
+            // A box turned off (the external sensor's opening time) is not required: empty, it is 0.
+            if (numBox.Text == "" && numBox.Enabled)
             {
                 numBox.BackColor = ErrorBackColor;
                 numBox.Refresh();
@@ -169,7 +171,7 @@ namespace BelviDor
                 }
                 else
                 {
-                    *(sbyte*)val = (sbyte)Int32.Parse(numBox.Text);
+                    *(sbyte*)val = (sbyte)(numBox.Text == "" ? 0 : Int32.Parse(numBox.Text));
                     return 1;
                 }
             }

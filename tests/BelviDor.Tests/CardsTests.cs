@@ -167,6 +167,36 @@ namespace BelviDor.Tests
         }
 
         [Fact]
+        public void TheOpeningDayAndTimeThatTheExternalSensorTurnsOffAreNotRequired()
+        {
+            using (Line line = new Line("/dev/ttyUSB67"))
+            using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
+            {
+                line.Start(new Device("rd200"));
+                MainPanel form = StartAndChoose("ttyUSB67");
+                try
+                {
+                    FillCard(form, 2);
+                    foreach (KeyValuePair<string, int> field in Params.Where(field => !field.Key.StartsWith("OpeningDay") && !field.Key.StartsWith("OpeningTime")))
+                    {
+                        Set(form, field.Key, field.Value);
+                    }
+                    Assert.False(C<ComboBox>(form, "OpeningDayUser").Enabled || C<NumericUpDown>(form, "OpeningTimeClockHourUser").Enabled);
+                    Press(form, "ProgramButtonUser");
+                    Assert.Empty(boxes.Shown);
+                    Assert.Equal("Done", C<Label>(form, "StatusLabelUser").Text);
+                    Set(form, "OpeningTypeUser", 0);
+                    Press(form, "ReadButtonUser");
+                    Assert.Equal(1, C<ComboBox>(form, "OpeningTypeUser").SelectedIndex);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void AParameterCardSavedToAFileLoadsBackIntoTheTabs()
         {
             string file = Path.Combine(Path.GetTempPath(), "cards-test.MCFG");

@@ -260,6 +260,39 @@ namespace BelviDor.Tests
         }
 
         [Fact]
+        public void SetClockAndDeleteGoThroughTheDesfireCard()
+        {
+            Device reader = new Device("de620");
+            using (Line line = new Line("/dev/ttyUSB75"))
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                line.Start(reader);
+                reader.Command("insert desfire");
+                reader.Application[16] = 77;
+                reader.Application[28] = 4;
+                MainPanel form = StartAndChoose("ttyUSB75");
+                try
+                {
+                    C<TabControl>(form, "tabDeviceConfig").SelectedTab = C<TabPage>(form, "tabTagReader");
+                    Press(form, "SetClockButtonUser");
+                    Assert.Empty(boxes.Shown);
+                    Assert.Equal("Done", C<Label>(form, "StatusLabelUser").Text);
+                    Assert.Equal(DateTime.Today, new DateTime(BitConverter.ToInt16(reader.Application, 48 + 454), reader.Application[48 + 453], reader.Application[48 + 451]));
+                    Assert.Equal(77, reader.Application[16]);
+
+                    Press(form, "DeleteButton");
+                    Assert.Empty(boxes.Shown);
+                    Assert.All(reader.Application.Take(48), b => Assert.Equal(0, b));
+                    Assert.Equal(new[] { "Unknown", "0", "0" }, new[] { C<ComboBox>(form, "Type").Text, C<TextBox>(form, "IDOFCard").Text, C<TextBox>(form, "NumberCard").Text });
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
         public unsafe void AtyComparesTheListedParametersOnly()
         {
             int[] compared = { 1, 2, 3, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 816, 817, 818, 819, 820, 821, 822, 893 };
