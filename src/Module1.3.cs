@@ -364,7 +364,7 @@ partial class Module1
             {
                 for (Index = (int)0; Index < registerTable.RowCount; Index = Index + 1)
                 {
-                    if (registerTable.Rows[Index].Cells[(int)0].Value != ((object)""))
+                    if (("" + registerTable.Rows[Index].Cells[(int)0].Value) != (""))
                     {
                         sw.WriteLine(registerTable.Rows[Index].Cells[(int)0].Value + "\t" + registerTable.Rows[Index].Cells[(int)1].Value + "\t" + registerTable.Rows[Index].Cells[(int)2].Value + "\t" + registerTable.Rows[Index].Cells[(int)3].Value + "\t" + registerTable.Rows[Index].Cells[(int)4].Value + "\t" + registerTable.Rows[Index].Cells[(int)5].Value + "\t");
                     }
@@ -439,7 +439,7 @@ partial class Module1
     {
         string line;
         int state;
-        StreamReader sr = new StreamReader(new FileStream(filename, FileMode.Open));
+        using StreamReader sr = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
         state = (int)0;
         line = sr.ReadLine();
         if (line != null)

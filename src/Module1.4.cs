@@ -13,13 +13,14 @@ partial class Module1 {
             int section;
             uint i;
             section = 0;
-                StreamReader reader = new StreamReader(new FileStream(filename, FileMode.Open));
+                using StreamReader reader = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
                 sr = reader.ReadLine();
                 while (sr != null) {
                     if (String.Compare("[Cfg]", 0, sr, 0, 5) == 0) {
                         section = 0;
                     } else if (String.Compare("[Time]", 0, sr, 0, 6) == 0) {
                         section = 1;
+                        Obj->OFFS_UNLOCK = sbyte.Parse("0");
                     } else if (String.Compare("[Test]", 0, sr, 0, 6) == 0) {
                         section = 2;
                     } else if (String.Compare("[Open]", 0, sr, 0, 6) == 0) {
@@ -58,7 +59,7 @@ partial class Module1 {
                             Obj->BUZ_LEVEL = (sbyte) sbyte.Parse(sr.Substring(9));
                             
                         } else if (String.Compare("TagAccepted=", 0, sr, 0, 12) == 0) {
-                            Obj->TAG_ACCEPTED = (sbyte) sbyte.Parse(sr.Substring(12));
+                            Obj->TAG_ACCEPTED = (sbyte) (sbyte.Parse(sr.Substring(12)) + 1);
                         }
                     } else if (section == 1) {
                         if (String.Compare("Lock=", 0, sr, 0, 5) == 0) {
@@ -82,10 +83,6 @@ partial class Module1 {
                         
                         if (String.Compare("OffsUnlock=", 0, sr, 0, 11) == 0) { //indica si va a funcionar el offs unlock
                             Obj->OFFS_UNLOCK = sbyte.Parse(sr.Substring(11)); 
-                        }
-                        else
-                        {
-                            Obj->OFFS_UNLOCK = sbyte.Parse("0");                                        
                         }
                     
                     }else if (section == 2) {                        
@@ -160,7 +157,7 @@ partial class Module1 {
     {
         unchecked { 
             try {
-                FileStream fsTest = new FileStream (filename, FileMode.Open);
+                FileStream fsTest = new FileStream (filename, FileMode.Open, FileAccess.Read);
                 fsTest.Close ();
             } catch (Exception) {
                 return false;
@@ -176,18 +173,18 @@ partial class Module1 {
             uint i;
             OpenFileDialog openKey = new OpenFileDialog ();
 
-            openKey.InitialDirectory = Application.ExecutablePath;
+            openKey.InitialDirectory = Application.StartupPath;
             openKey.Filter = "MAP files (*.MAP)|*.MAP|All files (*.*)|*.*";
             openKey.FilterIndex = 0;
             openKey.RestoreDirectory = true;
             if (openKey.ShowDialog () == DialogResult.OK) {
 
-                StreamReader reader = new StreamReader(new FileStream(openKey.FileName, FileMode.Open));
+                using StreamReader reader = new StreamReader(new FileStream(openKey.FileName, FileMode.Open, FileAccess.Read));
 
                 sectors->count = 0;
 
                 string sr = reader.ReadLine();
-                while (sr != null) {
+                while (sr != null && sr.Length >= 32) {
 			        i = 0;
 			        do {
 				        sbyte bytoA;

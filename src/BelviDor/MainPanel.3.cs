@@ -650,6 +650,7 @@ namespace BelviDor
             IdCustomerUser.Enabled = false;
             NumberUser.Enabled = false;
             ModeUser.Enabled = false;
+            ClosedLedUser.Enabled = false;
             AcousticSignalUser.Enabled = false;
             TimeZoneUser.Enabled = false;
             AutoOpeningUser.Enabled = false;

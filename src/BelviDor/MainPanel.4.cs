@@ -137,11 +137,10 @@ namespace BelviDor
 
 		private unsafe void MasterCodeUser_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Only lets IsNotANumberKeyDown filter keys while UserCodeUser is shorter than the
-			// signed byte at offset 7 of m_confTronic. Once the text reaches that length, no
-			// filtering is applied. The check reads UserCodeUser, not the master code box that
-			// raised the event.
-			if (UserCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
+			// Only lets IsNotANumberKeyDown filter keys while the master code box is shorter than
+			// the signed byte at offset 7 of m_confTronic. Once the text reaches that length, no
+			// filtering is applied.
+			if (MasterCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
 			{
 				IsNotANumberKeyDown(sender, e);
 			}
@@ -151,7 +150,7 @@ namespace BelviDor
 		{
 			// Same length gate as the KeyDown handler, so KeyDown and KeyPress filter under the
 			// same condition. Both read offset 7 of m_confTronic as a signed byte.
-			if (this.UserCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
+			if (this.MasterCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
 			{
 				IsNotANumberKeyPress(sender, e);
 			}

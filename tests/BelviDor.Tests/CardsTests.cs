@@ -199,8 +199,9 @@ namespace BelviDor.Tests
         [Fact]
         public void AParameterCardSavedToAFileLoadsBackIntoTheTabs()
         {
-            string file = Path.Combine(Path.GetTempPath(), "cards-test.MCFG");
+            string file = Path.Combine(Path.GetTempPath(), "cards-test.MCFG"), again = Path.Combine(Path.GetTempPath(), "cards-test-again.MCFG");
             File.Delete(file);
+            File.Delete(again);
             string[] carried = Params.Keys.Take(15).ToArray();
             using (Line line = new Line("/dev/ttyUSB68"))
             using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
@@ -231,11 +232,49 @@ namespace BelviDor.Tests
                     Assert.Equal(carried.Select(name => Params[name]), Get(form, carried));
                     Assert.Equal("123456", C<TextBox>(form, "IDOFCard").Text);
                     Assert.Equal("Parameters", C<ComboBox>(form, "Type").Text);
+                    using (TheProgram.AcceptFileDialog(again))
+                    {
+                        Press(form, "SaveConfigButtonUser");
+                    }
+                    Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
                 }
                 finally
                 {
                     form.Close();
                     File.Delete(file);
+                    File.Delete(again);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMasterCodeTakesOnlyDigitsWhileShorterThanTheUserCodeLengthOfTheTronicRead()
+        {
+            using (Line tronicLine = new Line("/dev/ttyUSB83"))
+            using (Line line = new Line("/dev/ttyUSB84"))
+            using (TheProgram.MessageBoxes boxes = new TheProgram.MessageBoxes())
+            {
+                tronicLine.Start(new Device("tronic"));
+                line.Start(new Device("rd200"));
+                MainPanel form = StartAndChoose("ttyUSB83");
+                try
+                {
+                    Press(form, "ReadButtonTronic");
+                    Assert.Equal("4", C<TextBox>(form, "UserLength").Text);
+                    Choose(form, "ttyUSB84");
+                    FillCard(form, 2);
+                    Set(form, "UserCodeUser", 1234);
+                    TextBox master = C<TextBox>(form, "MasterCodeUser");
+                    master.Text = "";
+                    KeyPressEventArgs letter = new KeyPressEventArgs('a');
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(master, new object[] { new KeyEventArgs(Keys.A) });
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(master, new object[] { letter });
+                    Assert.True(letter.Handled);
+                    Assert.Equal(new[] { "Only numbers are allowed." }, boxes.Shown);
+                }
+                finally
+                {
+                    form.Close();
                 }
             }
         }
