@@ -267,8 +267,8 @@ namespace BelviDor.Tests
                     TextBox master = C<TextBox>(form, "MasterCodeUser");
                     master.Text = "";
                     KeyPressEventArgs letter = new KeyPressEventArgs('a');
-                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(master, new object[] { new KeyEventArgs(Keys.A) });
-                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(master, new object[] { letter });
+                    Raise(master, "OnKeyDown", new KeyEventArgs(Keys.A));
+                    Raise(master, "OnKeyPress", letter);
                     Assert.True(letter.Handled);
                     Assert.Equal(new[] { "Only numbers are allowed." }, boxes.Shown);
                 }

@@ -75,7 +75,7 @@ namespace BelviDor.Tests
                     timer.Stop();
                     TextBox entry = bar.Controls.OfType<TextBox>().Single();
                     entry.Text = code;
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
+                    TheProgram.Raise(entry, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 }
             };
             timer.Start();

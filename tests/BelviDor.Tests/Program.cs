@@ -34,6 +34,14 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
+        /// Raises a control's event as the control does, through its protected On method.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
         /// Closes every message box the program shows while it lives, and keeps their texts.
         /// </summary>
         public class MessageBoxes : IDisposable

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DeviceSim;
 using Xunit;
@@ -91,7 +90,7 @@ namespace BelviDor.Tests
                     TheProgram.Find<NumericUpDown>(form, "OFrescueValue").Text = "77";
                     TheProgram.Find<Button>(form, "applyUIDbdd").PerformClick();
                     table.Rows[0].Selected = true;
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new KeyEventArgs(Keys.Delete) });
+                    TheProgram.Raise(table, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                     form.Close();
 
                     Assert.Equal(new[] { "Management AA02" }, Search("77"));

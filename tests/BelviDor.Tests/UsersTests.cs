@@ -10,25 +10,20 @@ namespace BelviDor.Tests
 {
     public class UsersTests
     {
-        static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         [Fact]
         public void ThePasswordFormAppliesOnlyTwoEqualPasswordsOfFourCharacters()
         {
             using (PasswordForm form = new PasswordForm())
             {
                 form.Show();
-                Raise(form.PasswordBox, "OnEnter", EventArgs.Empty);
+                TheProgram.Raise(form.PasswordBox, "OnEnter", EventArgs.Empty);
                 Assert.Equal("", form.PasswordBox.Text);
-                Raise(form.PasswordBox, "OnLeave", EventArgs.Empty);
+                TheProgram.Raise(form.PasswordBox, "OnLeave", EventArgs.Empty);
                 Assert.Equal("Password", form.PasswordBox.Text);
 
-                Raise(form.PasswordBox, "OnEnter", EventArgs.Empty);
+                TheProgram.Raise(form.PasswordBox, "OnEnter", EventArgs.Empty);
                 form.PasswordBox.Text = "abcd";
-                Raise(form.RepeatePasswordBox, "OnEnter", EventArgs.Empty);
+                TheProgram.Raise(form.RepeatePasswordBox, "OnEnter", EventArgs.Empty);
                 form.RepeatePasswordBox.Text = "abce";
                 form.ApplyButton.PerformClick();
                 Assert.Equal("The two passwords differ.", form.ErrorLabel.Text);
@@ -41,7 +36,7 @@ namespace BelviDor.Tests
 
                 form.PasswordBox.Text = "abcd";
                 form.RepeatePasswordBox.Text = "abcd";
-                Raise(form.RepeatePasswordBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                TheProgram.Raise(form.RepeatePasswordBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
         }
