@@ -10,7 +10,7 @@ namespace BelviDor
     {
         public static bool enabled;
 
-        public static void brm(string text)
+        public static void Trace(string text)
         {
             if (enabled)
             {

@@ -136,7 +136,7 @@ namespace BelviDor
 		/// </summary>
 		public void StopTCPListenerThread()
 		{
-			DebugUtils.brm("[TCP] Solicitando parada del servidor...\n");
+			DebugUtils.Trace("[TCP] Solicitando parada del servidor...\n");
 			TCP_PARAMS parameters = tcpParams;
 			if (parameters != null)
 			{
@@ -145,14 +145,14 @@ namespace BelviDor
 			Thread currentThread = ThreadTCP;
 			if (currentThread != null && currentThread.IsAlive && !ThreadTCP.Join(1500))
 			{
-				DebugUtils.brm("[TCP] WRN: El hilo no cerrÃ³ a tiempo. Forzando terminaciÃ³n.\n");
+				DebugUtils.Trace("[TCP] WRN: El hilo no cerrÃ³ a tiempo. Forzando terminaciÃ³n.\n");
 				try
 				{
 					ThreadTCP.Abort();
 				}
 				catch (Exception ex)
 				{
-					DebugUtils.brm(string.Concat(string.Concat("[TCP] ERR al abortar: ", ex.Message), "\n"));
+					DebugUtils.Trace(string.Concat(string.Concat("[TCP] ERR al abortar: ", ex.Message), "\n"));
 				}
 			}
 			TCP_PARAMS currentParameters = tcpParams;
@@ -161,7 +161,7 @@ namespace BelviDor
 				currentParameters.connectionStatus = false;
 			}
 			ThreadTCP = null;
-			DebugUtils.brm("[TCP] Proceso de parada completado.\n");
+			DebugUtils.Trace("[TCP] Proceso de parada completado.\n");
 		}
 
 		public unsafe void FindDownloadsFolder()
