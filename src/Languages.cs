@@ -1,6 +1,6 @@
 /// <summary>
 /// The language the program shows, in the order of the system tab's radio buttons; "LANG;n" in
-/// the config file keeps it (bko).
+/// the config file keeps it (SaveLanguage).
 /// </summary>
 public static class Languages
 {

@@ -48,7 +48,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int bac(FILE_OP* self, int minutes_t, int* hour, int* min)
+    internal static unsafe int MinutesToHourMinute(FILE_OP* self, int minutes_t, int* hour, int* min)
     {
         int remaining;
         int extraHours = 0;
@@ -74,7 +74,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int bad(FILE_OP* self, int hour, int min)
+    internal static unsafe int HourMinuteToMinutes(FILE_OP* self, int hour, int min)
     {
         return hour * 60 + min;
     }
@@ -121,7 +121,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe FormConf.ValtabexObjects* bak(FormConf.ValtabexObjects* self)
+    internal static unsafe FormConf.ValtabexObjects* DeviceObjectsInit(FormConf.ValtabexObjects* self)
     {
         TRONICCLASS* tronicMemory;
         TRONICCLASS* tronic_objects;
@@ -155,7 +155,7 @@ internal partial class Module1
         {
             if (elockMemory != null)
             {
-                electronic = aws(elockMemory);
+                electronic = ElockInit(elockMemory);
             }
             else
             {
@@ -177,7 +177,7 @@ internal partial class Module1
         {
             if (keyMemory != null)
             {
-                keys = bay(keyMemory);
+                keys = KeyInit(keyMemory);
             }
             else
             {
@@ -199,7 +199,7 @@ internal partial class Module1
         {
             if (mifareMemory != null)
             {
-                mifares = bfa(mifareMemory);
+                mifares = MifareInit(mifareMemory);
             }
             else
             {
@@ -221,7 +221,7 @@ internal partial class Module1
         {
             if (coverkMemory != null)
             {
-                coverk = asx(coverkMemory);
+                coverk = CoverkInit(coverkMemory);
             }
             else
             {
@@ -243,7 +243,7 @@ internal partial class Module1
         {
             if (rd200Memory != null)
             {
-                rdmifare = bgj(rd200Memory);
+                rdmifare = Rd200Init(rd200Memory);
             }
             else
             {
@@ -265,7 +265,7 @@ internal partial class Module1
         {
             if (de620Memory != null)
             {
-                de620mifdes = atp(de620Memory);
+                de620mifdes = De620Init(de620Memory);
             }
             else
             {
@@ -325,11 +325,11 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bau(b.fa* source, ushort* value)
+    internal static unsafe bool ContainsUShort(b.fa* source, ushort* value)
     {
         b.fa* end = (b.fa*)((IntPtr)source + 20);
         byte found;
-        if ((IntPtr)bav((ushort*)source, (ushort*)end, value) == (IntPtr)end)
+        if ((IntPtr)FindUShort((ushort*)source, (ushort*)end, value) == (IntPtr)end)
         {
             found = (byte)0;
         }
@@ -340,7 +340,7 @@ internal partial class Module1
         return found != (byte)0;
     }
 
-    internal static unsafe ushort* bav(ushort* _First, ushort* _Last, ushort* _Val)
+    internal static unsafe ushort* FindUShort(ushort* _First, ushort* _Last, ushort* _Val)
     {
         ushort* current = _First;
         if ((IntPtr)_First != (IntPtr)_Last)
@@ -358,36 +358,36 @@ internal partial class Module1
         return current;
     }
 
-    internal static unsafe KEYCLASS* bay(KEYCLASS* self)
+    internal static unsafe KEYCLASS* KeyInit(KEYCLASS* self)
     {
         *(sbyte*)((IntPtr)self + 119) = 0;
         return self;
     }
 
-    internal static unsafe int baz(KEYCLASS* self, Valtabex1* KEYPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int KeyRead(KEYCLASS* self, Valtabex1* KEYPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (bba(self, KEYPRO, Conn, n) == 0)
+        if (KeyReadSettings(self, KEYPRO, Conn, n) == 0)
         {
             return 1;
         }
-        if (bbb(self, KEYPRO, Conn, n) == 0)
+        if (KeyReadCodeSettings(self, KEYPRO, Conn, n) == 0)
         {
             return 2;
         }
-        if (bbc(self, KEYPRO, Conn, n) == 0)
+        if (KeyReadCodes(self, KEYPRO, Conn, n) == 0)
         {
             return 3;
         }
-        if (bbd(self, KEYPRO, Conn, n) == 0)
+        if (KeyReadOpening(self, KEYPRO, Conn, n) == 0)
         {
             return 4;
         }
-        if (bbe(self, KEYPRO, Conn, n) == 0)
+        if (KeyReadKeyType(self, KEYPRO, Conn, n) == 0)
         {
             return 5;
         }
         int result;
-        if (bbf(self, KEYPRO, Conn, n) != 0)
+        if (KeyReadKeyCodes(self, KEYPRO, Conn, n) != 0)
         {
             result = 0;
         }
@@ -398,34 +398,34 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int bbg(KEYCLASS* self, Valtabex1* KEYPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int KeyWrite(KEYCLASS* self, Valtabex1* KEYPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         int result;
         if (*(sbyte*)((IntPtr)KEYPRO + 14) < 5)
         {
             return 0;
         }
-        if (bbh(self, KEYPRO, Conn, n) == 0)
+        if (KeyWriteSettings(self, KEYPRO, Conn, n) == 0)
         {
             return 0;
         }
-        if (bbi(self, KEYPRO, Conn, n) == 0)
+        if (KeyWriteCodeSettings(self, KEYPRO, Conn, n) == 0)
         {
             return 0;
         }
-        if (bbj(self, KEYPRO, Conn, n) == 0)
+        if (KeyWriteCodes(self, KEYPRO, Conn, n) == 0)
         {
             return 0;
         }
-        if (bbk(self, KEYPRO, Conn, n) == 0)
+        if (KeyWriteOpening(self, KEYPRO, Conn, n) == 0)
         {
             return 0;
         }
-        if (bbl(self, KEYPRO, Conn, n) == 0)
+        if (KeyWriteKeyType(self, KEYPRO, Conn, n) == 0)
         {
             return 0;
         }
-        if (bbm(self, KEYPRO, Conn, n) != 0)
+        if (KeyWriteKeyCodes(self, KEYPRO, Conn, n) != 0)
         {
             result = 1;
         }
@@ -436,7 +436,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int bbn(KEYCLASS* self, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    internal static unsafe int KeyCompare(KEYCLASS* self, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
         if (*(sbyte*)((IntPtr)WrittenParams + 3) != *(sbyte*)((IntPtr)ReadParams + 3))
         {
@@ -574,7 +574,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void bbo(KEYCLASS* self, sbyte* @in, sbyte* @out, int size)
+    internal static unsafe void KeyNibbleText(KEYCLASS* self, sbyte* @in, sbyte* @out, int size)
     {
         int index;
         index = 0;
@@ -589,7 +589,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int bbu(ValtabexConnection* self, ValtabexConnection.Connection* Conn)
+    internal static unsafe int MarkGoneDevices(ValtabexConnection* self, ValtabexConnection.Connection* Conn)
     {
         int disconnect_ctrl;
         ValtabexConnection.DefinitionDevice* device;
@@ -605,9 +605,9 @@ internal partial class Module1
             remaining = firstCount;
             do
             {
-                if (bbw(self, device, Conn) != 0)
+                if (DeviceGone(self, device, Conn) != 0)
                 {
-                    bho((SerialPort*)serial);
+                    SerialPurge((SerialPort*)serial);
                     disconnect_ctrl = disconnect_ctrl + 1;
                 }
                 device = (ValtabexConnection.DefinitionDevice*)((IntPtr)device + 20);
@@ -622,9 +622,9 @@ internal partial class Module1
             remaining = secondCount;
             do
             {
-                if (bbw(self, device, Conn) != 0)
+                if (DeviceGone(self, device, Conn) != 0)
                 {
-                    bho((SerialPort*)serial);
+                    SerialPurge((SerialPort*)serial);
                     disconnect_ctrl = disconnect_ctrl + 1;
                 }
                 device = (ValtabexConnection.DefinitionDevice*)((IntPtr)device + 20);
@@ -635,11 +635,11 @@ internal partial class Module1
         return disconnect_ctrl;
     }
 
-    internal static unsafe void bce(std.bi* str, std.bi* from, std.bi* to)
+    internal static unsafe void StringReplaceAll(std.bi* str, std.bi* from, std.bi* to)
     {
         if (*(int*)((IntPtr)to + 16) != 0)
         {
-            uint position = bck(str, from, 0u);
+            uint position = StringFind(str, from, 0u);
             if (position != uint.MaxValue)
             {
                 int* fromLength = (int*)((IntPtr)from + 16);
@@ -652,33 +652,33 @@ internal partial class Module1
                     {
                         replacement = *(sbyte**)to;
                     }
-                    bcy(str, position, replacedLength, replacement, (uint)*(int*)((IntPtr)to + 16));
+                    StringReplace(str, position, replacedLength, replacement, (uint)*(int*)((IntPtr)to + 16));
                     uint insertedLength = (uint)*(int*)((IntPtr)to + 16);
-                    position = bck(str, from, insertedLength + position);
+                    position = StringFind(str, from, insertedLength + position);
                 } while (position != uint.MaxValue);
             }
         }
     }
 
-    internal static unsafe void bcg(std.fx* self)
+    internal static unsafe void OFileStreamFree(std.fx* self)
     {
         std.fx* inner;
 
         inner = (std.fx*)((IntPtr)self + 112);
-        bcl(inner);
-        bpl((std.bo*)inner);
+        OFileStreamFreeBuffer(inner);
+        StreamBaseFree((std.bo*)inner);
     }
 
-    internal static unsafe void bch(std.fy* self)
+    internal static unsafe void StringStreamFree(std.fy* self)
     {
         std.fy* inner;
 
         inner = (std.fy*)((IntPtr)self + 80);
-        bcn(inner);
-        bpl((std.bo*)inner);
+        StringStreamFreeBuffer(inner);
+        StreamBaseFree((std.bo*)inner);
     }
 
-    internal static unsafe uint bck(std.bi* self, std.bi* _Right, uint _Off)
+    internal static unsafe uint StringFind(std.bi* self, std.bi* _Right, uint _Off)
     {
         sbyte* text, rightText;
         rightText = (sbyte*)_Right;
@@ -691,21 +691,21 @@ internal partial class Module1
         {
             text = *(sbyte**)self;
         }
-        return bdc(text, (uint)*((int*)self + 4), _Off, rightText, (uint)*((int*)_Right + 4));
+        return FindSubstring(text, (uint)*((int*)self + 4), _Off, rightText, (uint)*((int*)_Right + 4));
     }
 
-    internal static unsafe int bcs(std.fz* self, int _Meta)
+    internal static unsafe int StringBufPutBack(std.fz* self, int _Meta)
     {
         sbyte* next;
-        next = bpy((std.bn*)self);
-        if (next != null && next > bpz((std.bn*)self))
+        next = StreamBufReadPos((std.bn*)self);
+        if (next != null && next > StreamBufReadStart((std.bn*)self))
         {
             if (_Meta == -1 || (sbyte)_Meta == *(next - 1) || (*(uint*)((IntPtr)self + 60) & 2u) == 0u)
             {
-                bpv((std.bn*)self, -1);
+                StreamBufMoveReadPos((std.bn*)self, -1);
                 if (_Meta != -1)
                 {
-                    *bpy((std.bn*)self) = (sbyte)_Meta;
+                    *StreamBufReadPos((std.bn*)self) = (sbyte)_Meta;
                 }
                 int result;
                 if (_Meta == -1)
@@ -722,7 +722,7 @@ internal partial class Module1
         return -1;
     }
 
-    internal static int bdb(int _Mode)
+    internal static int StringBufModeToState(int _Mode)
     {
         int flags = 0;
         int initial;
@@ -750,7 +750,7 @@ internal partial class Module1
         return flags;
     }
 
-    internal static unsafe uint bdc(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size)
+    internal static unsafe uint FindSubstring(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size)
     {
         if (_Needle_size <= _Hay_size && _Start_at <= _Hay_size - _Needle_size)
         {
@@ -794,12 +794,12 @@ internal partial class Module1
         return uint.MaxValue;
     }
 
-    internal static unsafe void bdf(std.bm.sentry* self)
+    internal static unsafe void OStreamSentryFree(std.bm.sentry* self)
     {
-        bdg((std.bm._Sentry_base*)self);
+        OStreamSentryBaseFree((std.bm._Sentry_base*)self);
     }
 
-    internal static unsafe uint bdn(sbyte* _str, uint _count)
+    internal static unsafe uint MarshalWideSize(sbyte* _str, uint _count)
     {
         uint length;
         if (_count > 2147483647u)
@@ -814,7 +814,7 @@ internal partial class Module1
         return length + 1u;
     }
 
-    internal static unsafe void bdo(char* _dest, uint _size, sbyte* _src, uint _count)
+    internal static unsafe void MarshalToWide(char* _dest, uint _size, sbyte* _src, uint _count)
     {
         uint written;
         if (_size <= 2147483647u && _count <= 2147483647u)
@@ -831,7 +831,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bea(R* time)
+    internal static unsafe bool IsValidDate(R* time)
     {
         int valid;
         if (*(sbyte*)((IntPtr)time + 3) > 0 && *(sbyte*)((IntPtr)time + 5) > 0 && *(short*)((IntPtr)time + 6) > 0 && *(sbyte*)((IntPtr)time + 2) >= 0 && *(sbyte*)((IntPtr)time + 1) >= 0)
@@ -845,7 +845,7 @@ internal partial class Module1
         return (byte)valid != 0;
     }
 
-    internal static unsafe string bed(ErrorReport_u* val)
+    internal static unsafe string ErrorReportText(ErrorReport_u* val)
     {
         string report = "Errores detectados en el test de verificacion:\n";
         if ((*(byte*)val & 1) != 0)
@@ -887,16 +887,16 @@ internal partial class Module1
         return report;
     }
 
-    internal static unsafe void beg(std.hg* self)
+    internal static unsafe void ByteVectorFree(std.hg* self)
     {
-        bej(self);
+        ByteVectorRelease(self);
     }
 
-    internal static unsafe std.hg* beh(std.hg* self, std.hg* _Right)
+    internal static unsafe std.hg* ByteVectorMoveAssign(std.hg* self, std.hg* _Right)
     {
         if ((IntPtr)self != (IntPtr)_Right)
         {
-            bej(self);
+            ByteVectorRelease(self);
             *(int*)self = *(int*)_Right;
             *(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
             *(int*)((IntPtr)self + 8) = *(int*)((IntPtr)_Right + 8);
@@ -907,21 +907,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void bei(msclr.interop.details.db* self)
+    internal static unsafe void MarshalFree(msclr.interop.details.db* self)
     {
-        bom(*(int*)self);
+        Deallocate(*(int*)self);
     }
 
-    internal static unsafe void bek(std.hg* self, byte* _First, byte* _Last)
+    internal static unsafe void ByteVectorDestroyRange(std.hg* self, byte* _First, byte* _Last)
     {
     }
 
-    internal static unsafe int beo(b.ff* _Destination, sbyte* _Source)
+    internal static unsafe int CopyShortText(b.ff* _Destination, sbyte* _Source)
     {
         return strcpy_s((sbyte*)_Destination, (uint)10, _Source);
     }
 
-    internal static unsafe uint bet(std.hg* self, uint _Newsize)
+    internal static unsafe uint ByteVectorGrowth(std.hg* self, uint _Newsize)
     {
         uint capacity, grown, half;
         capacity = (uint)(*(int*)((IntPtr)self + 8) - *(int*)self);
@@ -943,12 +943,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void beu(std.hg* self, byte* _First, byte* _Last, byte* _Dest)
+    internal static unsafe void ByteVectorMoveRange(std.hg* self, byte* _First, byte* _Last, byte* _Dest)
     {
-        bew(_First, _Last, _Dest, (std.hi*)self);
+        MoveBytesUninitialized(_First, _Last, _Dest, (std.hi*)self);
     }
 
-    internal static unsafe sbyte* bev(sbyte* _RNext, uint _UVal)
+    internal static unsafe sbyte* WriteDecimalBackward(sbyte* _RNext, uint _UVal)
     {
         uint value;
         value = _UVal;
@@ -962,7 +962,7 @@ internal partial class Module1
         return _RNext;
     }
 
-    internal static unsafe byte* bew(byte* _First, byte* _Last, byte* _Dest, std.hi* _Al)
+    internal static unsafe byte* MoveBytesUninitialized(byte* _First, byte* _Last, byte* _Dest, std.hi* _Al)
     {
         uint length;
         length = (uint)(_Last - _First);
@@ -970,7 +970,7 @@ internal partial class Module1
         return _Dest + length;
     }
 
-    internal static unsafe byte* bex(byte* _First, byte* _Last, byte* _Dest)
+    internal static unsafe byte* CopyBytes(byte* _First, byte* _Last, byte* _Dest)
     {
         uint length;
         length = (uint)(_Last - _First);
@@ -978,28 +978,28 @@ internal partial class Module1
         return _Dest + length;
     }
 
-    internal static unsafe MIFARECLASS* bfa(MIFARECLASS* self)
+    internal static unsafe MIFARECLASS* MifareInit(MIFARECLASS* self)
     {
         return self;
     }
 
-    internal static unsafe int bfb(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareRead(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (bfd(self, MIFARE, Conn, n) == 0)
+        if (MifareReadConfiguration(self, MIFARE, Conn, n) == 0)
         {
             return 1;
         }
-        if (bff(self, MIFARE, Conn, n) == 0)
+        if (MifareReadOpening(self, MIFARE, Conn, n) == 0)
         {
             return 2;
         }
         if (*(int*)((IntPtr)Conn + n * 20 + 4) != 11)
         {
-            if (bfg(self, MIFARE, Conn, n) == 0)
+            if (MifareReadClock(self, MIFARE, Conn, n) == 0)
             {
                 return 3;
             }
-            if (bfi(self, MIFARE, Conn, n) == 0)
+            if (MifareReadState(self, MIFARE, Conn, n) == 0)
             {
                 return 4;
             }
@@ -1007,22 +1007,22 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int bfc(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadAll(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (bfh(self, 0, MIFARE, Conn, n) == 0)
+        if (MifareReadPart(self, 0, MIFARE, Conn, n) == 0)
         {
             return 0;
         }
-        if (bfh(self, 1, MIFARE, Conn, n) == 0)
+        if (MifareReadPart(self, 1, MIFARE, Conn, n) == 0)
         {
             return 0;
         }
-        if (bfh(self, 2, MIFARE, Conn, n) == 0)
+        if (MifareReadPart(self, 2, MIFARE, Conn, n) == 0)
         {
             return 0;
         }
         int result;
-        if (bfh(self, 3, MIFARE, Conn, n) != 0)
+        if (MifareReadPart(self, 3, MIFARE, Conn, n) != 0)
         {
             result = 1;
         }
@@ -1033,17 +1033,17 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int bfk(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareWrite(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (*(sbyte*)((IntPtr)MIFARE + 9) < 5)
         {
             *(sbyte*)((IntPtr)MIFARE + 9) = 5;
         }
-        if (bfl(self, MIFARE, Conn, n) == 0)
+        if (MifareWriteSettings(self, MIFARE, Conn, n) == 0)
         {
             return 1;
         }
-        if (*(int*)((IntPtr)Conn + n * 20 + 4) != 11 && bfp(self, MIFARE, Conn, n) == 0)
+        if (*(int*)((IntPtr)Conn + n * 20 + 4) != 11 && MifareWriteClock(self, MIFARE, Conn, n) == 0)
         {
             return 2;
         }

@@ -7,7 +7,7 @@ using Belvidor;
 
 partial class Module1
 {
-    internal unsafe static int bjl(TRONICCLASS* a, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    internal unsafe static int TronicCompareSlim(TRONICCLASS* a, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
         if ((int)(*(sbyte*)((sbyte*)WrittenParams + 3)) != (int)(*(sbyte*)((sbyte*)ReadParams + 3)))
         {
@@ -108,7 +108,7 @@ partial class Module1
         return ((int)(*(ushort*)((sbyte*)WrittenParams + 18)) == (int)(*(ushort*)((sbyte*)ReadParams + 18)) ? (int)0 : (int)25);
     }
 
-    internal unsafe static int bjm(TRONICCLASS* a, RTC1* wrRtc, RTC1* rdRtc)
+    internal unsafe static int TronicCompareClock(TRONICCLASS* a, RTC1* wrRtc, RTC1* rdRtc)
     {
         if ((int)(*(sbyte*)((sbyte*)wrRtc + 1)) != (int)(*(sbyte*)((sbyte*)rdRtc + 1)))
         {
@@ -133,36 +133,36 @@ partial class Module1
         return ((int)(*(short*)((sbyte*)wrRtc + 6)) == (int)(*(short*)((sbyte*)rdRtc + 6)) ? 1 : (int)0);
     }
 
-    internal static unsafe int bjp(TRONICCLASS* a, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingCodes(TRONICCLASS* a, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (bjq(a, (Cfg_RotCod*)(&TCPRO->Cfg), Conn, n) == 0)
+        if (TronicReadRotatingCount(a, (Cfg_RotCod*)(&TCPRO->Cfg), Conn, n) == 0)
         {
             return (1);
         }
-        if (bjr(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        if (TronicReadRotatingCodesFirstHalf(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
         {
             return (2);
         }
-        if (bjs(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        if (TronicReadRotatingCodesSecondHalf(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
         {
             return (3);
         }
-        if (bjt(a, (uint*)(&TCPRO->CheckSum2), Conn, n) == 0)
+        if (TronicReadRotatingChecksum(a, (uint*)(&TCPRO->CheckSum2), Conn, n) == 0)
         {
             return (4);
         }
-        if (bju(a, (Open1*)(&TCPRO->Open), Conn, n) == 0)
+        if (TronicReadCurrentCodes(a, (Open1*)(&TCPRO->Open), Conn, n) == 0)
         {
             return (7);
         }
-        if (bjv(a, (RTC1*)(&TCPRO->rtc), Conn, n) == 0)
+        if (TronicReadRtc(a, (RTC1*)(&TCPRO->rtc), Conn, n) == 0)
         {
             return (5);
         }
-        return (bjw(a, (Status1*)(&TCPRO->Status), Conn, n) == 0 ? (int)6 : (int)0);
+        return (TronicReadStatus(a, (Status1*)(&TCPRO->Status), Conn, n) == 0 ? (int)6 : (int)0);
     }
 
-    internal static unsafe void bki(UTILITIY* a, int state_case, Label label)
+    internal static unsafe void ShowStatus(UTILITIY* a, int state_case, Label label)
     {
         switch (state_case)
         {
@@ -245,7 +245,7 @@ partial class Module1
         label.Refresh();
     }
 
-    internal static unsafe void bkj(UTILITIY* a, int state_case)
+    internal static unsafe void ShowError(UTILITIY* a, int state_case)
     {
         string message = null;
         switch (state_case + 17)
@@ -303,7 +303,7 @@ partial class Module1
         MessageBox.Show(message, "ERROR");
     }
 
-    internal static unsafe void bko(UTILITIY* a, int lang, string configFileName)
+    internal static unsafe void SaveLanguage(UTILITIY* a, int lang, string configFileName)
     {
         StreamWriter sw;
         int int32;
@@ -323,7 +323,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void bkp(UTILITIY* a, bool status, string configFileName)
+    internal static unsafe void SavePrinterEnabled(UTILITIY* a, bool status, string configFileName)
     {
         FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate);
         StreamWriter sw = new StreamWriter(fs);
@@ -332,7 +332,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void bkr(UTILITIY* a, int rememberMe, string configFileName)
+    internal static unsafe void SaveRememberMe(UTILITIY* a, int rememberMe, string configFileName)
     {
         StreamWriter sw;
         if (File.Exists(configFileName) == false)
@@ -349,7 +349,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void bks(UTILITIY* a, DataGridView registerTable)
+    internal static unsafe void ExportRegister(UTILITIY* a, DataGridView registerTable)
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
@@ -375,7 +375,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void bkt(UTILITIY* a, DataGridView tagTable)
+    internal static unsafe void ExportAssignedTags(UTILITIY* a, DataGridView tagTable)
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
@@ -435,7 +435,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe int bkz(UTILITIY* a, string filename, Mifare1* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
+    internal static unsafe int LoadConfigFile(UTILITIY* a, string filename, Mifare1* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
     {
         string line;
         int state;

@@ -5,7 +5,7 @@ using System.Management;
 
 partial class Module1 {
     // obtiene configuracion de archivo
-    internal static unsafe int bkz(Belvidor.UTILITIY* utility, string filename, Tr_Parameters* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
+    internal static unsafe int LoadConfigFile(Belvidor.UTILITIY* utility, string filename, Tr_Parameters* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
     {
         unchecked {
             string sr;
@@ -137,7 +137,7 @@ partial class Module1 {
             }
     }
 
-    internal static unsafe byte bla (Belvidor.UTILITIY* utility, sbyte id)
+    internal static unsafe byte ModelDeviceId (Belvidor.UTILITIY* utility, sbyte id)
     {
         unchecked { 
             byte _ret;			
@@ -153,7 +153,7 @@ partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     // check whether the file can be opened
-    internal static unsafe bool blc (Belvidor.UTILITIY* utility, string filename)
+    internal static unsafe bool CanOpenFile (Belvidor.UTILITIY* utility, string filename)
     {
         unchecked { 
             try {
@@ -167,7 +167,7 @@ partial class Module1 {
     }
 
     // read map file
-    internal static unsafe int ble (Belvidor.UTILITIY* utility, Sectors* sectors)
+    internal static unsafe int LoadMapFile (Belvidor.UTILITIY* utility, Sectors* sectors)
     {
         unchecked { 
             uint i;
@@ -208,7 +208,7 @@ partial class Module1 {
         }
     }
     // change and save config to file from mifare interface
-    internal unsafe static void blh (Belvidor.UTILITIY* utility, Mifare1* Obj, string FirmV, string idProduct)
+    internal unsafe static void SaveConfigFile (Belvidor.UTILITIY* utility, Mifare1* Obj, string FirmV, string idProduct)
     {
         unchecked { 
             string value;
@@ -386,7 +386,7 @@ partial class Module1 {
         }
     }
 
-    internal unsafe static void bli (Belvidor.UTILITIY* utility, Mifare1* Obj, string FirmV)
+    internal unsafe static void SaveBasicConfigFile (Belvidor.UTILITIY* utility, Mifare1* Obj, string FirmV)
     {
         unchecked { 
                 string value;
@@ -528,7 +528,7 @@ partial class Module1 {
         }
     }
     // save file from module 
-    internal unsafe static void blj (Belvidor.UTILITIY* utility, Tr_Parameters* Obj, string FirmV)
+    internal unsafe static void SaveParamsConfigFile (Belvidor.UTILITIY* utility, Tr_Parameters* Obj, string FirmV)
     {
         unchecked { 
             string value;

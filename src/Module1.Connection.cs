@@ -4,14 +4,14 @@ using Belvidor;
 internal partial class Module1
 {
     /// <summary>
-    /// The connection the native layer serves, set by bby.
+    /// The connection the native layer serves, set by ConnectionInit.
     /// </summary>
     internal static unsafe ValtabexConnection* connection;
 
     /// <summary>
     /// Starts the connection: no port tried, no device, every line closed.
     /// </summary>
-    internal static unsafe void bby(ValtabexConnection* self)
+    internal static unsafe void ConnectionInit(ValtabexConnection* self)
     {
         lock (lineLock)
         {
@@ -23,8 +23,8 @@ internal partial class Module1
             *(int*)((nint)self + 864) = 0;
             for (int i = 0; i < 5; i++)
             {
-                bhi((SerialPort*)((nint)self + 520 + i * 24));
-                bhi((SerialPort*)((nint)self + 968 + i * 24));
+                SerialInit((SerialPort*)((nint)self + 520 + i * 24));
+                SerialInit((SerialPort*)((nint)self + 968 + i * 24));
             }
             *(int*)((nint)self + 640) = 1;
             connection = self;
@@ -35,7 +35,7 @@ internal partial class Module1
     /// Is the device still there: it must answer identify on its line. When it does not, it is
     /// marked gone and 1 is returned.
     /// </summary>
-    internal static unsafe int bbw(ValtabexConnection* self, ValtabexConnection.DefinitionDevice* device, ValtabexConnection.Connection* Conn)
+    internal static unsafe int DeviceGone(ValtabexConnection* self, ValtabexConnection.DefinitionDevice* device, ValtabexConnection.Connection* Conn)
     {
         int family;
         int type;
@@ -52,7 +52,7 @@ internal partial class Module1
     /// The first scan of the serial ports, so that the devices plugged in before the start show at
     /// once; the form's listener thread goes on scanning.
     /// </summary>
-    internal static unsafe void axs()
+    internal static unsafe void InitialScan()
     {
         if (connection != null)
         {
@@ -71,7 +71,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Drops the devices of a group (its count at group) that bbw marked gone: their lines are
+    /// Drops the devices of a group (its count at group) that DeviceGone marked gone: their lines are
     /// closed, their ports may be tried again, the others move up. Returns 1 when one went.
     /// </summary>
     private static unsafe int DropGone(ValtabexConnection* self, int group)
@@ -87,7 +87,7 @@ internal partial class Module1
                 i++;
                 continue;
             }
-            bhl(line);
+            SerialClose(line);
             SetPortName(self, *(int*)device, "");
             for (int j = i; j < *count - 1; j++)
             {
@@ -95,7 +95,7 @@ internal partial class Module1
                 memmove((void*)((nint)self + group + 104 + j * 24), (void*)((nint)self + group + 128 + j * 24), 24u);
             }
             *count = *count - 1;
-            bhi((SerialPort*)((nint)self + group + 104 + *count * 24));
+            SerialInit((SerialPort*)((nint)self + group + 104 + *count * 24));
             dropped = 1;
         }
         return dropped;
@@ -142,8 +142,8 @@ internal partial class Module1
                     continue;
                 }
                 SerialPort line;
-                bhi(&line);
-                if (bhk(&line, name, 300u) == 0)
+                SerialInit(&line);
+                if (SerialOpen(&line, name, 300u) == 0)
                 {
                     continue;
                 }
@@ -158,7 +158,7 @@ internal partial class Module1
                 int* count = (int*)((nint)self + group);
                 if (family <= 0 || *count >= 5)
                 {
-                    bhl(&line);
+                    SerialClose(&line);
                     continue;
                 }
                 int* device = (int*)((nint)self + group + 4 + *count * 20);

@@ -2,14 +2,15 @@ using System;
 using Belvidor;
 
 /*
- * The DE620 reader's steps, with its maker's library (DEA_*, stubs/DE620Library.cs). auc finds the
- * card on the reader: its type (self->CardType, 77 a Mifare 4K card, 65 a DESFire card) and its
- * UID. A Mifare card's sector (self->Sector, atq) opens with the key at self->Key as key A (auq)
- * or, the card woken and selected again, as key B (aut): avb. The keys table (KeyDic) is tried key
- * by key on each sector. A parameter card carries what the RD200's cards carry, where they carry
- * it (Module1.RD200.cs), opened with the transport key: on a Mifare card T2 from offset 24 in
- * sector 2, blocks 0 to 2, and Tr_Parameters in 15 blocks a sector from sector 32; on a DESFire
- * card both in its application's data, T2's part first.
+ * The DE620 reader's steps, with its maker's library (DEA_*, stubs/DE620Library.cs).
+ * De620SelectCard finds the card on the reader: its type (self->CardType, 77 a Mifare 4K card, 65 a
+ * DESFire card) and its UID. A Mifare card's sector (self->Sector, De620SetSector) opens with the
+ * key at self->Key as key A (De620AuthenticateKeyA) or, the card woken and selected again, as key B
+ * (De620AuthenticateKeyB): De620Authenticate. The keys table (KeyDic) is tried key by key on each
+ * sector. A parameter card carries what the RD200's cards carry, where they carry it
+ * (Module1.RD200.cs), opened with the transport key: on a Mifare card T2 from offset 24 in sector
+ * 2, blocks 0 to 2, and Tr_Parameters in 15 blocks a sector from sector 32; on a DESFire card both
+ * in its application's data, T2's part first.
  */
 internal partial class Module1
 {
@@ -18,7 +19,7 @@ internal partial class Module1
     /// self->Uid. Returns 0, -13 when no card is on the reader, -9 when the card gave no UID, or
     /// the Exchange error.
     /// </summary>
-    internal static unsafe int auc(DE620MIFDESCLASS* self)
+    internal static unsafe int De620SelectCard(DE620MIFDESCLASS* self)
     {
         int length;
         byte* answer = stackalloc byte[10];
@@ -38,31 +39,30 @@ internal partial class Module1
         return 0;
     }
 
-    /// <summary>
-    /// Finds the Mifare card on the reader again (auc). Returns auc's status, or -1 when the card
-    /// there now is not a Mifare card.
+    /// <summary> Finds the Mifare card on the reader again (De620SelectCard). Returns
+    /// De620SelectCard's status, or -1 when the card there now is not a Mifare card.
     /// </summary>
-    internal static unsafe int aum(DE620MIFDESCLASS* self)
+    internal static unsafe int De620SelectMifareCard(DE620MIFDESCLASS* self)
     {
-        int status = auc(self);
+        int status = De620SelectCard(self);
         return status < 0 || self->CardType == 77 ? status : -1;
     }
 
-    /// <summary>
-    /// Takes the reader's line from entry n of the connection table and finds the card on it: atr
-    /// a Mifare card found before, auc any other. Returns 0, or auc's status.
+    /// <summary> Takes the reader's line from entry n of the connection table and finds the card on
+    /// it: De620FindMifareCard a Mifare card found before, De620SelectCard any other. Returns 0, or
+    /// De620SelectCard's status.
     /// </summary>
     internal static unsafe int FindCard(DE620MIFDESCLASS* self, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        int status = atr(self, Conn, n);
-        return status == -1 ? auc(self) : status;
+        int status = De620FindMifareCard(self, Conn, n);
+        return status == -1 ? De620SelectCard(self) : status;
     }
 
     /// <summary>
     /// Opens the sector of block (self->Sector) with the key at self->Key as key A.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool auq(DE620MIFDESCLASS* self, sbyte block)
+    internal static unsafe bool De620AuthenticateKeyA(DE620MIFDESCLASS* self, sbyte block)
     {
         return DEA_Authenticate(self->Handle, self->Sector, 0, self->Key) == 0;
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// Opens the sector of block (self->Sector) with the key at self->Key as key B.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool aut(DE620MIFDESCLASS* self, sbyte block)
+    internal static unsafe bool De620AuthenticateKeyB(DE620MIFDESCLASS* self, sbyte block)
     {
         return DEA_Authenticate(self->Handle, self->Sector, 1, self->Key) == 0;
     }
@@ -84,7 +84,7 @@ internal partial class Module1
     {
         int length;
         sbyte* answer = stackalloc sbyte[16];
-        atq(self, (byte)sector);
+        De620SetSector(self, (byte)sector);
         keys->Sector[sector] = -1;
         for (int k = 0; k < keys->Count; k++)
         {
@@ -92,7 +92,7 @@ internal partial class Module1
             {
                 self->Key[i] = keys->Keys[k * 6 + i];
             }
-            if (avb(self, 0, &length, answer))
+            if (De620Authenticate(self, 0, &length, answer))
             {
                 keys->Sector[sector] = (sbyte)k;
                 return true;
@@ -114,7 +114,7 @@ internal partial class Module1
     /// keys; a sector that none opens (keys->Sector -1) reads as zeros. The bar shows the sectors
     /// done.
     /// </summary>
-    internal static unsafe void avo(DE620MIFDESCLASS* self, Sectors* buffer, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
+    internal static unsafe void De620ReadMifareSectors(DE620MIFDESCLASS* self, Sectors* buffer, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
     {
         buffer->count = 0;
         for (int sector = 0; sector < 40; sector++)
@@ -158,7 +158,7 @@ internal partial class Module1
     /// Reads the DESFire card's application data into desfBuffer (its size 0 when it does not
     /// read). The application's data is free to read: the keys (Mifare keys) are not needed.
     /// </summary>
-    internal static unsafe void avn(DE620MIFDESCLASS* self, DesfireApp* desfBuffer, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
+    internal static unsafe void De620ReadDesfireApp(DE620MIFDESCLASS* self, DesfireApp* desfBuffer, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
     {
         int length;
         byte* answer = stackalloc byte[5];
@@ -175,7 +175,7 @@ internal partial class Module1
     /// Writes buffer back to the card on the reader: a Mifare card sector by sector, each opened
     /// with the keys (the sectors' trailers and the maker's block stay; a sector that none opens
     /// is left, keys->Sector -1), a DESFire card's application data from its start. The bar shows
-    /// the sectors done. Returns the card type, auc's status, or the failing write's status.
+    /// the sectors done. Returns the card type, De620SelectCard's status, or the failing write's status.
     /// </summary>
     internal static unsafe int WriteCard(DE620MIFDESCLASS* self, Sectors* buffer, ValtabexConnection.DeviceFamilyConnected* Conn, int n, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
     {
@@ -213,7 +213,7 @@ internal partial class Module1
     /// Opens a sector of the Mifare card on the reader with the keys and reads its trailer (key A,
     /// access bits, key B) into trailer; with newKeys (keys A and B, 6 bytes each) it first writes
     /// them into the trailer, its access bits as they were. Returns 0, -17 when none of the keys
-    /// opens the sector or the card is not a Mifare card, auc's status, or the failing call's.
+    /// opens the sector or the card is not a Mifare card, De620SelectCard's status, or the failing call's.
     /// </summary>
     internal static unsafe int SectorKeys(DE620MIFDESCLASS* self, ValtabexConnection.DeviceFamilyConnected* Conn, int n, KeyDic* keys, int sector, byte* newKeys, byte* trailer)
     {
@@ -256,9 +256,9 @@ internal partial class Module1
         for (int block = -3; block < sizeof(Tr_Parameters) / 16; block++)
         {
             int inSector = block < 0 ? block + 3 : block % 15;
-            atq(self, (byte)(block < 0 ? CardSector : 32 + block / 15));
+            De620SetSector(self, (byte)(block < 0 ? CardSector : 32 + block / 15));
             byte* data = block < 0 ? (byte*)TAG + 24 + inSector * 16 : (byte*)Params + block * 16;
-            if (!avb(self, (sbyte)inSector, &length, answer) || DEA_Block(self->Handle, self->Sector, inSector, data, write) != 0)
+            if (!De620Authenticate(self, (sbyte)inSector, &length, answer) || DEA_Block(self->Handle, self->Sector, inSector, data, write) != 0)
             {
                 return false;
             }
@@ -279,7 +279,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The UID auc found goes to TAG.
+    /// The UID De620SelectCard found goes to TAG.
     /// </summary>
     static unsafe bool CardUid(DE620MIFDESCLASS* self, T2* TAG, bool read)
     {
@@ -294,7 +294,7 @@ internal partial class Module1
     /// Writes a parameter card (TAG's card part, Params) on the Mifare card.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool aug(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
+    internal static unsafe bool De620WriteMifareParamCard(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
     {
         return MoveMifareCard(self, Params, TAG, true);
     }
@@ -303,7 +303,7 @@ internal partial class Module1
     /// Reads the Mifare card into TAG, with its UID, and Params.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool auh(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
+    internal static unsafe bool De620ReadMifareParamCard(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
     {
         return CardUid(self, TAG, MoveMifareCard(self, Params, TAG, false));
     }
@@ -312,7 +312,7 @@ internal partial class Module1
     /// Writes a parameter card (TAG's card part, Params) in the DESFire card's application.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool auk(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
+    internal static unsafe bool De620WriteDesfireParamCard(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
     {
         return MoveDesfireCard(self, Params, TAG, true);
     }
@@ -321,16 +321,16 @@ internal partial class Module1
     /// Reads the DESFire card's application into TAG, with its UID, and Params.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool aul(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
+    internal static unsafe bool De620ReadDesfireParamCard(DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG)
     {
         return CardUid(self, TAG, MoveDesfireCard(self, Params, TAG, false));
     }
 
     /// <summary>
-    /// Saves the blocks of sectors to a map file (.MAP) that the user names, as ble reads it: one
+    /// Saves the blocks of sectors to a map file (.MAP) that the user names, as LoadMapFile reads it: one
     /// block a line, in hex digits.
     /// </summary>
-    internal static unsafe void bll(UTILITIY* self, Sectors* sectors)
+    internal static unsafe void SaveMapFile(UTILITIY* self, Sectors* sectors)
     {
         System.Windows.Forms.SaveFileDialog save = new System.Windows.Forms.SaveFileDialog();
         save.Filter = "MAP files (*.MAP)|*.MAP|All files (*.*)|*.*";

@@ -3,7 +3,7 @@ using Belvidor;
 
 internal partial class Module1
 {
-    internal static unsafe int bfq(MIFARECLASS* self, Mifare1* WrittenParams, Mifare1* ReadParams)
+    internal static unsafe int MifareCompareConfig(MIFARECLASS* self, Mifare1* WrittenParams, Mifare1* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 3u) != *(sbyte*)((nint)ReadParams + 3u))
         {
@@ -123,7 +123,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int bfr(MIFARECLASS* self, Mifare1* WrittenParams, Mifare1* ReadParams)
+    internal static unsafe int MifareCompareClock(MIFARECLASS* self, Mifare1* WrittenParams, Mifare1* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 449u) != *(sbyte*)((nint)ReadParams + 449u))
         {
@@ -158,7 +158,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe void bfs(MIFARECLASS* self, sbyte* @in, sbyte* @out, int size)
+    internal static unsafe void MifareNibbleText(MIFARECLASS* self, sbyte* @in, sbyte* @out, int size)
     {
         for (int i = 0; i < size; i++)
         {
@@ -168,7 +168,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bga(ProgClass* self, sbyte* Line)
+    internal static unsafe bool DecodeHexLine(ProgClass* self, sbyte* Line)
     {
         while (true)
         {
@@ -199,7 +199,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bgg(std.bi* self, sbyte* _Ptr)
+    internal static unsafe bool StringEquals(std.bi* self, sbyte* _Ptr)
     {
         byte first = (byte)(*_Ptr);
         sbyte* end = _Ptr;
@@ -263,7 +263,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RD200MIFARECLASS* bgj(RD200MIFARECLASS* self)
+    internal static unsafe RD200MIFARECLASS* Rd200Init(RD200MIFARECLASS* self)
     {
         *(int*)((nint)self + 111u) = 0;
         *(sbyte*)((nint)self + 115u) = -1;
@@ -274,18 +274,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int bgl(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int Rd200OpenCard(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        bgy(self, TAG, Conn, n);
-        if (bgz(self, TAG, Conn, n) == 0)
+        Rd200RequestCard(self, TAG, Conn, n);
+        if (Rd200SelectCard(self, TAG, Conn, n) == 0)
         {
             Sleep(150u);
-            if (bha(self, TAG, Conn, n, 3, 0, 1) == 0)
+            if (Rd200MoveBlock(self, TAG, Conn, n, 3, 0, 1) == 0)
             {
                 return 117;
             }
 
-            if (bha(self, TAG, Conn, n, 32, 0, 1) == 0)
+            if (Rd200MoveBlock(self, TAG, Conn, n, 32, 0, 1) == 0)
             {
                 return 86;
             }
@@ -294,21 +294,21 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int bgm(RD200MIFARECLASS* self, T2* TAG, R* ExpirationDate, R* ActivationDate, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int Rd200WriteCard(RD200MIFARECLASS* self, T2* TAG, R* ExpirationDate, R* ActivationDate, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        bgk(self, TAG, 0, 0, Conn, n);
-        bgy(self, TAG, Conn, n);
-        int status = bgz(self, TAG, Conn, n);
+        Rd200SetDirection(self, TAG, 0, 0, Conn, n);
+        Rd200RequestCard(self, TAG, Conn, n);
+        int status = Rd200SelectCard(self, TAG, Conn, n);
         if (status == 0)
         {
             Sleep(150u);
             int attempt = 0;
             while (true)
             {
-                status = bha(self, TAG, Conn, n, 2, attempt, 1);
+                status = Rd200MoveBlock(self, TAG, Conn, n, 2, attempt, 1);
                 if (status < 0)
                 {
-                    status = bha(self, TAG, Conn, n, 2, attempt, 0);
+                    status = Rd200MoveBlock(self, TAG, Conn, n, 2, attempt, 0);
                     if (status < 0)
                     {
                         break;
@@ -326,7 +326,7 @@ internal partial class Module1
         return status;
     }
 
-    internal static unsafe int bgp(RD200MIFARECLASS* self, T2* WrittenTAG, R* WrittenExpirationDate, R* WrittenActivationDate, T2* ReadTAG, R* ReadExpirationDate, R* ReadActivationDate)
+    internal static unsafe int Rd200CompareCard(RD200MIFARECLASS* self, T2* WrittenTAG, R* WrittenExpirationDate, R* WrittenActivationDate, T2* ReadTAG, R* ReadExpirationDate, R* ReadActivationDate)
     {
         if (*(int*)((nint)WrittenTAG + 52u) != *(int*)((nint)ReadTAG + 52u))
         {
@@ -406,7 +406,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int bgu(RD200MIFARECLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
+    internal static unsafe int Rd200CompareParams(RD200MIFARECLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
     {
         if (*(int*)((nint)WrittenParams + 875) != *(int*)((nint)ReadParams + 875))
         {
@@ -536,7 +536,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int bgv(RD200MIFARECLASS* self, Mifare1* WrittenParams, Tr_Parameters* ReadParams)
+    internal static unsafe int Rd200CompareLockParams(RD200MIFARECLASS* self, Mifare1* WrittenParams, Tr_Parameters* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 3u) != *(sbyte*)((nint)ReadParams + 3u))
         {
@@ -656,7 +656,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int bhb(RD200MIFARECLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
+    internal static unsafe int Rd200CompareOpeningParams(RD200MIFARECLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 3u) != *(sbyte*)((nint)ReadParams + 3u))
         {
@@ -821,13 +821,13 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe SerialPort* bhi(SerialPort* self)
+    internal static unsafe SerialPort* SerialInit(SerialPort* self)
     {
         *(int*)self = -1;
         return self;
     }
 
-    internal static unsafe void bhj(SerialPort* self)
+    internal static unsafe void SerialFree(SerialPort* self)
     {
         uint handle = (uint)(*(int*)self);
         if (handle != uint.MaxValue)
@@ -838,7 +838,7 @@ internal partial class Module1
         *(int*)self = -1;
     }
 
-    internal static unsafe void bhl(SerialPort* self)
+    internal static unsafe void SerialClose(SerialPort* self)
     {
         uint handle = (uint)(*(int*)self);
         if (handle != uint.MaxValue)
@@ -849,30 +849,30 @@ internal partial class Module1
         *(int*)self = -1;
     }
 
-    internal static unsafe void bho(SerialPort* self)
+    internal static unsafe void SerialPurge(SerialPort* self)
     {
         PurgeComm((void*)(*(int*)self), 12u);
     }
 
-    internal static unsafe void bhw()
+    internal static unsafe void AllocTagTable()
     {
-        aof = (TagsProp*)bpa(16500u);
+        tags = (TagsProp*)Allocate(16500u);
     }
 
-    internal static unsafe TagsProp* bhx(SQLite_OP* self, int* tagsCount)
+    internal static unsafe TagsProp* TagTable(SQLite_OP* self, int* tagsCount)
     {
-        *tagsCount = aoh;
-        return aof;
+        *tagsCount = tagCount;
+        return tags;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bih(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
+    internal static unsafe bool FindTagsByOf(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
     {
-        int found = bid(self, s, of, uidBytes);
+        int found = UidDbFindTags(self, s, of, uidBytes);
         byte hasTags;
         if (found != 0)
         {
-            int count = aoh;
+            int count = tagCount;
             hasTags = ((0 < count) ? ((byte)1) : ((byte)0));
         }
         else
@@ -883,37 +883,37 @@ internal partial class Module1
         return (byte)hasTags != 0;
     }
 
-    internal static unsafe int bin(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadLock(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         int result = 0;
-        if (!apz)
+        if (!skipTronicRead)
         {
-            if (bip(self, TCPRO, Conn, n) == 0)
+            if (TronicReadConfiguration(self, TCPRO, Conn, n) == 0)
             {
                 result = 1;
             }
             else
             {
-                if (biq(self, TCPRO, Conn, n) == 0)
+                if (TronicReadCodes(self, TCPRO, Conn, n) == 0)
                 {
                     result = 2;
                 }
                 else
                 {
-                    if (bir(self, TCPRO, Conn, n) == 0)
+                    if (TronicReadState(self, TCPRO, Conn, n) == 0)
                     {
                         result = 3;
                     }
                     else
                     {
-                        int status = bis(self, TCPRO, Conn, n);
+                        int status = TronicReadClock(self, TCPRO, Conn, n);
                         if (status == 0)
                         {
                             result = 4;
                         }
                         else
                         {
-                            int lastStatus = bit(self, TCPRO, Conn, n);
+                            int lastStatus = TronicReadOpening(self, TCPRO, Conn, n);
                             result = lastStatus == 0 ? 5 : 0;
                         }
                     }
@@ -924,60 +924,60 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int biu(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicWritePro(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (*(sbyte*)((nint)TCPRO + 14L) < 5)
         {
             return 1;
         }
 
-        if (biv(self, TCPRO, Conn, n) == 0)
+        if (TronicWriteConfiguration(self, TCPRO, Conn, n) == 0)
         {
             return 2;
         }
 
-        if (biw(self, TCPRO, Conn, n) == 0)
+        if (TronicWriteCodes(self, TCPRO, Conn, n) == 0)
         {
             return 3;
         }
 
-        int status = bix(self, TCPRO, Conn, n);
+        int status = TronicWriteOpening(self, TCPRO, Conn, n);
         return (status == 0) ? 4 : 0;
     }
 
-    internal static unsafe int biz(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadSettings(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (bip(self, TCPRO, Conn, n) == 0)
+        if (TronicReadConfiguration(self, TCPRO, Conn, n) == 0)
         {
             return 1;
         }
 
-        if (biq(self, TCPRO, Conn, n) == 0)
+        if (TronicReadCodes(self, TCPRO, Conn, n) == 0)
         {
             return 2;
         }
 
-        int status = bit(self, TCPRO, Conn, n);
+        int status = TronicReadOpening(self, TCPRO, Conn, n);
         return (status == 0) ? 3 : 0;
     }
 
-    internal static unsafe int bja(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicWriteSlim(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (*(sbyte*)((nint)TCPRO + 14L) < 5)
         {
             return 1;
         }
 
-        if (biv(self, TCPRO, Conn, n) == 0)
+        if (TronicWriteConfiguration(self, TCPRO, Conn, n) == 0)
         {
             return 2;
         }
 
-        int status = biw(self, TCPRO, Conn, n);
+        int status = TronicWriteCodes(self, TCPRO, Conn, n);
         return (status == 0) ? 3 : 0;
     }
 
-    internal static unsafe void bji(TRONICCLASS* self, sbyte* @in, sbyte* @out, int size)
+    internal static unsafe void TronicNibbleText(TRONICCLASS* self, sbyte* @in, sbyte* @out, int size)
     {
         for (int i = 0; i < size; i++)
         {
@@ -986,7 +986,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int bjk(TRONICCLASS* self, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    internal static unsafe int TronicComparePro(TRONICCLASS* self, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 3u) != *(sbyte*)((nint)ReadParams + 3u))
         {

@@ -10,7 +10,7 @@ internal partial class Module1
     internal const int FirmwarePacketSize = 128;
 
     /// <summary>
-    /// Reads an Intel HEX file into the image it describes (gaps 0xFF), each line checked by bga
+    /// Reads an Intel HEX file into the image it describes (gaps 0xFF), each line checked by DecodeHexLine
     /// and by its record checksum. Returns the image, or null with badLine the first bad line.
     /// </summary>
     internal static unsafe byte[] ReadHexFile(ProgClass* self, string path, out int badLine)
@@ -33,7 +33,7 @@ internal partial class Module1
                 line[i - 1] = (sbyte)(text[i] < 128 ? text[i] : 0);
             }
             line[text.Length - 1] = 10;
-            if (!bga(self, line))
+            if (!DecodeHexLine(self, line))
             {
                 return null;
             }

@@ -6,40 +6,40 @@ internal partial class Module1
     /// Reads the configuration and times (bytes 0 to 29 of Mifare1, region 0 at the same offsets).
     /// Returns 1, or 0 when the lock did not answer.
     /// </summary>
-    internal static unsafe int bfd(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadConfiguration(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bfh(self, 0, MIFARE, Conn, n);
+        return MifareReadPart(self, 0, MIFARE, Conn, n);
     }
 
     /// <summary>
     /// Reads the opening settings (bytes 816 to 822, region 0 at the same offsets).
     /// </summary>
-    internal static unsafe int bff(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadOpening(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bfh(self, 1, MIFARE, Conn, n);
+        return MifareReadPart(self, 1, MIFARE, Conn, n);
     }
 
     /// <summary>
     /// Reads the lock clock (region 1) into CLOCK.
     /// </summary>
-    internal static unsafe int bfg(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadClock(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bfh(self, 2, MIFARE, Conn, n);
+        return MifareReadPart(self, 2, MIFARE, Conn, n);
     }
 
     /// <summary>
     /// Reads the lock state (region 2): battery, operations, last operation and its card UID.
     /// </summary>
-    internal static unsafe int bfi(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadState(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bfh(self, 3, MIFARE, Conn, n);
+        return MifareReadPart(self, 3, MIFARE, Conn, n);
     }
 
     /// <summary>
     /// Reads one part of the lock into the struct: 0 the configuration and times, 1 the opening
     /// settings, 2 the clock, 3 the state. Returns 1, or 0 when the lock did not answer.
     /// </summary>
-    internal static unsafe int bfh(MIFARECLASS* self, int block, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareReadPart(MIFARECLASS* self, int block, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (block == 3)
         {
@@ -65,7 +65,7 @@ internal partial class Module1
     /// Writes the configuration and times, the erase-tags flag and the opening settings into
     /// region 0 at the struct's own offsets. Returns 1, or 0 when a write failed.
     /// </summary>
-    internal static unsafe int bfl(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareWriteSettings(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (MoveRegion(Conn, n, 0, 0, MIFARE, 30, true) == 0 || MoveRegion(Conn, n, 0, 434, (byte*)MIFARE + 434, 4, true) == 0)
         {
@@ -77,7 +77,7 @@ internal partial class Module1
     /// <summary>
     /// Sets the lock clock (region 1) from CLOCK. Returns 1, or 0 when the write failed.
     /// </summary>
-    internal static unsafe int bfp(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int MifareWriteClock(MIFARECLASS* self, Mifare1* MIFARE, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 1, 0, (byte*)MIFARE + 448, 8, true);
     }

@@ -30,21 +30,20 @@ using Belvidor;
  * Status 0xE4: no card on the reader, or the card refused (a wrong key, a sector not open, a
  * command of the other kind of card).
  *
- * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's
- * settings there at the struct's own offsets, and their device id at 440: 0 PRO, 12 SLIM, as bla
- * gives it), 1 clock (RTC1: second, minute, hour, day, week
- * day, month, year as 2 bytes), 2 state (byte 0: door, 1 open; 1: battery level in percent;
- * 2..5: operations, the openings counted; 6: the last operation, 1 opened, 2 closed; 7..14: the
- * UID of the card of the last operation, 0 when none; 32..33: the lock's verification report, an
- * ErrorReport_u as bed decodes it, 0 when good; 34..35: the keys of a Tronic's keypad pressed, bit
- * n for key n), 3 codes (the Mifare lock: the keys of card
- * sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system events. Writing the
- * clock sets it; the device keeps it running. Each family's step functions move one region into
- * or out of its struct. A Tronic keeps its Valtabex1
- * settings at their own offsets in region 0 (firmware version at 14) and its codes at their own
- * offsets in region 3, where from 256 it holds its rotating codes: their count (2 bytes), up to
- * 100 codes (4 bytes each), then their checksum (Module1.Tronic.cs). An Elock and a key keep
- * their settings and codes at the same offsets (Module1.ElockKey.cs).
+ * Regions of device memory: 0 configuration (the Mifare and DESFire locks keep Mifare1's settings
+ * there at the struct's own offsets, and their device id at 440: 0 PRO, 12 SLIM, as ModelDeviceId
+ * gives it), 1 clock (RTC1: second, minute, hour, day, week day, month, year as 2 bytes), 2 state
+ * (byte 0: door, 1 open; 1: battery level in percent; 2..5: operations, the openings counted; 6:
+ * the last operation, 1 opened, 2 closed; 7..14: the UID of the card of the last operation, 0 when
+ * none; 32..33: the lock's verification report, an ErrorReport_u as ErrorReportText decodes it, 0
+ * when good; 34..35: the keys of a Tronic's keypad pressed, bit n for key n), 3 codes (the Mifare
+ * lock: the keys of card sector s at 12 * s, key A then key B), 4 register, 5 tags, 6 system
+ * events. Writing the clock sets it; the device keeps it running. Each family's step functions move
+ * one region into or out of its struct. A Tronic keeps its Valtabex1 settings at their own offsets
+ * in region 0 (firmware version at 14) and its codes at their own offsets in region 3, where from
+ * 256 it holds its rotating codes: their count (2 bytes), up to 100 codes (4 bytes each), then
+ * their checksum (Module1.Tronic.cs). An Elock and a key keep their settings and codes at the same
+ * offsets (Module1.ElockKey.cs).
  *
  * Logs (regions 4, 5, 6): a 2-byte count, then the records, oldest first. A system event is a
  * SysEventLog_s: id (2 bytes), data (2 bytes), timestamp (4 bytes, seconds since 2000-01-01 by
@@ -58,7 +57,7 @@ using Belvidor;
  * Types: 1 Tronic PRO, 17 Tronic SLIM, 2 Elock, 3 key, 4 Mifare lock, 16 DESFire lock,
  * 5 RD200, 6 DE620 (checkType maps the types from 16 up onto the program's).
  *
- * Errors, as bkj reports them: -10 the frame could not be written, -11 no answer or a broken
+ * Errors, as ShowError reports them: -10 the frame could not be written, -11 no answer or a broken
  * one (bad start, length or checksum), -12 the device refused the command.
  */
 internal partial class Module1
@@ -88,17 +87,17 @@ internal partial class Module1
         frame[3 + length] = check;
         lock (lineLock)
         {
-            bho(&line);
-            if (bhm(&line, frame, length + 4) == 0)
+            SerialPurge(&line);
+            if (SerialWrite(&line, frame, length + 4) == 0)
             {
                 return -10;
             }
-            if (bhn(&line, frame, 2) != 2 || frame[0] != 0x02 || frame[1] < 2)
+            if (SerialRead(&line, frame, 2) != 2 || frame[0] != 0x02 || frame[1] < 2)
             {
                 return -11;
             }
             int size = frame[1];
-            if (bhn(&line, frame + 2, size + 1) != size + 1)
+            if (SerialRead(&line, frame + 2, size + 1) != size + 1)
             {
                 return -11;
             }

@@ -3,11 +3,13 @@ using Belvidor;
 /*
  * The RD200 reader's steps, with the card commands of Module1.Protocol.cs. The program opens a
  * sector with the transport key (FFFFFFFFFFFF) as key B (key type 1) or key A (0); a card keeps
- *   sector 2, blocks 0 to 2   what T2 holds from offset 24 (bgm writes it, ReadCard reads it);
+ *   sector 2, blocks 0 to 2   what T2 holds from offset 24 (Rd200WriteCard writes it, ReadCard
+ *                             reads it);
  *   sectors 32 on             a parameter card's Tr_Parameters as the struct lies, 15 blocks a
  *                             sector (MoveParams).
- * bgk sets whether the block moves that follow write or read (self->Busy, 1 writing); bgy and
- * bgz find and select the card, leaving their status in self->Status.
+ * Rd200SetDirection sets whether the block moves that follow write or read (self->Busy, 1
+ * writing); Rd200RequestCard and Rd200SelectCard find and select the card, leaving their status in
+ * self->Status.
  */
 internal partial class Module1
 {
@@ -21,7 +23,7 @@ internal partial class Module1
     /// the card into TAG, whose card part from block on (0 to 2, its blocks in sector 2) it first
     /// empties. Returns 0.
     /// </summary>
-    internal static unsafe int bgk(RD200MIFARECLASS* self, T2* TAG, int block, int mode, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int Rd200SetDirection(RD200MIFARECLASS* self, T2* TAG, int block, int mode, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         self->Busy = (sbyte)(mode == 0 ? 1 : 0);
         for (int i = 24 + block * 16; mode != 0 && i < sizeof(T2); i++)
@@ -35,7 +37,7 @@ internal partial class Module1
     /// Asks the reader whether a card is on it: self->Status becomes 0 when one is, -13 when
     /// none, or the Exchange error.
     /// </summary>
-    internal static unsafe void bgy(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe void Rd200RequestCard(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         byte present = 0;
         int length = Exchange(Conn[n].Handle, commands->CardRequest, null, 0, &present, 1);
@@ -43,10 +45,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Selects the card bgy found; its UID goes to TAG in hex digits. Returns self->Status: 0, the
-    /// status of bgy, -9 when the card gave no UID, or the Exchange error.
+    /// Selects the card Rd200RequestCard found; its UID goes to TAG in hex digits. Returns
+    /// self->Status: 0, the status of Rd200RequestCard, -9 when the card gave no UID, or the
+    /// Exchange error.
     /// </summary>
-    internal static unsafe int bgz(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int Rd200SelectCard(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (self->Status == 0)
         {
@@ -76,10 +79,10 @@ internal partial class Module1
 
     /// <summary>
     /// Opens a sector of the card with key A (keyType 0) or B (1) and moves one of its blocks the
-    /// way bgk set: blocks 0 to 2 of sector 2 carry TAG from offset 24, any other block is only
+    /// way Rd200SetDirection set: blocks 0 to 2 of sector 2 carry TAG from offset 24, any other block is only
     /// read, into self->Frame. Returns 0, or the status of CardBlock.
     /// </summary>
-    internal static unsafe int bha(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n, int sector, int block, int keyType)
+    internal static unsafe int Rd200MoveBlock(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n, int sector, int block, int keyType)
     {
         bool carried = sector == CardSector && block >= 0 && block < 3;
         byte* data = carried ? (byte*)TAG + 24 + block * 16 : self->Frame;
@@ -108,24 +111,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the card on the reader into TAG, where bgm writes it: bgl finds and opens it, then
-    /// the three blocks follow. Returns 0, -13 when no card is on the reader, -17 when the card
-    /// does not open, or the failing step's status.
+    /// Reads the card on the reader into TAG, where Rd200WriteCard writes it: Rd200OpenCard finds
+    /// and opens it, then the three blocks follow. Returns 0, -13 when no card is on the reader,
+    /// -17 when the card does not open, or the failing step's status.
     /// </summary>
     internal static unsafe int ReadCard(RD200MIFARECLASS* self, T2* TAG, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        bgk(self, TAG, 0, 1, Conn, n);
-        if (bgl(self, TAG, Conn, n) == 0)
+        Rd200SetDirection(self, TAG, 0, 1, Conn, n);
+        if (Rd200OpenCard(self, TAG, Conn, n) == 0)
         {
             return self->Status < 0 ? self->Status : -17;
         }
         int status = 0;
         for (int block = 0; block < 3 && status == 0; block++)
         {
-            status = bha(self, TAG, Conn, n, CardSector, block, 1);
+            status = Rd200MoveBlock(self, TAG, Conn, n, CardSector, block, 1);
             if (status < 0)
             {
-                status = bha(self, TAG, Conn, n, CardSector, block, 0);
+                status = Rd200MoveBlock(self, TAG, Conn, n, CardSector, block, 0);
             }
         }
         return status;
@@ -133,7 +136,7 @@ internal partial class Module1
 
     /// <summary>
     /// Moves the bytes from..to-1 of a parameter card's Tr_Parameters between the card the reader
-    /// selected and Params, the way bgk set, block by block. Returns 0, or the failing block's
+    /// selected and Params, the way Rd200SetDirection set, block by block. Returns 0, or the failing block's
     /// status.
     /// </summary>
     internal static unsafe int MoveParams(RD200MIFARECLASS* self, Tr_Parameters* Params, int from, int to, ValtabexConnection.DeviceFamilyConnected* Conn, int n)

@@ -5,7 +5,7 @@ internal partial class Module1
     /// <summary>
     /// eback: the first character of the get area, through the slot pointer at 12.
     /// </summary>
-    internal static unsafe sbyte* bpz(std.bn* self)
+    internal static unsafe sbyte* StreamBufReadStart(std.bn* self)
     {
         return (sbyte*)(*(int*)(*(int*)((nint)self + 12)));
     }
@@ -13,7 +13,7 @@ internal partial class Module1
     /// <summary>
     /// gptr: the next character to read, through the slot pointer at 28.
     /// </summary>
-    internal static unsafe sbyte* bpy(std.bn* self)
+    internal static unsafe sbyte* StreamBufReadPos(std.bn* self)
     {
         return (sbyte*)(*(int*)(*(int*)((nint)self + 28)));
     }
@@ -21,7 +21,7 @@ internal partial class Module1
     /// <summary>
     /// egptr: the end of the get area, gptr plus the count behind the slot pointer at 44.
     /// </summary>
-    internal static unsafe sbyte* bpw(std.bn* self)
+    internal static unsafe sbyte* StreamBufReadEnd(std.bn* self)
     {
         return (sbyte*)(*(int*)(*(int*)((nint)self + 28)) + *(int*)(*(int*)((nint)self + 44)));
     }
@@ -29,7 +29,7 @@ internal partial class Module1
     /// <summary>
     /// setg: the get area becomes first..last with next as the read position.
     /// </summary>
-    internal static unsafe void bqd(std.bn* self, sbyte* first, sbyte* next, sbyte* last)
+    internal static unsafe void StreamBufSetReadArea(std.bn* self, sbyte* first, sbyte* next, sbyte* last)
     {
         *(int*)(*(int*)((nint)self + 12)) = (int)first;
         *(int*)(*(int*)((nint)self + 28)) = (int)next;
@@ -39,7 +39,7 @@ internal partial class Module1
     /// <summary>
     /// Steps the read position back one character and returns it.
     /// </summary>
-    internal static unsafe sbyte* bpt(std.bn* self)
+    internal static unsafe sbyte* StreamBufStepBack(std.bn* self)
     {
         *(int*)(*(int*)((nint)self + 44)) = *(int*)(*(int*)((nint)self + 44)) + 1;
         *(int*)(*(int*)((nint)self + 28)) = *(int*)(*(int*)((nint)self + 28)) - 1;
@@ -49,7 +49,7 @@ internal partial class Module1
     /// <summary>
     /// gbump: moves the read position by offset characters.
     /// </summary>
-    internal static unsafe void bpv(std.bn* self, int offset)
+    internal static unsafe void StreamBufMoveReadPos(std.bn* self, int offset)
     {
         *(int*)(*(int*)((nint)self + 44)) = *(int*)(*(int*)((nint)self + 44)) - offset;
         *(int*)(*(int*)((nint)self + 28)) = *(int*)(*(int*)((nint)self + 28)) + offset;
@@ -59,7 +59,7 @@ internal partial class Module1
     /// Points the six slot pointers at the buffer's own slots (4..8, 20..24, 36..40) and empties
     /// both areas.
     /// </summary>
-    internal static unsafe void bqc(std.bn* self)
+    internal static unsafe void StreamBufReset(std.bn* self)
     {
         *(int*)((nint)self + 12) = (int)((nint)self + 4);
         *(int*)((nint)self + 16) = (int)((nint)self + 8);
@@ -80,7 +80,7 @@ internal partial class Module1
     /// <summary>
     /// The locale's char-to-char conversion facet; the program uses one, shared by every locale.
     /// </summary>
-    internal static unsafe std.codecvt_base* azi(std.locale* _Loc)
+    internal static unsafe std.codecvt_base* LocaleConversionFacet(std.locale* _Loc)
     {
         if (charConversion == null)
         {
@@ -94,7 +94,7 @@ internal partial class Module1
     /// <summary>
     /// always_noconv: a char-to-char facet never converts.
     /// </summary>
-    internal static unsafe bool bpf(std.codecvt_base* facet)
+    internal static unsafe bool CodecvtNoConversion(std.codecvt_base* facet)
     {
         return facet == charConversion;
     }
@@ -103,21 +103,21 @@ internal partial class Module1
     /// Binds the file buffer to file: it closes the file itself only when it opened it, and
     /// starts with empty areas, a clear state and no conversion.
     /// </summary>
-    internal static unsafe void azc(std.ei* self, int file, std.ei._Initfl which)
+    internal static unsafe void FileBufInit(std.ei* self, int file, std.ei._Initfl which)
     {
         *(sbyte*)((nint)self + 72) = (sbyte)(which == std.ei._Initfl._Openfl ? 1 : 0);
         *(sbyte*)((nint)self + 61) = 0;
-        bqc((std.bn*)self);
+        StreamBufReset((std.bn*)self);
         *(int*)((nint)self + 76) = file;
         *(long*)((nint)self + 64) = 0L;
         *(int*)((nint)self + 56) = 0;
     }
 
     /// <summary>
-    /// Writes count characters into the stream buffer's put area; the stream is marked bad (4)
-    /// when they do not all fit, and failed (2) when it has no buffer.
+    /// Writes count characters into the stream buffer's put area; the stream is marked bad (4) when
+    /// they do not all fit, and failed (2) when it has no buffer.
     /// </summary>
-    internal static unsafe std.bl* azr(std.bl* _Ostr, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.bl* OStreamWrite(std.bl* _Ostr, sbyte* _Ptr, uint _Count)
     {
         std.bo* ios = (std.bo*)((nint)_Ostr + 8);
         std.bn* buffer = (std.bn*)(*(int*)((nint)ios + 56));
@@ -145,21 +145,21 @@ internal partial class Module1
     /// The input file stream's destructor; self is its stream base, as the virtual base
     /// destructor passes it, and the file buffer lies just below (88 bytes). The file is let go.
     /// </summary>
-    internal static unsafe void axz(std.eh* self)
+    internal static unsafe void IFileStreamFreeBuffer(std.eh* self)
     {
         std.ei* buffer = (std.ei*)((nint)self - 88);
-        aza(buffer);
-        bqc((std.bn*)buffer);
+        FileBufRestoreReadArea(buffer);
+        StreamBufReset((std.bn*)buffer);
         *(int*)((nint)buffer + 76) = 0;
     }
 
     /// <summary>
-    /// The output file stream's destructor, as axz.
+    /// The output file stream's destructor, as IFileStreamFreeBuffer.
     /// </summary>
-    internal static unsafe void bcl(std.fx* self)
+    internal static unsafe void OFileStreamFreeBuffer(std.fx* self)
     {
         std.ei* buffer = (std.ei*)((nint)self - 88);
-        bqc((std.bn*)buffer);
+        StreamBufReset((std.bn*)buffer);
         *(int*)((nint)buffer + 76) = 0;
     }
 
@@ -167,15 +167,15 @@ internal partial class Module1
     /// The string stream's destructor; its string buffer lies just below the stream base (64
     /// bytes) and frees the characters it allocated (state flag 1).
     /// </summary>
-    internal static unsafe void bcn(std.fy* self)
+    internal static unsafe void StringStreamFreeBuffer(std.fy* self)
     {
         std.fz* buffer = (std.fz*)((nint)self - 64);
         if ((*(uint*)((nint)buffer + 60) & 1u) != 0u)
         {
-            bom((int)bpz((std.bn*)buffer));
+            Deallocate((int)StreamBufReadStart((std.bn*)buffer));
         }
 
-        bqc((std.bn*)buffer);
+        StreamBufReset((std.bn*)buffer);
         *(int*)((nint)buffer + 56) = 0;
         *(uint*)((nint)buffer + 60) = 0u;
     }
@@ -183,7 +183,7 @@ internal partial class Module1
     /// <summary>
     /// The stream base's destructor: the locale it holds at 48 is freed.
     /// </summary>
-    internal static unsafe void bpl(std.bo* self)
+    internal static unsafe void StreamBaseFree(std.bo* self)
     {
         var locale = *(int*)((nint)self + 48);
         if (locale != 0)
@@ -198,20 +198,20 @@ internal partial class Module1
     /// The output sentry's destructor releases the stream buffer's lock; the file buffer is the
     /// only buffer here that holds one.
     /// </summary>
-    internal static unsafe void bdg(std.bm._Sentry_base* self)
+    internal static unsafe void OStreamSentryBaseFree(std.bm._Sentry_base* self)
     {
         var stream = *(int*)self;
         var buffer = *(int*)((nint)stream + 8 + 56);
         if (buffer != 0)
         {
-            aym((std.ei*)buffer);
+            FileBufUnlock((std.ei*)buffer);
         }
     }
 
     /// <summary>
     /// Frees the vector's bytes and empties its three pointers.
     /// </summary>
-    internal static unsafe void bej(std.hg* self)
+    internal static unsafe void ByteVectorRelease(std.hg* self)
     {
         var first = *(int*)self;
         if (first != 0)
@@ -227,7 +227,7 @@ internal partial class Module1
     /// <summary>
     /// delete[]: frees a block whose size the heap keeps.
     /// </summary>
-    internal static unsafe void bom(int block)
+    internal static unsafe void Deallocate(int block)
     {
         delete((void*)block, 0u);
     }
@@ -236,7 +236,7 @@ internal partial class Module1
     /// replace: n0 characters from off become count characters from ptr. The text moves to a
     /// larger heap block when the capacity is short; a heap text is one past its capacity.
     /// </summary>
-    internal static unsafe std.bi* bcy(std.bi* self, uint off, uint n0, sbyte* ptr, uint count)
+    internal static unsafe std.bi* StringReplace(std.bi* self, uint off, uint n0, sbyte* ptr, uint count)
     {
         uint size = (uint)(*(int*)((nint)self + 16));
         uint capacity = (uint)(*(int*)((nint)self + 20));
@@ -276,8 +276,8 @@ internal partial class Module1
     /// <summary>
     /// assign: the string becomes count characters from ptr.
     /// </summary>
-    internal static unsafe std.bi* avr(std.bi* self, sbyte* ptr, uint count)
+    internal static unsafe std.bi* StringAssign(std.bi* self, sbyte* ptr, uint count)
     {
-        return bcy(self, 0u, (uint)(*(int*)((nint)self + 16)), ptr, count);
+        return StringReplace(self, 0u, (uint)(*(int*)((nint)self + 16)), ptr, count);
     }
 }

@@ -4,18 +4,22 @@ using Belvidor;
 /*
  * The Tronic lock's steps. Each moves one part of the lock's memory (frame protocol, see
  * Module1.Protocol.cs) into or out of its struct, Valtabex1 bytes at their own offsets:
- *   configuration  region 0, offsets 0 to 56 (bip reads, biv writes)
- *   codes          region 3, offsets 57 to 68 and 119 to 139 (biq, biw)
- *   state          region 2 into Valtabex1 at 94 (bir), clock region 1 into 69 (bis)
- *   opening block  region 0, offsets 89 to 93 (bit, bix)
- * and the rotating codes of region 3 from RotCodAt (bjq..bjw, read by bjp).
+ *   configuration  region 0, offsets 0 to 56 (TronicReadConfiguration reads,
+ *                  TronicWriteConfiguration writes)
+ *   codes          region 3, offsets 57 to 68 and 119 to 139 (TronicReadCodes, TronicWriteCodes)
+ *   state          region 2 into Valtabex1 at 94 (TronicReadState), clock region 1 into 69
+ *                  (TronicReadClock)
+ *   opening block  region 0, offsets 89 to 93 (TronicReadOpening, TronicWriteOpening)
+ * and the rotating codes of region 3 from RotCodAt (TronicReadRotatingCount to TronicReadStatus
+ * below, read by TronicReadRotatingCodes).
  */
 internal partial class Module1
 {
     /// <summary>
-    /// When set, bin reads nothing and reports success; the program's own jobs leave it clear.
+    /// When set, TronicReadLock reads nothing and reports success; the program's own jobs leave it
+    /// clear.
     /// </summary>
-    internal static bool apz;
+    internal static bool skipTronicRead;
 
     /// <summary>
     /// Where a Tronic keeps its rotating codes in region 3: Cfg_RotCod, then Cdg_RotCod, then the
@@ -34,7 +38,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the configuration.
     /// </summary>
-    internal static unsafe int bip(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadConfiguration(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveTronic(Conn, n, 0, TCPRO, 0, 57, false);
     }
@@ -42,7 +46,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the codes: master, inspection and user, then the key type and the five key codes.
     /// </summary>
-    internal static unsafe int biq(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadCodes(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (MoveTronic(Conn, n, 3, TCPRO, 57, 69, false) == 0)
         {
@@ -54,23 +58,23 @@ internal partial class Module1
     /// <summary>
     /// Reads the state.
     /// </summary>
-    internal static unsafe int bir(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadState(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bjw(self, &TCPRO->State, Conn, n);
+        return TronicReadStatus(self, &TCPRO->State, Conn, n);
     }
 
     /// <summary>
     /// Reads the clock.
     /// </summary>
-    internal static unsafe int bis(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadClock(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        return bjv(self, &TCPRO->Clock, Conn, n);
+        return TronicReadRtc(self, &TCPRO->Clock, Conn, n);
     }
 
     /// <summary>
     /// Reads the opening block: closed LED, maximum opening and closing, communications, offset.
     /// </summary>
-    internal static unsafe int bit(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadOpening(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveTronic(Conn, n, 0, TCPRO, 89, 94, false);
     }
@@ -78,7 +82,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the configuration.
     /// </summary>
-    internal static unsafe int biv(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicWriteConfiguration(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveTronic(Conn, n, 0, TCPRO, 0, 57, true);
     }
@@ -86,7 +90,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the codes.
     /// </summary>
-    internal static unsafe int biw(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicWriteCodes(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         if (MoveTronic(Conn, n, 3, TCPRO, 57, 69, true) == 0)
         {
@@ -98,7 +102,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the opening block.
     /// </summary>
-    internal static unsafe int bix(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicWriteOpening(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveTronic(Conn, n, 0, TCPRO, 89, 94, true);
     }
@@ -106,7 +110,7 @@ internal partial class Module1
     /// <summary>
     /// Reads how many rotating codes the lock holds.
     /// </summary>
-    internal static unsafe int bjq(TRONICCLASS* self, Cfg_RotCod* cfg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingCount(TRONICCLASS* self, Cfg_RotCod* cfg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 3, RotCodAt, cfg, sizeof(Cfg_RotCod), false);
     }
@@ -114,7 +118,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the first half of the rotating codes' table.
     /// </summary>
-    internal static unsafe int bjr(TRONICCLASS* self, Cdg_RotCod* cdg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingCodesFirstHalf(TRONICCLASS* self, Cdg_RotCod* cdg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 3, RotCodAt + sizeof(Cfg_RotCod), cdg, sizeof(Cdg_RotCod) / 2, false);
     }
@@ -122,7 +126,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the second half of the rotating codes' table.
     /// </summary>
-    internal static unsafe int bjs(TRONICCLASS* self, Cdg_RotCod* cdg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingCodesSecondHalf(TRONICCLASS* self, Cdg_RotCod* cdg, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         int half = sizeof(Cdg_RotCod) / 2;
         return MoveRegion(Conn, n, 3, RotCodAt + sizeof(Cfg_RotCod) + half, (byte*)cdg + half, half, false);
@@ -131,7 +135,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the checksum kept after the rotating codes' table.
     /// </summary>
-    internal static unsafe int bjt(TRONICCLASS* self, uint* checkSum, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingChecksum(TRONICCLASS* self, uint* checkSum, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 3, RotCodAt + sizeof(Cfg_RotCod) + sizeof(Cdg_RotCod), checkSum, 4, false);
     }
@@ -139,7 +143,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the current master, inspection and user codes.
     /// </summary>
-    internal static unsafe int bju(TRONICCLASS* self, Open1* open, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadCurrentCodes(TRONICCLASS* self, Open1* open, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 3, 57, open, sizeof(Open1), false);
     }
@@ -147,7 +151,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the clock.
     /// </summary>
-    internal static unsafe int bjv(TRONICCLASS* self, RTC1* rtc, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRtc(TRONICCLASS* self, RTC1* rtc, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 1, 0, rtc, sizeof(RTC1), false);
     }
@@ -155,14 +159,14 @@ internal partial class Module1
     /// <summary>
     /// Reads the state block.
     /// </summary>
-    internal static unsafe int bjw(TRONICCLASS* self, Status1* status, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadStatus(TRONICCLASS* self, Status1* status, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         return MoveRegion(Conn, n, 2, 0, status, sizeof(Status1), false);
     }
 
     /// <summary>
-    /// The fields of a Tronic settings file, section by section as in the .MCFG files (blh,
-    /// bkz): name, offset in Valtabex1, size in bytes.
+    /// The fields of a Tronic settings file, section by section as in the .MCFG files (SaveConfigFile,
+    /// LoadConfigFile): name, offset in Valtabex1, size in bytes.
     /// </summary>
     static readonly string[] tronicFile =
     {

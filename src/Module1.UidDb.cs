@@ -13,22 +13,22 @@ internal partial class Module1
     internal const string UidDbFile = "ProductionUids.db";
 
     /// <summary>
-    /// The tag table: the tags of the last search, or those to store, aoh of them.
+    /// The tag table: the tags of the last search, or those to store, tagCount of them.
     /// </summary>
-    internal static unsafe TagsProp* aof;
+    internal static unsafe TagsProp* tags;
 
-    internal static int aoh;
+    internal static int tagCount;
 
     /// <summary>
     /// The program's folder goes into dir, the tag table is allocated, and the UID database there is
     /// opened once, which makes the file when absent.
     /// </summary>
-    internal static unsafe void bia(SQLite_OP* self, sbyte* dir)
+    internal static unsafe void UidDbInit(SQLite_OP* self, sbyte* dir)
     {
         CopyText(dir, 260, AppDomain.CurrentDomain.BaseDirectory);
-        if (aof == null)
+        if (tags == null)
         {
-            bhw();
+            AllocTagTable();
         }
         UidDatabase(dir).Dispose();
     }
@@ -36,7 +36,7 @@ internal partial class Module1
     /// <summary>
     /// Makes the UID table of the database in dir when it is absent.
     /// </summary>
-    internal static unsafe void bib(SQLite_OP* self, sbyte* dir)
+    internal static unsafe void UidDbCreateTable(SQLite_OP* self, sbyte* dir)
     {
         using (SqliteConnection db = UidDatabase(dir))
         using (SqliteCommand command = new SqliteCommand("CREATE TABLE IF NOT EXISTS uids (of_number INTEGER NOT NULL, type INTEGER NOT NULL, uid TEXT NOT NULL)", db))
@@ -47,28 +47,28 @@ internal partial class Module1
 
     /// <summary>
     /// Search by OF in the database in the folder s: the tags stored for of, at most 500, go into
-    /// aof in the order they were stored, their count into aoh. uidBytes is not read. Returns 1
+    /// tags in the order they were stored, their count into tagCount. uidBytes is not read. Returns 1
     /// when some were found.
     /// </summary>
-    internal static unsafe int bid(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
+    internal static unsafe int UidDbFindTags(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
     {
-        aoh = 0;
+        tagCount = 0;
         using (SqliteConnection db = UidDatabase(s))
         using (SqliteCommand command = UidCommand(db, "SELECT type, uid FROM uids WHERE of_number = @of ORDER BY rowid", of, null))
         using (SqliteDataReader rows = command.ExecuteReader())
         {
-            while (aoh < 500 && rows.Read())
+            while (tagCount < 500 && rows.Read())
             {
-                aof[aoh].Type = (sbyte)rows.GetInt32(0);
-                CopyText(aof[aoh].Uid, 32, rows.GetString(1));
-                aoh++;
+                tags[tagCount].Type = (sbyte)rows.GetInt32(0);
+                CopyText(tags[tagCount].Uid, 32, rows.GetString(1));
+                tagCount++;
             }
         }
-        return aoh > 0 ? 1 : 0;
+        return tagCount > 0 ? 1 : 0;
     }
 
     /// <summary>
-    /// The tag table (aof, aoh tags) becomes what the database in dir holds for of, in place of
+    /// The tag table (tags, tagCount tags) becomes what the database in dir holds for of, in place of
     /// what it held.
     /// </summary>
     internal static unsafe void StoreTags(SQLite_OP* self, sbyte* dir, int of)
@@ -80,9 +80,9 @@ internal partial class Module1
             {
                 command.ExecuteNonQuery();
             }
-            for (int i = 0; i < aoh; i++)
+            for (int i = 0; i < tagCount; i++)
             {
-                using (SqliteCommand command = UidCommand(db, "INSERT INTO uids (of_number, type, uid) VALUES (@of, @type, @uid)", of, aof + i))
+                using (SqliteCommand command = UidCommand(db, "INSERT INTO uids (of_number, type, uid) VALUES (@of, @type, @uid)", of, tags + i))
                 {
                     command.ExecuteNonQuery();
                 }
@@ -104,9 +104,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// operator new[] of bhw's tag table: a block of size bytes from the program's heap.
+    /// operator new[] of AllocTagTable's tag table: a block of size bytes from the program's heap.
     /// </summary>
-    internal static unsafe void* bpa(uint size)
+    internal static unsafe void* Allocate(uint size)
     {
         return @new(size);
     }
@@ -114,7 +114,7 @@ internal partial class Module1
     /// <summary>
     /// A UID as the program shows it: its text, up to the ending 0.
     /// </summary>
-    internal static unsafe string bls(UTILITIY* self, sbyte* uid)
+    internal static unsafe string UidString(UTILITIY* self, sbyte* uid)
     {
         return new string(uid);
     }

@@ -9,7 +9,7 @@ internal partial class Module1
     /// Writes KEY;VALUE into a settings file: every line of that key is replaced where it stands,
     /// the other lines stay, a new key goes at the end, a missing file is made.
     /// </summary>
-    internal static unsafe void bkq(UTILITIY* self, string fileName, string key, string value)
+    internal static unsafe void SaveSetting(UTILITIY* self, string fileName, string key, string value)
     {
         List<string> lines = File.Exists(fileName) ? new List<string>(File.ReadAllLines(fileName)) : new List<string>();
         string line = key + ";" + value;
@@ -32,16 +32,16 @@ internal partial class Module1
     /// <summary>
     /// The user's downloads folder.
     /// </summary>
-    internal static unsafe string bku(UTILITIY* self)
+    internal static unsafe string DownloadsFolder(UTILITIY* self)
     {
         return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
     }
 
     /// <summary>
-    /// Whether a Tronic model byte is one of the two models that bla knows ('P' and 'S').
+    /// Whether a Tronic model byte is one of the two models that ModelDeviceId knows ('P' and 'S').
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bmd(UTILITIY* self, byte model)
+    internal static unsafe bool IsKnownModel(UTILITIY* self, byte model)
     {
         return model == 0x50 || model == 0x53;
     }

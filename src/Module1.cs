@@ -116,7 +116,7 @@ internal partial class Module1
         *(sbyte*)((nint)state + 14) = (sbyte)row3;
     }
 
-    internal static unsafe Belvidor.COVERKCLASS* asx(Belvidor.COVERKCLASS* self)
+    internal static unsafe Belvidor.COVERKCLASS* CoverkInit(Belvidor.COVERKCLASS* self)
     {
         return self;
     }
@@ -133,7 +133,7 @@ internal partial class Module1
     /// This sets up an empty inline string: length 0, capacity 15 (16 inline bytes, one kept for
     /// the terminator), and a leading zero byte.
     /// </summary>
-    internal static unsafe void atd(std.bi* self)
+    internal static unsafe void StringInit(std.bi* self)
     {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 15;
@@ -143,7 +143,7 @@ internal partial class Module1
     /// <summary>
     /// The largest length reported is 2^31-1.
     /// </summary>
-    internal static unsafe uint ate(std.bi* self)
+    internal static unsafe uint StringMaxSize(std.bi* self)
     {
         return uint.MaxValue >> 1;
     }
@@ -152,7 +152,7 @@ internal partial class Module1
     /// This allocates a block whose returned address is a multiple of 32. The raw address is kept
     /// in the four bytes just below it, so it can be recovered when the block is freed.
     /// </summary>
-    internal static unsafe void* atk(uint _Bytes)
+    internal static unsafe void* AllocateAligned(uint _Bytes)
     {
         // The 35 extra bytes are 31 for alignment and 4 for the saved raw pointer. If the addition
         // wraps, the request is clamped to uint.MaxValue so that the allocation fails instead of
@@ -186,7 +186,7 @@ internal partial class Module1
     /// Defaults: the first byte is 2, the two words at 112 and 116 are cleared, and three bytes are
     /// set at 280 to 282.
     /// </summary>
-    internal static unsafe Belvidor.DE620MIFDESCLASS* atp(Belvidor.DE620MIFDESCLASS* self)
+    internal static unsafe Belvidor.DE620MIFDESCLASS* De620Init(Belvidor.DE620MIFDESCLASS* self)
     {
         *(sbyte*)self = 2;
         *(int*)((nint)self + 112) = 0;
@@ -197,7 +197,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void atq(Belvidor.DE620MIFDESCLASS* self, byte sector)
+    internal static unsafe void De620SetSector(Belvidor.DE620MIFDESCLASS* self, byte sector)
     {
         *(byte*)self = sector;
     }
@@ -207,23 +207,23 @@ internal partial class Module1
     /// handle is taken from entry n of the connection table, which uses 20 bytes per entry with the
     /// handle at +8.
     /// </summary>
-    internal static unsafe int atr(Belvidor.DE620MIFDESCLASS* self, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int De620FindMifareCard(Belvidor.DE620MIFDESCLASS* self, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         *(int*)((nint)self + 116) = (int)(*(int*)((nint)Conn + (nint)(n * 20) + 8));
         if (*(sbyte*)((nint)self + 72) == 77)
         {
-            return aum(self);
+            return De620SelectMifareCard(self);
         }
 
         return unchecked((int)0xFFFFFFFFu);
     }
 
-    internal static unsafe int att(Belvidor.DE620MIFDESCLASS* self, Sectors* buffer, DesfireApp* desfBuffer, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
+    internal static unsafe int De620ReadCard(Belvidor.DE620MIFDESCLASS* self, Sectors* buffer, DesfireApp* desfBuffer, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
     {
         *(int*)((nint)self + 116) = (int)(*(int*)((nint)Conn + (nint)(n * 20) + 8));
-        // A negative status from auc is passed back before any read, and the type byte is not
+        // A negative status from De620SelectCard is passed back before any read, and the type byte is not
         // consulted.
-        var status = auc(self);
+        var status = De620SelectCard(self);
         if (status < 0)
         {
             return status;
@@ -236,13 +236,13 @@ internal partial class Module1
         {
             case 65:
                 {
-                    avn(self, desfBuffer, bar, keys);
+                    De620ReadDesfireApp(self, desfBuffer, bar, keys);
                     break;
                 }
 
             case 77:
                 {
-                    avo(self, buffer, bar, keys);
+                    De620ReadMifareSectors(self, buffer, bar, keys);
                     break;
                 }
         }
@@ -253,19 +253,19 @@ internal partial class Module1
     /// <summary>
     /// Dispatches on the card type byte. Unknown types return 1, the same as success.
     /// </summary>
-    internal static unsafe int atx(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int De620WriteParamCard(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         var cardType = *(sbyte*)((nint)self + 72);
         switch (cardType)
         {
             case 65:
                 {
-                    return auk(self, Params, TAG) ? 1 : 0;
+                    return De620WriteDesfireParamCard(self, Params, TAG) ? 1 : 0;
                 }
 
             case 77:
                 {
-                    return aug(self, Params, TAG) ? 1 : 0;
+                    return De620WriteMifareParamCard(self, Params, TAG) ? 1 : 0;
                 }
 
             default:
@@ -279,7 +279,7 @@ internal partial class Module1
     /// Returns 1 only if every listed field matches between the written and read-back parameters.
     /// The fields are mixed 1, 2 and 4-byte values at fixed offsets.
     /// </summary>
-    internal static unsafe int aty(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
+    internal static unsafe int De620CompareMifareParams(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
     {
         if (*(short*)((nint)WrittenParams + 1) != *(short*)((nint)ReadParams + 1))
         {
@@ -404,19 +404,19 @@ internal partial class Module1
         return (int)(*(sbyte*)((nint)WrittenParams + 893) != *(sbyte*)((nint)ReadParams + 893) ? 0 : 1);
     }
 
-    internal static unsafe int aua(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int De620ReadParamCard(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         var cardType = *(sbyte*)((nint)self + 72);
         switch (cardType)
         {
             case 65:
                 {
-                    return aul(self, Params, TAG) ? 1 : 0;
+                    return De620ReadDesfireParamCard(self, Params, TAG) ? 1 : 0;
                 }
 
             case 77:
                 {
-                    return auh(self, Params, TAG) ? 1 : 0;
+                    return De620ReadMifareParamCard(self, Params, TAG) ? 1 : 0;
                 }
 
             default:
@@ -427,9 +427,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This is the same check as aty except that the byte at offset 3 is not compared.
+    /// This is the same check as De620CompareMifareParams except that the byte at offset 3 is not compared.
     /// </summary>
-    internal static unsafe int aub(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
+    internal static unsafe int De620CompareDesfireParams(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* WrittenParams, Tr_Parameters* ReadParams)
     {
         if (*(short*)((nint)WrittenParams + 1) != *(short*)((nint)ReadParams + 1))
         {
@@ -550,14 +550,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The card is woken and selected only when auq fails for this block. The return is false if
-    /// wakeup fails twice or if aut fails.
+    /// The card is woken and selected only when De620AuthenticateKeyA fails for this block. The
+    /// return is false if wakeup fails twice or if De620AuthenticateKeyB fails.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool avb(Belvidor.DE620MIFDESCLASS* self, sbyte block, int* OutLen, sbyte* buff)
+    internal static unsafe bool De620Authenticate(Belvidor.DE620MIFDESCLASS* self, sbyte block, int* OutLen, sbyte* buff)
     {
         var success = true;
-        if (!auq(self, block))
+        if (!De620AuthenticateKeyA(self, block))
         {
             var wakeupStatus = DEA_Wakeup_Req(*(int*)((nint)self + 116), OutLen, (byte*)buff);
             if (wakeupStatus != 0)
@@ -573,7 +573,7 @@ internal partial class Module1
             // Anti-collision/select is still run after a failed wakeup, and its status is not
             // checked.
             DEA_AntiSelLevel(*(int*)((nint)self + 116), OutLen, (byte*)buff);
-            if (!aut(self, block))
+            if (!De620AuthenticateKeyB(self, block))
             {
                 success = false;
             }
@@ -584,9 +584,9 @@ internal partial class Module1
         return success;
     }
 
-    internal static unsafe void avp(msclr.interop.details.dc* self)
+    internal static unsafe void MarshalFree(msclr.interop.details.dc* self)
     {
-        bom(*(int*)((nint)self + 0));
+        Deallocate(*(int*)((nint)self + 0));
     }
 
     /// <summary>
@@ -594,7 +594,7 @@ internal partial class Module1
     /// or more means the text is on the heap, and its pointer is at +0; otherwise the text is
     /// inline at +0.
     /// </summary>
-    internal static unsafe sbyte* avq(std.bi* self)
+    internal static unsafe sbyte* StringCStr(std.bi* self)
     {
         var result = (sbyte*)self;
         if ((uint)(*(int*)((nint)self + 20)) >= 16u)
@@ -605,7 +605,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.bi* avr(std.bi* self, std.bi* _Right)
+    internal static unsafe std.bi* StringAssign(std.bi* self, std.bi* _Right)
     {
         sbyte* ptr = (sbyte*)_Right;
         if (unchecked((uint)(*(int*)((nint)_Right + 20))) > 15u)
@@ -613,7 +613,7 @@ internal partial class Module1
             ptr = (sbyte*)(*(int*)((nint)_Right + 0));
         }
 
-        return avr(self, ptr, unchecked((uint)(*(int*)((nint)_Right + 16))));
+        return StringAssign(self, ptr, unchecked((uint)(*(int*)((nint)_Right + 16))));
     }
 
     /// <summary>
@@ -621,7 +621,7 @@ internal partial class Module1
     /// first digit. For example, 305 writes '3','0','5' and returns a pointer three bytes back.
     /// Zero still writes one '0'. The caller must leave room for up to 10 digits.
     /// </summary>
-    internal static unsafe sbyte* awb(sbyte* _RNext, uint _UVal)
+    internal static unsafe sbyte* WriteDigitsBackward(sbyte* _RNext, uint _UVal)
     {
         var value = _UVal;
         do
@@ -640,7 +640,7 @@ internal partial class Module1
     /// This sets the length and writes the terminator at the new end. _Newsize must not exceed the
     /// current capacity, because the buffer is not grown here.
     /// </summary>
-    internal static unsafe void awo(std.bi* self, uint _Newsize)
+    internal static unsafe void StringSetLength(std.bi* self, uint _Newsize)
     {
         *(int*)((nint)self + 16) = (int)_Newsize;
         sbyte* ptr = (sbyte*)self;
@@ -652,7 +652,7 @@ internal partial class Module1
         *(sbyte*)((nint)ptr + (int)_Newsize) = 0;
     }
 
-    internal static unsafe Belvidor.ELOCKCLASS* aws(Belvidor.ELOCKCLASS* self)
+    internal static unsafe Belvidor.ELOCKCLASS* ElockInit(Belvidor.ELOCKCLASS* self)
     {
         *(sbyte*)((nint)self + 119) = 0;
         return self;
@@ -662,33 +662,33 @@ internal partial class Module1
     /// Runs five steps in order and stops at the first one that returns 0, returning its position
     /// from 1 to 5. A return of 0 means every step passed.
     /// </summary>
-    internal static unsafe int awt(Belvidor.ELOCKCLASS* self, Valtabex1* ELPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int ElockRead(Belvidor.ELOCKCLASS* self, Valtabex1* ELPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        var result = awu(self, ELPRO, Conn, n);
+        var result = ElockReadConfiguration(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 1;
         }
 
-        result = awv(self, ELPRO, Conn, n);
+        result = ElockReadCodes(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 2;
         }
 
-        result = aww(self, ELPRO, Conn, n);
+        result = ElockReadState(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 3;
         }
 
-        result = awx(self, ELPRO, Conn, n);
+        result = ElockReadClock(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 4;
         }
 
-        result = awy(self, ELPRO, Conn, n);
+        result = ElockReadOpening(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 5;
@@ -697,7 +697,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int axa(Belvidor.ELOCKCLASS* self, Valtabex1* ELPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int ElockWrite(Belvidor.ELOCKCLASS* self, Valtabex1* ELPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
         // When the byte at offset 14 is below 5, the function returns 1 before any step runs. The
         // three steps after it report failures as 2 to 4.
@@ -706,19 +706,19 @@ internal partial class Module1
             return 1;
         }
 
-        var result = axb(self, ELPRO, Conn, n);
+        var result = ElockWriteConfiguration(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 2;
         }
 
-        result = axc(self, ELPRO, Conn, n);
+        result = ElockWriteCodes(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 3;
         }
 
-        result = axd(self, ELPRO, Conn, n);
+        result = ElockWriteOpening(self, ELPRO, Conn, n);
         if (result == 0)
         {
             return 4;
@@ -731,7 +731,7 @@ internal partial class Module1
     /// Returns 0 when the written and read-back lock settings match. Otherwise it returns the code
     /// (1 to 31) of the first field that differs, so the check order sets which code is seen.
     /// </summary>
-    internal static unsafe int axf(Belvidor.ELOCKCLASS* self, int idElock, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    internal static unsafe int ElockCompare(Belvidor.ELOCKCLASS* self, int idElock, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
         if (*(sbyte*)((nint)WrittenParams + 3) != *(sbyte*)((nint)ReadParams + 3))
         {
@@ -897,7 +897,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe void axg(Belvidor.ELOCKCLASS* self, sbyte* @in, sbyte* @out, int size)
+    internal static unsafe void ElockNibbleText(Belvidor.ELOCKCLASS* self, sbyte* @in, sbyte* @out, int size)
     {
         int j;
         for (int i = 0; i < size; i++)
@@ -908,18 +908,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void axu(std.eh* self)
+    internal static unsafe void IFileStreamFree(std.eh* self)
     {
         std.eh* ptr = (std.eh*)((nint)self + 104);
-        axz(ptr);
-        bpl((std.bo*)ptr);
+        IFileStreamFreeBuffer(ptr);
+        StreamBaseFree((std.bo*)ptr);
     }
 
     /// <summary>
     /// The wide string layout switches to a heap pointer at capacity 8 or more, because only 8
     /// two-byte characters fit inline.
     /// </summary>
-    internal static unsafe char* axw(std.bj* self)
+    internal static unsafe char* WStringCStr(std.bj* self)
     {
         char* result = (char*)self;
         if ((uint)(*(int*)((nint)self + 20)) >= 8u)
@@ -933,7 +933,7 @@ internal partial class Module1
     /// <summary>
     /// Returns an iterator one past the last character (data + length).
     /// </summary>
-    internal static unsafe std.ee* axy(std.bi* self, std.ee* iterator)
+    internal static unsafe std.ee* StringEnd(std.bi* self, std.ee* iterator)
     {
         sbyte* ptr = (sbyte*)self;
         if ((uint)(*(int*)((nint)self + 20)) >= 16u)
@@ -950,17 +950,17 @@ internal partial class Module1
     /// byte I/O goes straight to the file. Otherwise the facet is kept and the buffer is
     /// reinitialised.
     /// </summary>
-    internal static unsafe void ayb(std.ei* self, std.locale* _Loc)
+    internal static unsafe void FileBufInitConversion(std.ei* self, std.locale* _Loc)
     {
-        var facet = azi(_Loc);
-        if (bpf((std.codecvt_base*)facet))
+        var facet = LocaleConversionFacet(_Loc);
+        if (CodecvtNoConversion((std.codecvt_base*)facet))
         {
             *(int*)((nint)self + 56) = 0;
         }
         else
         {
             *(int*)((nint)self + 56) = (int)facet;
-            bqc((std.bn*)self);
+            StreamBufReset((std.bn*)self);
         }
     }
 
@@ -969,12 +969,12 @@ internal partial class Module1
     /// otherwise mode 0 (full buffering) is used. This returns null when no file is open or when
     /// setvbuf fails.
     /// </summary>
-    internal static unsafe std.bn* ayd(std.ei* self, sbyte* _Buffer, long _Count)
+    internal static unsafe std.bn* FileBufSetBuffer(std.ei* self, sbyte* _Buffer, long _Count)
     {
         var file = *(int*)((nint)self + 76);
         if (file != 0 && setvbuf((uint)file, _Buffer, unchecked((_Buffer != null || _Count != 0L) ? 0 : 4), (uint)_Count) == 0)
         {
-            azc(self, *(int*)((nint)self + 76), (std.ei._Initfl)1);
+            FileBufInit(self, *(int*)((nint)self + 76), (std.ei._Initfl)1);
             return (std.bn*)self;
         }
 
@@ -985,16 +985,16 @@ internal partial class Module1
     /// This puts back one character. It first steps the get pointer back if the previous byte
     /// matches, or for -1, in which case it returns 0.
     /// </summary>
-    internal static unsafe int ayk(std.ei* self, int _Meta)
+    internal static unsafe int FileBufPutBack(std.ei* self, int _Meta)
     {
-        if (bpy((std.bn*)self) != null)
+        if (StreamBufReadPos((std.bn*)self) != null)
         {
-            var next = bpz((std.bn*)self);
-            if ((nuint)(nint)next < (nuint)(nint)bpy((std.bn*)self))
+            var next = StreamBufReadStart((std.bn*)self);
+            if ((nuint)(nint)next < (nuint)(nint)StreamBufReadPos((std.bn*)self))
             {
-                if (_Meta == -1 || *(byte*)((nint)bpy((std.bn*)self) - 1) == _Meta)
+                if (_Meta == -1 || *(byte*)((nint)StreamBufReadPos((std.bn*)self) - 1) == _Meta)
                 {
-                    bpt((std.bn*)self);
+                    StreamBufStepBack((std.bn*)self);
                     var result = _Meta;
                     if (_Meta == -1)
                     {
@@ -1020,10 +1020,10 @@ internal partial class Module1
             // In the fallback, the character is put into the one-byte buffer at +60. This is
             // refused if that buffer is already the active get area, so only one character can be
             // held there.
-            if ((nint)bpy((std.bn*)self) != (nint)ptr)
+            if ((nint)StreamBufReadPos((std.bn*)self) != (nint)ptr)
             {
                 *(sbyte*)ptr = (sbyte)_Meta;
-                ayz(self);
+                FileBufUsePutBack(self);
                 return _Meta;
             }
         }
@@ -1032,10 +1032,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This and ayn lock or unlock the file only when one is open, and they must be called as a
+    /// This and FileBufLock lock or unlock the file only when one is open, and they must be called as a
     /// pair.
     /// </summary>
-    internal static unsafe void aym(std.ei* self)
+    internal static unsafe void FileBufUnlock(std.ei* self)
     {
         var file = *(int*)((nint)self + 76);
         if (file != 0)
@@ -1044,7 +1044,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ayn(std.ei* self)
+    internal static unsafe void FileBufLock(std.ei* self)
     {
         var file = *(int*)((nint)self + 76);
         if (file != 0)
@@ -1061,7 +1061,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe sbyte* ayw(std.bi* self)
+    internal static unsafe sbyte* StringData(std.bi* self)
     {
         sbyte* result = (sbyte*)self;
         if ((uint)(*(int*)((nint)self + 20)) >= 16u)
@@ -1076,34 +1076,34 @@ internal partial class Module1
     /// Saves the current get area at +80 and +84, unless it is already the one-byte buffer, and
     /// then switches to the single byte at +60.
     /// </summary>
-    internal static unsafe void ayz(std.ei* self)
+    internal static unsafe void FileBufUsePutBack(std.ei* self)
     {
         var ptr = (std.ei*)((nint)self + 60);
-        if ((nint)bpz((std.bn*)self) != (nint)ptr)
+        if ((nint)StreamBufReadStart((std.bn*)self) != (nint)ptr)
         {
-            *(int*)((nint)self + 80) = (int)bpz((std.bn*)self);
-            *(int*)((nint)self + 84) = (int)bpw((std.bn*)self);
+            *(int*)((nint)self + 80) = (int)StreamBufReadStart((std.bn*)self);
+            *(int*)((nint)self + 84) = (int)StreamBufReadEnd((std.bn*)self);
         }
 
-        bqd((std.bn*)self, (sbyte*)ptr, (sbyte*)ptr, (sbyte*)((nint)self + 61));
+        StreamBufSetReadArea((std.bn*)self, (sbyte*)ptr, (sbyte*)ptr, (sbyte*)((nint)self + 61));
     }
 
     /// <summary>
-    /// Restores the get area saved by ayz, but only while the one-byte buffer is active.
+    /// Restores the get area saved by FileBufUsePutBack, but only while the one-byte buffer is active.
     /// </summary>
-    internal static unsafe void aza(std.ei* self)
+    internal static unsafe void FileBufRestoreReadArea(std.ei* self)
     {
-        if ((nint)bpz((std.bn*)self) == (nint)self + 60)
+        if ((nint)StreamBufReadStart((std.bn*)self) == (nint)self + 60)
         {
             var saveval = *(int*)((nint)self + 80);
-            bqd((std.bn*)self, (sbyte*)saveval, (sbyte*)saveval, (sbyte*)(*(int*)((nint)self + 84)));
+            StreamBufSetReadArea((std.bn*)self, (sbyte*)saveval, (sbyte*)saveval, (sbyte*)(*(int*)((nint)self + 84)));
         }
     }
 
     /// <summary>
     /// Returns an iterator to the first character.
     /// </summary>
-    internal static unsafe std.ej* aze(std.bi* self, std.ej* iterator)
+    internal static unsafe std.ej* StringBegin(std.bi* self, std.ej* iterator)
     {
         sbyte* ptr = (sbyte*)self;
         if ((uint)(*(int*)((nint)self + 20)) >= 16u)
@@ -1118,7 +1118,7 @@ internal partial class Module1
     /// <summary>
     /// Writes exactly the stored length to the stream, so embedded zero bytes are written too.
     /// </summary>
-    internal static unsafe std.bl* azh(std.bl* _Ostr, std.bi* _Str)
+    internal static unsafe std.bl* OStreamWriteString(std.bl* _Ostr, std.bi* _Str)
     {
         sbyte* _Ptr;
         var length = *(int*)((nint)_Str + 16);
@@ -1128,13 +1128,13 @@ internal partial class Module1
             _Ptr = (sbyte*)(*(int*)((nint)_Str + 0));
         }
 
-        return (std.bl*)azr(_Ostr, _Ptr, unchecked((uint)length));
+        return (std.bl*)OStreamWrite(_Ostr, _Ptr, unchecked((uint)length));
     }
 
     /// <summary>
     /// The largest length reported for wide strings is 2147483646.
     /// </summary>
-    internal static unsafe uint azo(std.bj* self)
+    internal static unsafe uint WStringMaxSize(std.bj* self)
     {
         return 2147483646u;
     }
@@ -1143,7 +1143,7 @@ internal partial class Module1
     /// This allocates room for _Count two-byte characters. A zero count gives null, and no
     /// allocation is made.
     /// </summary>
-    internal static unsafe char* azq(std.bw* self, uint _Count)
+    internal static unsafe char* AllocateWChars(std.bw* self, uint _Count)
     {
         // If _Count is above 2^31-1, doubling it would wrap, so the size is forced to
         // uint.MaxValue and the allocation fails.
@@ -1154,11 +1154,11 @@ internal partial class Module1
         }
 
         void* memoryBlock;
-        // Blocks of 4096 bytes or more use the 32-byte-aligned path in atk. Smaller blocks come
+        // Blocks of 4096 bytes or more use the 32-byte-aligned path in AllocateAligned. Smaller blocks come
         // from plain new, so freeing must follow the same size threshold.
         if (byteCount >= 4096u)
         {
-            memoryBlock = atk(byteCount);
+            memoryBlock = AllocateAligned(byteCount);
         }
         else if (byteCount != 0)
         {

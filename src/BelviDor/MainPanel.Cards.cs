@@ -7,7 +7,7 @@ namespace BelviDor
 	public partial class MainPanel : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The RD200 reader object that bak built.
+		/// The RD200 reader object that DeviceObjectsInit built.
 		/// </summary>
 		unsafe RD200MIFARECLASS* Reader
 		{
@@ -36,11 +36,11 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Shows a card's date in its date and time pickers when bea finds it valid.
+		/// Shows a card's date in its date and time pickers when IsValidDate finds it valid.
 		/// </summary>
 		static unsafe void ShowCardDate(R* date, DateTimePicker day, DateTimePicker time)
 		{
-			if (Module1.bea(date))
+			if (Module1.IsValidDate(date))
 			{
 				day.Value = time.Value = new DateTime(date->Year, date->Month, date->Day, date->Hour, date->Minute, 0);
 			}
@@ -189,12 +189,12 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Reports a card step's status with bkj (no card, card refused, serial errors).
+		/// Reports a card step's status with ShowError (no card, card refused, serial errors).
 		/// </summary>
 		unsafe void CardError(int status)
 		{
-			Module1.bkj(utility, status);
-			Module1.bki(utility, 6, StatusLabelUser);
+			Module1.ShowError(utility, status);
+			Module1.ShowStatus(utility, 6, StatusLabelUser);
 			progressBarUser.Value = 0;
 		}
 
@@ -203,7 +203,7 @@ namespace BelviDor
 		/// </summary>
 		unsafe void ReadCardOnReader(ValtabexConnection.DeviceFamilyConnected* device)
 		{
-			Module1.bki(utility, 3, StatusLabelUser);
+			Module1.ShowStatus(utility, 3, StatusLabelUser);
 			progressBarUser.Value = 30;
 			int status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
 			if (status == 0 && m_CardInfo->Type == 2)
@@ -217,13 +217,14 @@ namespace BelviDor
 			}
 			ShowReadCard();
 			progressBarUser.Value = 100;
-			Module1.bki(utility, 2, StatusLabelUser);
+			Module1.ShowStatus(utility, 2, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
 		/// <summary>
 		/// Writes the card of the tabs (a parameter card with its parameters) to the card on the
-		/// reader, reads it back and compares: the card with bgp, the parameters with bgu and bhb.
+		/// reader, reads it back and compares: the card with Rd200CompareCard, the parameters with
+		/// Rd200CompareParams and Rd200CompareOpeningParams.
 		/// </summary>
 		unsafe void ProgramCardOnReader(ValtabexConnection.DeviceFamilyConnected* device)
 		{
@@ -232,9 +233,9 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusLabelUser);
+			Module1.ShowStatus(utility, 4, StatusLabelUser);
 			progressBarUser.Value = 30;
-			int status = Module1.bgm(Reader, &written, &written.ExpirationDate, &written.ActivationDate, device, 0);
+			int status = Module1.Rd200WriteCard(Reader, &written, &written.ExpirationDate, &written.ActivationDate, device, 0);
 			if (status == 0 && written.Type == 2)
 			{
 				status = Module1.MoveParams(Reader, m_ParamMifare, 0, sizeof(Tr_Parameters), device, 0);
@@ -242,7 +243,7 @@ namespace BelviDor
 			Tr_Parameters read;
 			if (status == 0)
 			{
-				Module1.bki(utility, 7, StatusLabelUser);
+				Module1.ShowStatus(utility, 7, StatusLabelUser);
 				progressBarUser.Value = 60;
 				status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
 			}
@@ -256,10 +257,10 @@ namespace BelviDor
 				return;
 			}
 			ShowCard(m_CardInfo);
-			int state = Module1.bgp(Reader, &written, &written.ExpirationDate, &written.ActivationDate, m_CardInfo, &m_CardInfo->ExpirationDate, &m_CardInfo->ActivationDate) == 0 ? 16
-				: written.Type == 2 && (Module1.bgu(Reader, m_ParamMifare, &read) == 0 || Module1.bhb(Reader, m_ParamMifare, &read) == 0) ? 14 : 2;
+			int state = Module1.Rd200CompareCard(Reader, &written, &written.ExpirationDate, &written.ActivationDate, m_CardInfo, &m_CardInfo->ExpirationDate, &m_CardInfo->ActivationDate) == 0 ? 16
+				: written.Type == 2 && (Module1.Rd200CompareParams(Reader, m_ParamMifare, &read) == 0 || Module1.Rd200CompareOpeningParams(Reader, m_ParamMifare, &read) == 0) ? 14 : 2;
 			progressBarUser.Value = state == 2 ? 100 : 0;
-			Module1.bki(utility, state, StatusLabelUser);
+			Module1.ShowStatus(utility, state, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
@@ -322,7 +323,7 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusLabelUser);
+			Module1.ShowStatus(utility, 4, StatusLabelUser);
 			FillClock(&m_ParamMifare->CLOCK, DateTime.Now);
 			if (device->Family == 7)
 			{
@@ -333,9 +334,9 @@ namespace BelviDor
 			int status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
 			if (status == 0)
 			{
-				Module1.bgk(Reader, m_CardInfo, 3, 0, device, 0);
+				Module1.Rd200SetDirection(Reader, m_CardInfo, 3, 0, device, 0);
 				status = Module1.MoveParams(Reader, m_ParamMifare, 448, 456, device, 0);
-				Module1.bgk(Reader, m_CardInfo, 3, 1, device, 0);
+				Module1.Rd200SetDirection(Reader, m_CardInfo, 3, 1, device, 0);
 			}
 			if (status == 0)
 			{
@@ -347,7 +348,7 @@ namespace BelviDor
 				return;
 			}
 			ShowClock(&read.CLOCK, DateUser, TimeUser);
-			Module1.bki(utility, Module1.bfr(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15, StatusLabelUser);
+			Module1.ShowStatus(utility, Module1.MifareCompareClock(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
@@ -361,14 +362,14 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusLabelUser);
+			Module1.ShowStatus(utility, 4, StatusLabelUser);
 			if (device->Family == 7)
 			{
 				RewriteCardOnDE620(device, true);
 				return;
 			}
 			T2 empty = new T2();
-			int status = Module1.bgm(Reader, &empty, &empty.ExpirationDate, &empty.ActivationDate, device, 0);
+			int status = Module1.Rd200WriteCard(Reader, &empty, &empty.ExpirationDate, &empty.ActivationDate, device, 0);
 			if (status == 0)
 			{
 				status = Module1.ReadCard(Reader, m_CardInfo, device, 0);
@@ -379,7 +380,7 @@ namespace BelviDor
 				return;
 			}
 			ShowReadCard();
-			Module1.bki(utility, 2, StatusLabelUser);
+			Module1.ShowStatus(utility, 2, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
@@ -393,7 +394,7 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Loads a parameter card's file (.MCFG, bkz) into the tabs as a parameter card.
+		/// Loads a parameter card's file (.MCFG, LoadConfigFile) into the tabs as a parameter card.
 		/// </summary>
 		private unsafe void LoadConfigButtonUser_Click(object sender, EventArgs e)
 		{
@@ -406,7 +407,7 @@ namespace BelviDor
 			int firmware;
 			sbyte* version = stackalloc sbyte[260];
 			version[0] = 0;
-			Module1.bkz(utility, file, m_ParamMifare, &idProd, &firmware, version);
+			Module1.LoadConfigFile(utility, file, m_ParamMifare, &idProd, &firmware, version);
 			ResetUserControls();
 			EnableUserControls();
 			SetShowStatus_BatteryVisualElements_User(false);
@@ -416,13 +417,13 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Saves the parameter tabs to a parameter card's file (.MCFG, blj).
+		/// Saves the parameter tabs to a parameter card's file (.MCFG, SaveParamsConfigFile).
 		/// </summary>
 		private unsafe void SaveConfigButtonUser_Click(object sender, EventArgs e)
 		{
 			if (TabsToParams(m_ParamMifare) != 0)
 			{
-				Module1.blj(utility, m_ParamMifare, FirmwareUser.Text);
+				Module1.SaveParamsConfigFile(utility, m_ParamMifare, FirmwareUser.Text);
 			}
 		}
 

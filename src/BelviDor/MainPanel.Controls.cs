@@ -318,17 +318,17 @@ namespace BelviDor
             switch (type)         
             {
                 case 1:	
-                    dropUsrUID.Items.Add(Module1.bls(utility, uid));
+                    dropUsrUID.Items.Add(Module1.UidString(utility, uid));
                     dropUsrUID.SelectedIndex = 0;
                     break;
 
                 case 3:
-                    dropMstUID.Items.Add(Module1.bls(utility, uid));
+                    dropMstUID.Items.Add(Module1.UidString(utility, uid));
                     dropMstUID.SelectedIndex = 0;
                     break;
 
                 case 4: 
-                    dropMngUID.Items.Add(Module1.bls(utility, uid));
+                    dropMngUID.Items.Add(Module1.UidString(utility, uid));
                     dropMngUID.SelectedIndex = 0;
                     break;
             }
@@ -550,9 +550,9 @@ namespace BelviDor
             Master.Enabled = enable;
             Management.Enabled = enable;
 
-            // The first byte of the Tronic configuration is passed to bmd, and only then are the
+            // The first byte of the Tronic configuration is passed to IsKnownModel, and only then are the
             // label printer controls changed. Otherwise their visibility is left as it was.
-            if (Module1.bmd(utility, (byte)(*(sbyte *)m_confTronic)))
+            if (Module1.IsKnownModel(utility, (byte)(*(sbyte *)m_confTronic)))
             {
                 labelSelector.Visible = isLabelPrinterEnabled;
                 selectLabelLabel.Visible = isLabelPrinterEnabled;

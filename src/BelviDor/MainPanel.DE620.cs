@@ -16,7 +16,7 @@ namespace BelviDor
 		const string KeysFile = "resources/keys.cfg";
 
 		/// <summary>
-		/// The DE620 reader object that bak built.
+		/// The DE620 reader object that DeviceObjectsInit built.
 		/// </summary>
 		unsafe DE620MIFDESCLASS* De620
 		{
@@ -142,7 +142,7 @@ namespace BelviDor
 			}
 			if (left)
 			{
-				Module1.bkj(utility, -17);
+				Module1.ShowError(utility, -17);
 			}
 			return left;
 		}
@@ -162,14 +162,14 @@ namespace BelviDor
 			DesfireApp desfire;
 			TableToKeys(&keys);
 			ResetSectorsTable();
-			Module1.bki(utility, 3, statusSectors);
+			Module1.ShowStatus(utility, 3, statusSectors);
 			Stopwatch watch = Stopwatch.StartNew();
-			int type = Module1.att(De620, m_Sectors, &desfire, device, 0, progressBarSectors, &keys);
+			int type = Module1.De620ReadCard(De620, m_Sectors, &desfire, device, 0, progressBarSectors, &keys);
 			ReadTimeLabel.Text = watch.Elapsed.TotalSeconds.ToString("0.00") + " s";
 			if (type < 0)
 			{
-				Module1.bkj(utility, type);
-				Module1.bki(utility, 6, statusSectors);
+				Module1.ShowError(utility, type);
+				Module1.ShowStatus(utility, 6, statusSectors);
 				return;
 			}
 			if (type == 65)
@@ -180,7 +180,7 @@ namespace BelviDor
 			{
 				ShowSectors(m_Sectors->bytes, m_Sectors->count, &keys);
 			}
-			Module1.bki(utility, type != 65 && SectorLeft(&keys, m_Sectors->count) ? 6 : 2, statusSectors);
+			Module1.ShowStatus(utility, type != 65 && SectorLeft(&keys, m_Sectors->count) ? 6 : 2, statusSectors);
 		}
 
 		/// <summary>
@@ -196,22 +196,22 @@ namespace BelviDor
 			}
 			if (SaveSectorDataFromTable(m_Sectors) == 0)
 			{
-				Module1.bki(utility, 1, statusSectors);
+				Module1.ShowStatus(utility, 1, statusSectors);
 				return;
 			}
 			KeyDic keys = new KeyDic();
 			TableToKeys(&keys);
-			Module1.bki(utility, 4, statusSectors);
+			Module1.ShowStatus(utility, 4, statusSectors);
 			Stopwatch watch = Stopwatch.StartNew();
 			int type = Module1.WriteCard(De620, m_Sectors, device, 0, progressBarSectors, &keys);
 			WriteTimeLabel.Text = watch.Elapsed.TotalSeconds.ToString("0.00") + " s";
 			if (type < 0)
 			{
-				Module1.bkj(utility, type);
-				Module1.bki(utility, 6, statusSectors);
+				Module1.ShowError(utility, type);
+				Module1.ShowStatus(utility, 6, statusSectors);
 				return;
 			}
-			Module1.bki(utility, type != 65 && SectorLeft(&keys, m_Sectors->count) ? 6 : 2, statusSectors);
+			Module1.ShowStatus(utility, type != 65 && SectorLeft(&keys, m_Sectors->count) ? 6 : 2, statusSectors);
 		}
 
 		private void DeleteAllSectorsButton_Click(object sender, EventArgs e)
@@ -220,24 +220,24 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Loads a map file (.MAP, ble) into the sector table.
+		/// Loads a map file (.MAP, LoadMapFile) into the sector table.
 		/// </summary>
 		private unsafe void OpenMainButton_Click(object sender, EventArgs e)
 		{
-			if (Module1.ble(utility, m_Sectors) == 1)
+			if (Module1.LoadMapFile(utility, m_Sectors) == 1)
 			{
 				ShowSectors(m_Sectors->bytes, m_Sectors->count, null);
 			}
 		}
 
 		/// <summary>
-		/// Saves the sector table to a map file (.MAP, bll); a cell that is not hex refuses it.
+		/// Saves the sector table to a map file (.MAP, SaveMapFile); a cell that is not hex refuses it.
 		/// </summary>
 		private unsafe void SaveMainButton_Click(object sender, EventArgs e)
 		{
 			if (SaveSectorDataFromTable(m_Sectors) == 0)
 			{
-				Module1.bki(utility, 1, statusSectors);
+				Module1.ShowStatus(utility, 1, statusSectors);
 				return;
 			}
 			SaveCardDataMap();
@@ -293,12 +293,12 @@ namespace BelviDor
 			TableToKeys(&keys);
 			byte* trailer = stackalloc byte[16];
 			tagSectorKeysProgressBar.Value = 0;
-			Module1.bki(utility, program ? 4 : 3, tagSectorKeysStatusText);
+			Module1.ShowStatus(utility, program ? 4 : 3, tagSectorKeysStatusText);
 			int status = Module1.SectorKeys(De620, device, 0, &keys, (int)tagSectorKeysSectorSelector.Value, program ? newKeys : null, trailer);
 			if (status < 0)
 			{
-				Module1.bkj(utility, status);
-				Module1.bki(utility, 6, tagSectorKeysStatusText);
+				Module1.ShowError(utility, status);
+				Module1.ShowStatus(utility, 6, tagSectorKeysStatusText);
 				return;
 			}
 			bool same = true;
@@ -308,7 +308,7 @@ namespace BelviDor
 				boxes[i].Text = trailer[i < 6 ? i : i + 4].ToString("X2");
 			}
 			tagSectorKeysProgressBar.Value = 100;
-			Module1.bki(utility, same ? 2 : 5, tagSectorKeysStatusText);
+			Module1.ShowStatus(utility, same ? 2 : 5, tagSectorKeysStatusText);
 		}
 
 		/// <summary>
@@ -316,7 +316,7 @@ namespace BelviDor
 		/// </summary>
 		unsafe void ReadCardOnDE620(ValtabexConnection.DeviceFamilyConnected* device)
 		{
-			Module1.bki(utility, 3, StatusLabelUser);
+			Module1.ShowStatus(utility, 3, StatusLabelUser);
 			progressBarUser.Value = 30;
 			int status = Module1.FindCard(De620, device, 0);
 			if (status < 0)
@@ -324,22 +324,23 @@ namespace BelviDor
 				CardError(status);
 				return;
 			}
-			if (Module1.aua(De620, m_ParamMifare, m_CardInfo, device, 0) == 0)
+			if (Module1.De620ReadParamCard(De620, m_ParamMifare, m_CardInfo, device, 0) == 0)
 			{
-				Module1.bki(utility, 0, StatusLabelUser);
+				Module1.ShowStatus(utility, 0, StatusLabelUser);
 				progressBarUser.Value = 0;
 				return;
 			}
 			ShowReadCard();
 			progressBarUser.Value = 100;
-			Module1.bki(utility, 2, StatusLabelUser);
+			Module1.ShowStatus(utility, 2, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
 		/// <summary>
-		/// Writes the card of the card tabs and the parameters to the card on the DE620 (atx), reads
-		/// them back (aua) and compares the parameters of a parameter card: aty on a Mifare card, aub
-		/// on a DESFire card.
+		/// Writes the card of the card tabs and the parameters to the card on the DE620
+		/// (De620WriteParamCard), reads them back (De620ReadParamCard) and compares the parameters
+		/// of a parameter card: De620CompareMifareParams on a Mifare card,
+		/// De620CompareDesfireParams on a DESFire card.
 		/// </summary>
 		unsafe void ProgramCardOnDE620(ValtabexConnection.DeviceFamilyConnected* device)
 		{
@@ -348,7 +349,7 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusLabelUser);
+			Module1.ShowStatus(utility, 4, StatusLabelUser);
 			progressBarUser.Value = 30;
 			int status = Module1.FindCard(De620, device, 0);
 			if (status < 0)
@@ -357,21 +358,22 @@ namespace BelviDor
 				return;
 			}
 			Tr_Parameters read;
-			int state = Module1.atx(De620, m_ParamMifare, &written, device, 0) == 0 ? 1 : Module1.aua(De620, &read, m_CardInfo, device, 0) == 0 ? 0 : 2;
+			int state = Module1.De620WriteParamCard(De620, m_ParamMifare, &written, device, 0) == 0 ? 1 : Module1.De620ReadParamCard(De620, &read, m_CardInfo, device, 0) == 0 ? 0 : 2;
 			if (state == 2)
 			{
 				ShowCard(m_CardInfo);
-				state = written.Type == 2 && (De620->CardType == 65 ? Module1.aub(De620, m_ParamMifare, &read) : Module1.aty(De620, m_ParamMifare, &read)) == 0 ? 14 : 2;
+				state = written.Type == 2 && (De620->CardType == 65 ? Module1.De620CompareDesfireParams(De620, m_ParamMifare, &read) : Module1.De620CompareMifareParams(De620, m_ParamMifare, &read)) == 0 ? 14 : 2;
 			}
 			progressBarUser.Value = state == 2 ? 100 : 0;
-			Module1.bki(utility, state, StatusLabelUser);
+			Module1.ShowStatus(utility, state, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 
 		/// <summary>
-		/// Set clock and Delete on the DE620, with a Mifare or a DESFire card: reads the card (aua),
-		/// puts m_ParamMifare's clock into its parameters or, with empty, empties its card part,
-		/// writes it (atx) and reads it back, then shows the clock compared with bfr, or the card.
+		/// Set clock and Delete on the DE620, with a Mifare or a DESFire card: reads the card
+		/// (De620ReadParamCard), puts m_ParamMifare's clock into its parameters or, with empty,
+		/// empties its card part, writes it (De620WriteParamCard) and reads it back, then shows the
+		/// clock compared with MifareCompareClock, or the card.
 		/// </summary>
 		unsafe void RewriteCardOnDE620(ValtabexConnection.DeviceFamilyConnected* device, bool empty)
 		{
@@ -383,9 +385,9 @@ namespace BelviDor
 			}
 			T2 card;
 			Tr_Parameters read;
-			if (Module1.aua(De620, &read, &card, device, 0) == 0)
+			if (Module1.De620ReadParamCard(De620, &read, &card, device, 0) == 0)
 			{
-				Module1.bki(utility, 0, StatusLabelUser);
+				Module1.ShowStatus(utility, 0, StatusLabelUser);
 				return;
 			}
 			if (empty)
@@ -396,7 +398,7 @@ namespace BelviDor
 			{
 				read.CLOCK = m_ParamMifare->CLOCK;
 			}
-			int state = Module1.atx(De620, &read, &card, device, 0) == 0 ? 1 : Module1.aua(De620, &read, m_CardInfo, device, 0) == 0 ? 0 : 2;
+			int state = Module1.De620WriteParamCard(De620, &read, &card, device, 0) == 0 ? 1 : Module1.De620ReadParamCard(De620, &read, m_CardInfo, device, 0) == 0 ? 0 : 2;
 			if (state == 2 && empty)
 			{
 				ShowReadCard();
@@ -404,9 +406,9 @@ namespace BelviDor
 			else if (state == 2)
 			{
 				ShowClock(&read.CLOCK, DateUser, TimeUser);
-				state = Module1.bfr(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15;
+				state = Module1.MifareCompareClock(null, (Mifare1*)m_ParamMifare, (Mifare1*)&read) == 1 ? 2 : 15;
 			}
-			Module1.bki(utility, state, StatusLabelUser);
+			Module1.ShowStatus(utility, state, StatusLabelUser);
 			timerUserStates.Enabled = true;
 		}
 	}

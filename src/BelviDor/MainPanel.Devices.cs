@@ -32,8 +32,8 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Every second the listener drops the devices that stopped answering (bbu) and looks for
-		/// new ones; the scan timer shows what changed.
+		/// Every second the listener drops the devices that stopped answering (MarkGoneDevices) and
+		/// looks for new ones; the scan timer shows what changed.
 		/// </summary>
 		void CreateComListenerThread()
 		{
@@ -51,7 +51,7 @@ namespace BelviDor
 				{
 					if (Module1.connection != null)
 					{
-						Module1.bbu(Conn, (ValtabexConnection.Connection*)Conn);
+						Module1.MarkGoneDevices(Conn, (ValtabexConnection.Connection*)Conn);
 						Module1.ScanPorts(Conn);
 					}
 				}
@@ -328,10 +328,10 @@ namespace BelviDor
 			{
 				for (int i = 0; i < 5; i++)
 				{
-					Module1.bhl((Belvidor.SerialPort*)(Conn->Conn.SerialLines + i * 24));
-					Module1.bhl((Belvidor.SerialPort*)(Conn->Conn.ReaderLines + i * 24));
+					Module1.SerialClose((Belvidor.SerialPort*)(Conn->Conn.SerialLines + i * 24));
+					Module1.SerialClose((Belvidor.SerialPort*)(Conn->Conn.ReaderLines + i * 24));
 				}
-				Module1.bby(Conn);
+				Module1.ConnectionInit(Conn);
 				Module1.ScanPorts(Conn);
 			}
 			DeselectDevice();
@@ -352,7 +352,7 @@ namespace BelviDor
 			int status = Module1.Door(device->Handle, DeviceOpened ? 1 : 0);
 			if (status < 0)
 			{
-				Module1.bkj(utility, status);
+				Module1.ShowError(utility, status);
 				return;
 			}
 			DeviceOpened = !DeviceOpened;

@@ -7,7 +7,7 @@ namespace BelviDor
 	public partial class MainPanel : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The Elock object that bak built for the form.
+		/// The Elock object that DeviceObjectsInit built for the form.
 		/// </summary>
 		unsafe ELOCKCLASS* ElockObject
 		{
@@ -15,7 +15,7 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// The key object that bak built for the form.
+		/// The key object that DeviceObjectsInit built for the form.
 		/// </summary>
 		unsafe KEYCLASS* KeyObject
 		{
@@ -24,14 +24,14 @@ namespace BelviDor
 
 		/// <summary>
 		/// Reads the chosen key into the key tab: firmware version, key type and its five codes; a
-		/// failure shows the step that failed (baz).
+		/// failure shows the step that failed (KeyRead).
 		/// </summary>
 		unsafe void ReadKey(ValtabexConnection.DeviceFamilyConnected* device)
 		{
 			ResetTronicConfigControls();
-			Module1.bki(utility, 3, StatusLabelUser);
+			Module1.ShowStatus(utility, 3, StatusLabelUser);
 			progressBarUser.Value = 50;
-			int step = Module1.baz(KeyObject, m_confTronic, device, 0);
+			int step = Module1.KeyRead(KeyObject, m_confTronic, device, 0);
 			if (step == 0)
 			{
 				Firmware1.Text = m_confTronic->Version.ToString();
@@ -43,7 +43,7 @@ namespace BelviDor
 				Code51.Text = ((uint)m_confTronic->Codes[4]).ToString("X");
 			}
 			progressBarUser.Value = step == 0 ? 100 : 0;
-			Module1.bki(utility, step == 0 ? 2 : 0, StatusLabelUser);
+			Module1.ShowStatus(utility, step == 0 ? 2 : 0, StatusLabelUser);
 			if (step != 0)
 			{
 				StatusLabelUser.Text += " (" + step + ")";
@@ -51,8 +51,8 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Programs the key tab's key type and codes into the key read last (bbg refuses a key not
-		/// read or of old firmware), reads it back and compares (bbn); a field read back different
+		/// Programs the key tab's key type and codes into the key read last (KeyWrite refuses a key not
+		/// read or of old firmware), reads it back and compares (KeyCompare); a field read back different
 		/// shows its compare code.
 		/// </summary>
 		unsafe void ProgramKey(ValtabexConnection.DeviceFamilyConnected* device)
@@ -62,17 +62,17 @@ namespace BelviDor
 				return;
 			}
 			CodeKey2(m_confTronic);
-			Module1.bki(utility, 4, StatusLabelUser);
+			Module1.ShowStatus(utility, 4, StatusLabelUser);
 			progressBarUser.Value = 30;
 			int field = 0;
 			int state = 1;
-			if (Module1.bbg(KeyObject, m_confTronic, device, 0) != 0)
+			if (Module1.KeyWrite(KeyObject, m_confTronic, device, 0) != 0)
 			{
-				Module1.bki(utility, 7, StatusLabelUser);
-				state = Module1.baz(KeyObject, m_ReadCFGTronic, device, 0) != 0 ? 0 : (field = Module1.bbn(KeyObject, m_confTronic, m_ReadCFGTronic)) == 0 ? 2 : 14;
+				Module1.ShowStatus(utility, 7, StatusLabelUser);
+				state = Module1.KeyRead(KeyObject, m_ReadCFGTronic, device, 0) != 0 ? 0 : (field = Module1.KeyCompare(KeyObject, m_confTronic, m_ReadCFGTronic)) == 0 ? 2 : 14;
 			}
 			progressBarUser.Value = state == 2 ? 100 : 0;
-			Module1.bki(utility, state, StatusLabelUser);
+			Module1.ShowStatus(utility, state, StatusLabelUser);
 			if (field != 0)
 			{
 				StatusLabelUser.Text += " (" + field + ")";

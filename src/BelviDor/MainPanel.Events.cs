@@ -419,14 +419,14 @@ namespace BelviDor
 			isLabelPrinterEnabled = EnabledLabelPrinterByte != 0;
 			
 			// The label combo is filled from lbl_FilePath only while printing is enabled, and
-			// emptied when it is turned off. The state is then passed to Module1.bkp with
+			// emptied when it is turned off. The state is then passed to Module1.SavePrinterEnabled with
 			// printerCfgFile either way.
 			if (EnabledLabelPrinterByte != 0)
 				LoadFilesToComboBox(labelSelector, lbl_FilePath);
 			else
 				labelSelector.Items.Clear();
 
-			Module1.bkp(utility, isLabelPrinterEnabled, printerCfgFile);
+			Module1.SavePrinterEnabled(utility, isLabelPrinterEnabled, printerCfgFile);
 		}
 
 		private unsafe void batCheckCB_CheckedChanged(object sender, EventArgs e)
@@ -441,7 +441,7 @@ namespace BelviDor
 				batCheckIniValue = "0";
 
 			// Saved as "1" or "0" under the BAT_CHECK key in valtabexCfgFile.
-			Module1.bkq(utility, valtabexCfgFile, "BAT_CHECK", batCheckIniValue);
+			Module1.SaveSetting(utility, valtabexCfgFile, "BAT_CHECK", batCheckIniValue);
 		}
 
 		private unsafe void specialCfgCBox_CheckedChanged(object sender, EventArgs e)
@@ -460,7 +460,7 @@ namespace BelviDor
 			else
 				SCfgTIniValue = "0";
 			// Saved as "1" or "0" under SPECIAL_CFG_ST_TAB.
-			Module1.bkq(utility, valtabexCfgFile, "SPECIAL_CFG_ST_TAB", SCfgTIniValue);
+			Module1.SaveSetting(utility, valtabexCfgFile, "SPECIAL_CFG_ST_TAB", SCfgTIniValue);
 		}
 
 		private void SetDownPathButton_Click(object sender, EventArgs e)
@@ -481,7 +481,7 @@ namespace BelviDor
 
 			// The setting is saved before the buttons are swapped. Exactly one of the two
 			// production load buttons is ever visible and enabled.
-			Module1.bkq(utility, valtabexCfgFile, "USE_BARCODE_ONLY", barCodeOnlyIniValue);
+			Module1.SaveSetting(utility, valtabexCfgFile, "USE_BARCODE_ONLY", barCodeOnlyIniValue);
             if (isBarCodeOnlyEnabled)
             {
                 LoadProductionFileFromBarcode.Visible = true;

@@ -161,7 +161,7 @@ namespace BelviDor
 			}
 			else
 			{
-				Module1.bkj(utility, @params->Result);
+				Module1.ShowError(utility, @params->Result);
 			}
 		}
 

@@ -98,10 +98,10 @@ namespace BelviDor
 			SetTile_MainPanel();
 			CreateComListenerThread();
 			CreateTCPListenerThread();
-			Module1.bby(Conn);
-			Module1.bia(sqlOper, dir);
-			Module1.bib(sqlOper, dir);
-			Module1.axs();
+			Module1.ConnectionInit(Conn);
+			Module1.UidDbInit(sqlOper, dir);
+			Module1.UidDbCreateTable(sqlOper, dir);
+			Module1.InitialScan();
 		}
 
 		/// <summary>
@@ -166,8 +166,8 @@ namespace BelviDor
 
 		public unsafe void FindDownloadsFolder()
 		{
-			string downloadsPath = Module1.bku(utility);
-			Module1.bkq(utility, valtabexCfgFile, "DOWNLOADS_PATH", downloadsPath);
+			string downloadsPath = Module1.DownloadsFolder(utility);
+			Module1.SaveSetting(utility, valtabexCfgFile, "DOWNLOADS_PATH", downloadsPath);
 			curentDoWnloadPath = downloadsPath;
 			labelDownloadsPath.Text = downloadsPath;
 		}
@@ -324,7 +324,7 @@ namespace BelviDor
 			// The map is saved only when at least one block was parsed.
 			if (*(int*)sectors > 0)
 			{
-				Module1.bll(utility, sectors);
+				Module1.SaveMapFile(utility, sectors);
 			}
 		}
 

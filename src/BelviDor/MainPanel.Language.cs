@@ -8,7 +8,7 @@ namespace BelviDor
 	{
 		/// <summary>
 		/// Checks the radio button of the language the config file keeps ("LANG;n", written by
-		/// bko); its handler then shows the window in it.
+		/// SaveLanguage); its handler then shows the window in it.
 		/// </summary>
 		void RestoreLanguage()
 		{
@@ -37,7 +37,7 @@ namespace BelviDor
 			{
 				Code.Text = LanguageManager.GetText("lab_CodeInput");
 			}
-			Module1.bko(utility, (int)language, configFileName);
+			Module1.SaveLanguage(utility, (int)language, configFileName);
 			ChangeTabConfigLanguage();
 			SetTile_MainPanel();
 			scanningLabel.Text = LanguageManager.GetText("butt_ScanningText");

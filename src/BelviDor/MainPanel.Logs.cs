@@ -13,7 +13,7 @@ namespace BelviDor
 
 		/// <summary>
 		/// Reads a log region of the chosen lock into records (4096 bytes), bar following. Returns
-		/// the count; an error, or none read, is told with bkj (emptyCode for none).
+		/// the count; an error, or none read, is told with ShowError (emptyCode for none).
 		/// </summary>
 		unsafe int ReadLockLog(byte region, byte* records, ProgressBar bar, int emptyCode)
 		{
@@ -25,7 +25,7 @@ namespace BelviDor
 			int count = Module1.ReadLog(device, 0, region, records, bar);
 			if (count <= 0)
 			{
-				Module1.bkj(utility, count == 0 ? emptyCode : count);
+				Module1.ShowError(utility, count == 0 ? emptyCode : count);
 			}
 			return count;
 		}
@@ -70,10 +70,10 @@ namespace BelviDor
 		{
 			if (registerTable.RowCount == 0)
 			{
-				Module1.bkj(utility, -16);
+				Module1.ShowError(utility, -16);
 				return;
 			}
-			Module1.bks(utility, registerTable);
+			Module1.ExportRegister(utility, registerTable);
 		}
 
 		/// <summary>
@@ -102,10 +102,10 @@ namespace BelviDor
 		{
 			if (tagAssignedTable.RowCount == 0)
 			{
-				Module1.bkj(utility, -16);
+				Module1.ShowError(utility, -16);
 				return;
 			}
-			Module1.bkt(utility, tagAssignedTable);
+			Module1.ExportAssignedTags(utility, tagAssignedTable);
 		}
 
 		/// <summary>

@@ -109,44 +109,44 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// Programs cfg into the lock with this computer's clock (bfk), reads it back into
-		/// m_ReadCFGMifare and compares (bfq). Returns the bki case: 2 done, 11 or 8 not written,
-		/// 0 not read back, 14 a field differs.
+		/// Programs cfg into the lock with this computer's clock (MifareWrite), reads it back into
+		/// m_ReadCFGMifare and compares (MifareCompareConfig). Returns the ShowStatus case: 2 done,
+		/// 11 or 8 not written, 0 not read back, 14 a field differs.
 		/// </summary>
 		unsafe int ProgramMifare(ValtabexConnection.DeviceFamilyConnected* device, Mifare1* cfg)
 		{
 			FillClock(&cfg->CLOCK, DateTime.Now);
-			int status = Module1.bfk(MifareLock(), cfg, device, 0);
+			int status = Module1.MifareWrite(MifareLock(), cfg, device, 0);
 			if (status != 0)
 			{
 				return status == 1 ? 11 : 8;
 			}
 			CardBar.Value = 50;
-			Module1.bki(utility, 7, StatusComm);
-			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
+			Module1.ShowStatus(utility, 7, StatusComm);
+			if (Module1.MifareRead(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
 			{
 				return 0;
 			}
-			return Module1.bfq(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 14 : 2;
+			return Module1.MifareCompareConfig(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 14 : 2;
 		}
 
 		/// <summary>
-		/// Sets the lock clock to this computer's (bfp), reads it back into m_ReadCFGMifare and
-		/// compares (bfr). Returns the bki case: 2 done, 8 not written, 0 not read back, 15 the clock
-		/// differs.
+		/// Sets the lock clock to this computer's (MifareWriteClock), reads it back into
+		/// m_ReadCFGMifare and compares (MifareCompareClock). Returns the ShowStatus case: 2 done,
+		/// 8 not written, 0 not read back, 15 the clock differs.
 		/// </summary>
 		unsafe int SetMifareClock(ValtabexConnection.DeviceFamilyConnected* device, Mifare1* cfg)
 		{
 			FillClock(&cfg->CLOCK, DateTime.Now);
-			if (Module1.bfp(MifareLock(), cfg, device, 0) == 0)
+			if (Module1.MifareWriteClock(MifareLock(), cfg, device, 0) == 0)
 			{
 				return 8;
 			}
-			if (Module1.bfg(MifareLock(), m_ReadCFGMifare, device, 0) == 0)
+			if (Module1.MifareReadClock(MifareLock(), m_ReadCFGMifare, device, 0) == 0)
 			{
 				return 0;
 			}
-			return Module1.bfr(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 15 : 2;
+			return Module1.MifareCompareClock(MifareLock(), cfg, m_ReadCFGMifare) == 0 ? 15 : 2;
 		}
 
 		/// <summary>
@@ -162,10 +162,10 @@ namespace BelviDor
 			}
 			SetMifareConfigControlsEnabled(false);
 			CardBar.Value = 0;
-			Module1.bki(utility, 3, StatusComm);
-			if (Module1.bfb(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
+			Module1.ShowStatus(utility, 3, StatusComm);
+			if (Module1.MifareRead(MifareLock(), m_ReadCFGMifare, device, 0) != 0)
 			{
-				Module1.bki(utility, 0, StatusComm);
+				Module1.ShowStatus(utility, 0, StatusComm);
 			}
 			else
 			{
@@ -175,14 +175,14 @@ namespace BelviDor
 				int status;
 				Firmware.Text = FirmwareOf(device, out status);
 				CardBar.Value = 100;
-				Module1.bki(utility, 2, StatusComm);
+				Module1.ShowStatus(utility, 2, StatusComm);
 			}
 			SetMifareConfigControlsEnabled(true);
 			timerMifareStates.Enabled = true;
 		}
 
 		/// <summary>
-		/// Programs the tab into the lock (with the clock, which bfk sets on the Mifare lock), reads
+		/// Programs the tab into the lock (with the clock, which MifareWrite sets on the Mifare lock), reads
 		/// it back and compares. A bad field turns red and nothing is sent.
 		/// </summary>
 		private unsafe void ProgramButton_Click(object sender, EventArgs e)
@@ -194,7 +194,7 @@ namespace BelviDor
 			}
 			SetMifareConfigControlsEnabled(false);
 			CardBar.Value = 0;
-			Module1.bki(utility, 4, StatusComm);
+			Module1.ShowStatus(utility, 4, StatusComm);
 			int state = ProgramMifare(device, m_confMifare);
 			if (state == 2)
 			{
@@ -202,7 +202,7 @@ namespace BelviDor
 				MifareStateToTab(device->Type == 11 ? null : m_ReadCFGMifare);
 				CardBar.Value = 100;
 			}
-			Module1.bki(utility, state, StatusComm);
+			Module1.ShowStatus(utility, state, StatusComm);
 			SetMifareConfigControlsEnabled(true);
 			timerMifareStates.Enabled = true;
 		}
@@ -218,20 +218,20 @@ namespace BelviDor
 				return;
 			}
 			SetMifareConfigControlsEnabled(false);
-			Module1.bki(utility, 4, StatusComm);
+			Module1.ShowStatus(utility, 4, StatusComm);
 			int state = SetMifareClock(device, m_confMifare);
 			if (state == 2)
 			{
 				ShowClock(&m_ReadCFGMifare->CLOCK, Date, Time);
 			}
-			Module1.bki(utility, state, StatusComm);
+			Module1.ShowStatus(utility, state, StatusComm);
 			SetMifareConfigControlsEnabled(true);
 			timerMifareStates.Enabled = true;
 		}
 
 		/// <summary>
 		/// Saves the tab as a .MCFG file: with the advanced settings shown, every setting and the
-		/// production id (blh); otherwise the basic ones (bli).
+		/// production id (SaveConfigFile); otherwise the basic ones (SaveBasicConfigFile).
 		/// </summary>
 		private unsafe void SaveConfigButton_MIF_Click(object sender, EventArgs e)
 		{
@@ -241,11 +241,11 @@ namespace BelviDor
 			}
 			if (AdvancedConfigOn != 0)
 			{
-				Module1.blh(utility, m_confMifare, Firmware.Text, prod_ID.ToString());
+				Module1.SaveConfigFile(utility, m_confMifare, Firmware.Text, prod_ID.ToString());
 			}
 			else
 			{
-				Module1.bli(utility, m_confMifare, Firmware.Text);
+				Module1.SaveBasicConfigFile(utility, m_confMifare, Firmware.Text);
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace BelviDor
 			}
 			int idProduct, firmware;
 			sbyte* version = stackalloc sbyte[260];
-			Module1.bkz(utility, file, m_confMifare, &idProduct, &firmware, version);
+			Module1.LoadConfigFile(utility, file, m_confMifare, &idProduct, &firmware, version);
 			MifareStructToTab(m_confMifare);
 		}
 
@@ -354,11 +354,11 @@ namespace BelviDor
 				return;
 			}
 			mifSectorCfgProgressBar.Value = 0;
-			Module1.bki(utility, 3, statusMifSectorText);
+			Module1.ShowStatus(utility, 3, statusMifSectorText);
 			byte* keys = stackalloc byte[12];
 			if (Module1.ReadRegion(device->Handle, 3, mifareSectorInUse * 12, keys, 12) != 1)
 			{
-				Module1.bki(utility, 0, statusMifSectorText);
+				Module1.ShowStatus(utility, 0, statusMifSectorText);
 				return;
 			}
 			TextBox[] boxes = MifareSectorKeyBoxes(true);
@@ -367,7 +367,7 @@ namespace BelviDor
 				boxes[i].Text = keys[i].ToString("X2");
 			}
 			mifSectorCfgProgressBar.Value = 100;
-			Module1.bki(utility, 2, statusMifSectorText);
+			Module1.ShowStatus(utility, 2, statusMifSectorText);
 		}
 
 		private void updateMifSectorBtn_Click(object sender, EventArgs e)
@@ -396,12 +396,12 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, statusMifSectorText);
+			Module1.ShowStatus(utility, 4, statusMifSectorText);
 			for (int sector = first; sector <= last; sector++)
 			{
 				if (Module1.WriteRegion(device->Handle, 3, sector * 12, keys, 12) != 1)
 				{
-					Module1.bki(utility, 1, statusMifSectorText);
+					Module1.ShowStatus(utility, 1, statusMifSectorText);
 					return;
 				}
 				mifSectorCfgProgressBar.Value = (sector - first + 1) * 100 / (last - first + 1);

@@ -10,7 +10,7 @@ namespace BelviDor
 	public partial class MainPanel : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Where a Mifare or DESFire lock keeps its device id (bla's code) in region 0.
+		/// Where a Mifare or DESFire lock keeps its device id (ModelDeviceId's code) in region 0.
 		/// </summary>
 		const int DeviceIdAt = 440;
 
@@ -69,7 +69,7 @@ namespace BelviDor
 		/// </summary>
 		unsafe string LoadProductionFile(string file)
 		{
-			if (!Module1.blc(utility, file))
+			if (!Module1.CanOpenFile(utility, file))
 			{
 				return LanguageManager.GetText("mess_ProdFileMissing") + "\n" + file;
 			}
@@ -79,12 +79,12 @@ namespace BelviDor
 			if (ChosenLock()->Family == 1)
 			{
 				Tr_Parameters test = new Tr_Parameters();
-				Module1.bkz(utility, file, &test, &id, &firmware, version);
+				Module1.LoadConfigFile(utility, file, &test, &id, &firmware, version);
 			}
 			else
 			{
 				*prod_mifCfg = new Mifare1();
-				Module1.bkz(utility, file, prod_mifCfg, &id, &firmware, version);
+				Module1.LoadConfigFile(utility, file, prod_mifCfg, &id, &firmware, version);
 			}
 			prodFilename = file;
 			prod_ID = id;
@@ -209,7 +209,7 @@ namespace BelviDor
 			firmware = FirmwareOf(device, out status);
 			if (status != 1)
 			{
-				Module1.bkj(utility, status);
+				Module1.ShowError(utility, status);
 				return false;
 			}
 			if (firmware != FirmwarePT.Text)
@@ -228,7 +228,7 @@ namespace BelviDor
 			int status = Module1.Door(device->Handle, open);
 			if (status != 1)
 			{
-				Module1.bkj(utility, status);
+				Module1.ShowError(utility, status);
 			}
 			return status == 1;
 		}
@@ -254,7 +254,7 @@ namespace BelviDor
 			{
 				state = ProgramMifare(device, prod_mifCfg);
 			}
-			Module1.bki(utility, state, tronic ? StatusCommTronic : StatusComm);
+			Module1.ShowStatus(utility, state, tronic ? StatusCommTronic : StatusComm);
 			return state == 2;
 		}
 
@@ -272,14 +272,14 @@ namespace BelviDor
 			{
 				state = SetMifareClock(device, prod_mifCfg);
 			}
-			Module1.bki(utility, state, tronic ? StatusCommTronic : StatusComm);
+			Module1.ShowStatus(utility, state, tronic ? StatusCommTronic : StatusComm);
 			return state == 2;
 		}
 
 		/// <summary>
 		/// Checks the lock: a Tronic's keypad first, then the lock's verification report (region
 		/// 2 at 32, ErrorReport_u), whose battery error counts only with the battery check on; an
-		/// error is reported with bed.
+		/// error is reported with ErrorReportText.
 		/// </summary>
 		unsafe bool CheckForProduction(ValtabexConnection.DeviceFamilyConnected* device, bool tronic)
 		{
@@ -290,7 +290,7 @@ namespace BelviDor
 			}
 			if (Module1.ReadRegion(device->Handle, 2, 32, (byte*)&report, 2) != 1)
 			{
-				Module1.bki(utility, 0, tronic ? StatusCommTronic : StatusComm);
+				Module1.ShowStatus(utility, 0, tronic ? StatusCommTronic : StatusComm);
 				return false;
 			}
 			if (!isBatCheckEnabled)
@@ -299,7 +299,7 @@ namespace BelviDor
 			}
 			if (report.Flags != 0 || report.Counts != 0)
 			{
-				MessageBox.Show(Module1.bed(&report), "ERROR");
+				MessageBox.Show(Module1.ErrorReportText(&report), "ERROR");
 				return false;
 			}
 			return true;
@@ -326,7 +326,7 @@ namespace BelviDor
 			}
 			if (!answered)
 			{
-				Module1.bki(utility, 0, StatusCommTronic);
+				Module1.ShowStatus(utility, 0, StatusCommTronic);
 			}
 			else if (keys != 0xFFF)
 			{
@@ -361,8 +361,8 @@ namespace BelviDor
 			byte id;
 			if (device != null && !tabSpecialConfigST.ContainsFocus && Module1.ReadRegion(device->Handle, 0, DeviceIdAt, &id, 1) == 1)
 			{
-				idProRButton.Checked = id == Module1.bla(utility, (sbyte)'P');
-				idSlimRButton.Checked = id == Module1.bla(utility, (sbyte)'S');
+				idProRButton.Checked = id == Module1.ModelDeviceId(utility, (sbyte)'P');
+				idSlimRButton.Checked = id == Module1.ModelDeviceId(utility, (sbyte)'S');
 			}
 		}
 
@@ -376,12 +376,12 @@ namespace BelviDor
 			{
 				return;
 			}
-			byte id = Module1.bla(utility, (sbyte)(idSlimRButton.Checked ? 'S' : 'P'));
+			byte id = Module1.ModelDeviceId(utility, (sbyte)(idSlimRButton.Checked ? 'S' : 'P'));
 			specialConfigProgressBar.Value = 0;
 			int status = Module1.WriteRegion(device->Handle, 0, DeviceIdAt, &id, 1);
 			if (status != 1)
 			{
-				Module1.bkj(utility, status);
+				Module1.ShowError(utility, status);
 				return;
 			}
 			specialConfigProgressBar.Value = 100;

@@ -18,7 +18,7 @@ namespace BelviDor
 			DebugUtils.enabled = checkLastDbgCfg();
 			if (new FileInfo(valtabexCfgFile).Length == 0)
 			{
-				Module1.bkq(utility, valtabexCfgFile, "DEBUG", "0");
+				Module1.SaveSetting(utility, valtabexCfgFile, "DEBUG", "0");
 			}
 			CheckDbgCfgFile();
 			batCheckCB.Checked = isBatCheckEnabled;

@@ -15,10 +15,10 @@ namespace BelviDor
 		public unsafe MainPanel()
 		{
 			Conf = (FormConf*)Module1.@new((uint)sizeof(FormConf));
-			Module1.bak(&Conf->Objects);
+			Module1.DeviceObjectsInit(&Conf->Objects);
 			Module1.bal(&Conf->Perms);
 			ReadConf = (FormConf*)Module1.@new((uint)sizeof(FormConf));
-			Module1.bak(&ReadConf->Objects);
+			Module1.DeviceObjectsInit(&ReadConf->Objects);
 			Module1.bal(&ReadConf->Perms);
 			utility = (UTILITIY*)Module1.@new((uint)sizeof(UTILITIY));
 			fileOperations = (FILE_OP*)Module1.@new((uint)sizeof(FILE_OP));

@@ -15,7 +15,7 @@ namespace BelviDor
 		}
 
 		/// <summary>
-		/// The Tronic object that bak built for the form.
+		/// The Tronic object that DeviceObjectsInit built for the form.
 		/// </summary>
 		unsafe TRONICCLASS* TronicObject
 		{
@@ -175,13 +175,13 @@ namespace BelviDor
 		/// </summary>
 		unsafe int ReadLock(ValtabexConnection.DeviceFamilyConnected* device, Valtabex1* conf)
 		{
-			return devType == 2 ? Module1.awt(ElockObject, conf, device, 0) : Module1.bin(TronicObject, conf, device, 0);
+			return devType == 2 ? Module1.ElockRead(ElockObject, conf, device, 0) : Module1.TronicReadLock(TronicObject, conf, device, 0);
 		}
 
 		/// <summary>
 		/// Writes conf to the chosen lock with its family's steps (a Tronic PRO and an Elock all
 		/// three parts, a SLIM the configuration and codes), reads it back and compares (an Elock
-		/// by the model it reads back). Returns the bki case: 2 done, 1 refused, 11 to 13 a part
+		/// by the model it reads back). Returns the ShowStatus case: 2 done, 1 refused, 11 to 13 a part
 		/// not written, 0 not read back, 14 a field differs (field is its compare code).
 		/// </summary>
 		unsafe int ProgramLock(ValtabexConnection.DeviceFamilyConnected* device, Valtabex1* conf, out int field)
@@ -189,24 +189,25 @@ namespace BelviDor
 			bool pro = devType == 1;
 			bool elock = devType == 2;
 			field = 0;
-			int step = elock ? Module1.axa(ElockObject, conf, device, 0) : pro ? Module1.biu(TronicObject, conf, device, 0) : Module1.bja(TronicObject, conf, device, 0);
+			int step = elock ? Module1.ElockWrite(ElockObject, conf, device, 0) : pro ? Module1.TronicWritePro(TronicObject, conf, device, 0) : Module1.TronicWriteSlim(TronicObject, conf, device, 0);
 			if (step != 0)
 			{
 				return step == 1 ? 1 : step + 9;
 			}
-			Module1.bki(utility, 7, StatusCommTronic);
-			if ((elock ? Module1.awt(ElockObject, m_ReadCFGTronic, device, 0) : Module1.biz(TronicObject, m_ReadCFGTronic, device, 0)) != 0)
+			Module1.ShowStatus(utility, 7, StatusCommTronic);
+			if ((elock ? Module1.ElockRead(ElockObject, m_ReadCFGTronic, device, 0) : Module1.TronicReadSettings(TronicObject, m_ReadCFGTronic, device, 0)) != 0)
 			{
 				return 0;
 			}
-			field = elock ? Module1.axf(ElockObject, m_ReadCFGTronic->Model, conf, m_ReadCFGTronic)
-				: pro ? Module1.bjk(TronicObject, conf, m_ReadCFGTronic) : Module1.bjl(TronicObject, conf, m_ReadCFGTronic);
+			field = elock ? Module1.ElockCompare(ElockObject, m_ReadCFGTronic->Model, conf, m_ReadCFGTronic)
+				: pro ? Module1.TronicComparePro(TronicObject, conf, m_ReadCFGTronic) : Module1.TronicCompareSlim(TronicObject, conf, m_ReadCFGTronic);
 			return field == 0 ? 2 : 14;
 		}
 
 		/// <summary>
 		/// Sets the chosen lock's clock to the PC's time, reads it back and shows it. Returns the
-		/// bki case: 2 done, 8 not written or not read back, 15 the clock read differs (bjm).
+		/// ShowStatus case: 2 done, 8 not written or not read back, 15 the clock read differs
+		/// (TronicCompareClock).
 		/// </summary>
 		unsafe int SetLockClock(ValtabexConnection.DeviceFamilyConnected* device)
 		{
@@ -214,12 +215,12 @@ namespace BelviDor
 			RTC1* read = &m_ReadCFGTronic->Clock;
 			FillClock(&written, DateTime.Now);
 			if (Module1.WriteRegion(device->Handle, 1, 0, (byte*)&written, sizeof(RTC1)) != 1
-				|| (devType == 2 ? Module1.awx(ElockObject, m_ReadCFGTronic, device, 0) : Module1.bjv(TronicObject, read, device, 0)) == 0)
+				|| (devType == 2 ? Module1.ElockReadClock(ElockObject, m_ReadCFGTronic, device, 0) : Module1.TronicReadRtc(TronicObject, read, device, 0)) == 0)
 			{
 				return 8;
 			}
 			ShowClock(read, DateTronic, TimeTronic);
-			return Module1.bjm(TronicObject, &written, read) == 1 ? 2 : 15;
+			return Module1.TronicCompareClock(TronicObject, &written, read) == 1 ? 2 : 15;
 		}
 
 		private unsafe void ReadButtonTronic_Click(object sender, EventArgs e)
@@ -230,7 +231,7 @@ namespace BelviDor
 				return;
 			}
 			ResetTronicConfigControls();
-			Module1.bki(utility, 3, StatusCommTronic);
+			Module1.ShowStatus(utility, 3, StatusCommTronic);
 			CardBarTronic.Value = 50;
 			int step = ReadLock(device, m_confTronic);
 			if (step == 0)
@@ -238,7 +239,7 @@ namespace BelviDor
 				TronicConfToTab(m_confTronic);
 			}
 			CardBarTronic.Value = step == 0 ? 100 : 0;
-			Module1.bki(utility, step == 0 ? 2 : 0, StatusCommTronic);
+			Module1.ShowStatus(utility, step == 0 ? 2 : 0, StatusCommTronic);
 			if (step != 0)
 			{
 				StatusCommTronic.Text += " (" + step + ")";
@@ -257,7 +258,7 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusCommTronic);
+			Module1.ShowStatus(utility, 4, StatusCommTronic);
 			CardBarTronic.Value = 30;
 			int field;
 			int state = ProgramLock(device, m_confTronic, out field);
@@ -266,7 +267,7 @@ namespace BelviDor
 				state = SetLockClock(device);
 			}
 			CardBarTronic.Value = state == 2 ? 100 : 0;
-			Module1.bki(utility, state, StatusCommTronic);
+			Module1.ShowStatus(utility, state, StatusCommTronic);
 			if (field != 0)
 			{
 				StatusCommTronic.Text += " (" + field + ")";
@@ -281,8 +282,8 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.bki(utility, 4, StatusCommTronic);
-			Module1.bki(utility, SetLockClock(device), StatusCommTronic);
+			Module1.ShowStatus(utility, 4, StatusCommTronic);
+			Module1.ShowStatus(utility, SetLockClock(device), StatusCommTronic);
 			timerTronicStates.Enabled = true;
 		}
 
@@ -351,7 +352,7 @@ namespace BelviDor
 			curUsrCode.Text = mstCode.Text = inspCode.Text = "";
 			progBarReadRotCod.Value = 50;
 			TPro_RotCod codes = new TPro_RotCod();
-			if (Module1.bjp(TronicObject, &codes, device, 0) != 0)
+			if (Module1.TronicReadRotatingCodes(TronicObject, &codes, device, 0) != 0)
 			{
 				progBarReadRotCod.Value = 0;
 				MessageBox.Show(LanguageManager.GetText("mess_ReadFailure"), "ERROR");

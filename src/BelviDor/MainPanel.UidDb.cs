@@ -13,16 +13,16 @@ namespace BelviDor
 		{
 			uidTableControl.Rows.Clear();
 			int of;
-			if (!int.TryParse(OFrescueValue.Text, out of) || !Module1.bih(sqlOper, dir, of, null))
+			if (!int.TryParse(OFrescueValue.Text, out of) || !Module1.FindTagsByOf(sqlOper, dir, of, null))
 			{
 				MessageBox.Show(LanguageManager.GetText("mess_NoUidsFound"), "ERROR");
 				return;
 			}
 			int count;
-			TagsProp* tags = Module1.bhx(sqlOper, &count);
+			TagsProp* tags = Module1.TagTable(sqlOper, &count);
 			for (int i = 0; i < count; i++)
 			{
-				AddTableItemData(tags[i].Type, Module1.bls(utility, tags[i].Uid), of);
+				AddTableItemData(tags[i].Type, Module1.UidString(utility, tags[i].Uid), of);
 			}
 		}
 
@@ -37,12 +37,12 @@ namespace BelviDor
 			{
 				return;
 			}
-			Module1.aoh = 0;
-			for (int i = uidTableControl.Rows.Count - 1; i >= 0 && Module1.aoh < 500; i--)
+			Module1.tagCount = 0;
+			for (int i = uidTableControl.Rows.Count - 1; i >= 0 && Module1.tagCount < 500; i--)
 			{
-				if (!uidTableControl.Rows[i].IsNewRow && RowToTag(uidTableControl.Rows[i], Module1.aof + Module1.aoh))
+				if (!uidTableControl.Rows[i].IsNewRow && RowToTag(uidTableControl.Rows[i], Module1.tags + Module1.tagCount))
 				{
-					Module1.aoh++;
+					Module1.tagCount++;
 				}
 			}
 			Module1.StoreTags(sqlOper, dir, of);

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The DESFire (COVERK) lock object, 1793 bytes as bak allocates it.
+    /// The DESFire (COVERK) lock object, 1793 bytes as DeviceObjectsInit allocates it.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 1793)]
     public unsafe struct COVERKCLASS

@@ -3,9 +3,10 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The DE620 reader object, 283 bytes as bak allocates it; atp sets its defaults. The card
-    /// type byte at 72 is 77 for Mifare and 65 for DESFire; the reader handle is at 116. The card's
-    /// UID is kept in hex digits at 1, the key that opens a sector (atq's at 0) at 120.
+    /// The DE620 reader object, 283 bytes as DeviceObjectsInit allocates it; De620Init sets its
+    /// defaults. The card type byte at 72 is 77 for Mifare and 65 for DESFire; the reader handle is
+    /// at 116. The card's UID is kept in hex digits at 1, the key that opens a sector
+    /// (De620SetSector's at 0) at 120.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 283)]
     public unsafe struct DE620MIFDESCLASS

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The Elock lock object, 940 bytes as bak allocates it; aws clears the flag at 119.
+    /// The Elock lock object, 940 bytes as DeviceObjectsInit allocates it; ElockInit clears the flag at 119.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 940)]
     public unsafe struct ELOCKCLASS

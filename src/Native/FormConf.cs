@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The form's configuration block: the seven device objects that bak builds, then the
+    /// The form's configuration block: the seven device objects that DeviceObjectsInit builds, then the
     /// installation permissions that bal clears.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 2456)]
@@ -13,7 +13,7 @@ namespace Belvidor
         [FieldOffset(28)] public Permissions Perms;
 
         /// <summary>
-        /// One 4-byte pointer slot a device object, in the order bak fills them.
+        /// One 4-byte pointer slot a device object, in the order DeviceObjectsInit fills them.
         /// </summary>
         [StructLayout(LayoutKind.Explicit, Size = 28)]
         public struct ValtabexObjects

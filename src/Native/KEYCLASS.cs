@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The key programmer object, 940 bytes as bak allocates it; bay clears the flag at 119.
+    /// The key programmer object, 940 bytes as DeviceObjectsInit allocates it; KeyInit clears the
+    /// flag at 119.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 940)]
     public unsafe struct KEYCLASS

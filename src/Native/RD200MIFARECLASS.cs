@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The RD200 card reader object, 120 bytes as bak allocates it; bgj sets its defaults.
+    /// The RD200 card reader object, 120 bytes as DeviceObjectsInit allocates it; Rd200Init sets
+    /// its defaults.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 120)]
     public unsafe struct RD200MIFARECLASS

@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The Tronic lock object, 1481 bytes as bak allocates it; bak clears the flags at 119 and
-    /// 1460.
+    /// The Tronic lock object, 1481 bytes as DeviceObjectsInit allocates it; DeviceObjectsInit
+    /// clears the flags at 119 and 1460.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 1481)]
     public unsafe struct TRONICCLASS

@@ -3,7 +3,8 @@ using System.Runtime.InteropServices;
 namespace Belvidor
 {
     /// <summary>
-    /// The devices found on the serial ports. bby starts it, bbu and bbw watch it.
+    /// The devices found on the serial ports. ConnectionInit starts it, MarkGoneDevices and
+    /// DeviceGone watch it.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 1088)]
     public struct ValtabexConnection
@@ -39,7 +40,7 @@ namespace Belvidor
         }
 
         /// <summary>
-        /// The connection tables, at the offsets bbu walks: the names of the ports tried (16 of
+        /// The connection tables, at the offsets MarkGoneDevices walks: the names of the ports tried (16 of
         /// 26 characters), then two groups, the locks and keys and the card readers, each with its
         /// count, its device definitions (20 bytes each) and their lines (24 bytes each). Changed
         /// is set when a device comes or goes.

@@ -1,7 +1,8 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The rotating codes' table, read in two halves (bjr, bjs).
+/// The rotating codes' table, read in two halves (TronicReadRotatingCodesFirstHalf,
+/// TronicReadRotatingCodesSecondHalf).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct Cdg_RotCod

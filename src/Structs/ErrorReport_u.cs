@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The two bytes of a production test's error report, as bed decodes them.
+/// The two bytes of a production test's error report, as ErrorReportText decodes them.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 2)]
 public struct ErrorReport_u

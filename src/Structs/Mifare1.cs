@@ -1,9 +1,10 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The Mifare lock configuration, at the offsets that bfq and bfr compare and the .MCFG
-/// reader/writers (bkz, blh, bli) name: [Cfg] and [Time] fields first, the lock clock at 448, the
-/// [Open] fields at 816. The state that bfi reads sits at 15 (operations) and 30 to 39.
+/// The Mifare lock configuration, at the offsets that MifareCompareConfig and MifareCompareClock
+/// compare and the .MCFG reader/writers (LoadConfigFile, SaveConfigFile, SaveBasicConfigFile) name:
+/// [Cfg] and [Time] fields first, the lock clock at 448, the [Open] fields at 816. The state that
+/// MifareReadState reads sits at 15 (operations) and 30 to 39.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 823)]
 public unsafe struct Mifare1

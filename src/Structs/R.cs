@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// A date and time as bea checks it: day, month and year must be positive, hour and minute not
+/// A date and time as IsValidDate checks it: day, month and year must be positive, hour and minute not
 /// negative.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]

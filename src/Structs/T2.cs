@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// A card as the reader reads it: its UID in hex digits, then what the card carries (sector 2,
 /// blocks 0 to 2, from offset 24): the expiration and activation dates, the installation, locker
-/// type, number and type at the offsets bgp compares, the lock state (1 open, 2 closed) and
+/// type, number and type at the offsets Rd200CompareCard compares, the lock state (1 open, 2 closed) and
 /// battery level a lock leaves on it, and Flags, whose bit 32 marks a card with activation and
 /// expiration dates.
 /// </summary>

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The rotating codes of a Tronic lock, read part by part by bjp.
+/// The rotating codes of a Tronic lock, read part by part by TronicReadRotatingCodes.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct TPro_RotCod

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// One production tag; bhw allocates 500 of them. Type is the card type (1 user, 3 master,
+/// One production tag; AllocTagTable allocates 500 of them. Type is the card type (1 user, 3 master,
 /// 4 management), Uid the card's UID as text, ending in 0.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 33)]

@@ -1,10 +1,11 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The parameters a card reader or a parameter card carries: the Mifare1 layout up to 822 (aty,
-/// bgu and bgv compare the two types at the same offsets; the lock state a lock leaves on the card
-/// at 15 and 30 to 39), then the reader's own fields that bgu and bhb compare, and the keypad's
-/// attempts and blocking.
+/// The parameters a card reader or a parameter card carries: the Mifare1 layout up to 822
+/// (De620CompareMifareParams, Rd200CompareParams and Rd200CompareLockParams compare the two types
+/// at the same offsets; the lock state a lock leaves on the card at 15 and 30 to 39), then the
+/// reader's own fields that Rd200CompareParams and Rd200CompareOpeningParams compare, and the
+/// keypad's attempts and blocking.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 928)]
 public unsafe struct Tr_Parameters

@@ -1,9 +1,10 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The configuration of a Tronic lock, an Elock or a key, at the offsets that bjk, bjl, axf and
-/// bbn compare; the five key codes of CodeKey2 at 120. A Tronic read (bin) also brings its times
-/// in seconds (32 to 34), clock (69) and state (94) into the free offsets.
+/// The configuration of a Tronic lock, an Elock or a key, at the offsets that TronicComparePro,
+/// TronicCompareSlim, ElockCompare and KeyCompare compare; the five key codes of CodeKey2 at 120. A
+/// Tronic read (TronicReadLock) also brings its times in seconds (32 to 34), clock (69) and state
+/// (94) into the free offsets.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 140)]
 public unsafe struct Valtabex1

@@ -12,14 +12,14 @@ namespace b
         public fixed byte State[16];
     }
 
-    /// <summary>Ten 16-bit values, searched by bau.</summary>
+    /// <summary>Ten 16-bit values, searched by ContainsUShort.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 20)]
     public unsafe struct fa
     {
         public fixed ushort Values[10];
     }
 
-    /// <summary>A 10-byte text buffer, filled by beo.</summary>
+    /// <summary>A 10-byte text buffer, filled by CopyShortText.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 10)]
     public unsafe struct ff
     {

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Marshalling helpers that own one buffer pointer, freed by avp and bei.
+/// Marshalling helpers that own one buffer pointer, freed by MarshalFree and MarshalFree.
 /// </summary>
 namespace msclr.interop.details
 {

@@ -341,22 +341,22 @@ namespace BelviDor.Tests
             }
         }
 
-        static unsafe int Bgp(T2 written, R writtenExpiration, R writtenActivation, T2 read, R readExpiration, R readActivation)
+        static unsafe int Rd200CompareCard(T2 written, R writtenExpiration, R writtenActivation, T2 read, R readExpiration, R readActivation)
         {
-            return Module1.bgp(null, &written, &writtenExpiration, &writtenActivation, &read, &readExpiration, &readActivation);
+            return Module1.Rd200CompareCard(null, &written, &writtenExpiration, &writtenActivation, &read, &readExpiration, &readActivation);
         }
 
         [Fact]
-        public unsafe void BgpComparesTypeNumberInstallationFlagsAndTheDatesOfTimedCardsOnly()
+        public unsafe void Rd200CompareCardComparesTypeNumberInstallationFlagsAndTheDatesOfTimedCardsOnly()
         {
             T2 card = new T2 { Type = 1, Number = 2, Idof = 3 };
             R date = new R { Minute = 4, Hour = 5, Day = 6, Month = 7, Year = 2030 };
-            Assert.Equal(1, Bgp(card, date, date, card, date, date));
+            Assert.Equal(1, Rd200CompareCard(card, date, date, card, date, date));
             foreach (int offset in new[] { 40, 48, 52, 70 })
             {
                 T2 other = card;
                 ((byte*)&other)[offset]++;
-                Assert.Equal(0, Bgp(card, date, date, other, date, date));
+                Assert.Equal(0, Rd200CompareCard(card, date, date, other, date, date));
             }
             R seconds = date;
             seconds.Second = 9;
@@ -364,25 +364,25 @@ namespace BelviDor.Tests
             {
                 R other = date;
                 ((byte*)&other)[offset]++;
-                Assert.Equal(1, Bgp(card, date, date, card, other, other));
+                Assert.Equal(1, Rd200CompareCard(card, date, date, card, other, other));
                 T2 timed = card;
                 timed.Flags = 32;
-                Assert.Equal(0, Bgp(timed, date, date, timed, other, date));
-                Assert.Equal(0, Bgp(timed, date, date, timed, date, other));
-                Assert.Equal(1, Bgp(timed, date, date, timed, seconds, seconds));
+                Assert.Equal(0, Rd200CompareCard(timed, date, date, timed, other, date));
+                Assert.Equal(0, Rd200CompareCard(timed, date, date, timed, date, other));
+                Assert.Equal(1, Rd200CompareCard(timed, date, date, timed, seconds, seconds));
             }
         }
 
         [Fact]
-        public unsafe void BeaWantsAPositiveDayMonthAndYearAndNoNegativeHourOrMinute()
+        public unsafe void IsValidDateWantsAPositiveDayMonthAndYearAndNoNegativeHourOrMinute()
         {
             R date = new R { Day = 1, Month = 1, Year = 1 };
-            Assert.True(Module1.bea(&date));
+            Assert.True(Module1.IsValidDate(&date));
             foreach (int offset in new[] { 1, 2, 3, 5, 6 })
             {
                 R other = date;
                 ((byte*)&other)[offset]--;
-                Assert.False(Module1.bea(&other));
+                Assert.False(Module1.IsValidDate(&other));
             }
         }
     }

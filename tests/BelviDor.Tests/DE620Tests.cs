@@ -293,14 +293,14 @@ namespace BelviDor.Tests
         }
 
         [Fact]
-        public unsafe void AtyComparesTheListedParametersOnly()
+        public unsafe void De620CompareMifareParamsComparesTheListedParametersOnly()
         {
             int[] compared = { 1, 2, 3, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 816, 817, 818, 819, 820, 821, 822, 893 };
             for (int offset = 0; offset < sizeof(Tr_Parameters); offset++)
             {
                 Tr_Parameters written = new Tr_Parameters(), read = new Tr_Parameters();
                 ((byte*)&read)[offset] = 1;
-                Assert.Equal(compared.Contains(offset) ? 0 : 1, Module1.aty(null, &written, &read));
+                Assert.Equal(compared.Contains(offset) ? 0 : 1, Module1.De620CompareMifareParams(null, &written, &read));
             }
         }
 

@@ -78,18 +78,18 @@ namespace BelviDor.Tests
         static unsafe int IdentifyOn(string path, out int family)
         {
             SerialPort line;
-            Module1.bhi(&line);
-            Assert.Equal(1, Module1.bhk(&line, path, 300u));
+            Module1.SerialInit(&line);
+            Assert.Equal(1, Module1.SerialOpen(&line, path, 300u));
             int found = 0;
             int type;
             int status = Module1.Identify(line.Handle, &found, &type, null);
             family = found;
-            Module1.bhl(&line);
+            Module1.SerialClose(&line);
             return status;
         }
 
         [Fact]
-        public unsafe void FrameErrorsComeBackAsTheCodesThatBkjReports()
+        public unsafe void FrameErrorsComeBackAsTheCodesThatShowErrorReports()
         {
             TheProgram.Start().Close();
             int family;
@@ -108,12 +108,12 @@ namespace BelviDor.Tests
                 Assert.Equal(1, IdentifyOn("/dev/ttyUSB44", out family));
                 Assert.Equal(4, family);
                 SerialPort line;
-                Module1.bhi(&line);
-                Module1.bhk(&line, "/dev/ttyUSB44", 300u);
+                Module1.SerialInit(&line);
+                Module1.SerialOpen(&line, "/dev/ttyUSB44", 300u);
                 byte* buffer = stackalloc byte[8];
                 Assert.Equal(-12, Module1.ReadRegion(line.Handle, 9, 0, buffer, 8));
                 Assert.Equal(1, Module1.ReadRegion(line.Handle, 1, 0, buffer, 8));
-                Module1.bhl(&line);
+                Module1.SerialClose(&line);
             }
         }
     }

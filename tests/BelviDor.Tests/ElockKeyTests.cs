@@ -198,22 +198,22 @@ namespace BelviDor.Tests
         {
             Valtabex1 written = new Valtabex1();
             Valtabex1 read = new Valtabex1();
-            Assert.Equal(0, Module1.axf(null, 2, &written, &read));
-            Assert.Equal(0, Module1.bbn(null, &written, &read));
+            Assert.Equal(0, Module1.ElockCompare(null, 2, &written, &read));
+            Assert.Equal(0, Module1.KeyCompare(null, &written, &read));
             read.MaxOpening = 3;
-            Assert.Equal(0, Module1.axf(null, 2, &written, &read));
-            Assert.Equal(30, Module1.axf(null, 4, &written, &read));
-            Assert.Equal(31, Module1.bbn(null, &written, &read));
+            Assert.Equal(0, Module1.ElockCompare(null, 2, &written, &read));
+            Assert.Equal(30, Module1.ElockCompare(null, 4, &written, &read));
+            Assert.Equal(31, Module1.KeyCompare(null, &written, &read));
             read.KeyType = 1;
-            Assert.Equal(8, Module1.bbn(null, &written, &read));
-            Assert.Equal(0, Module1.axf(null, 2, &written, &read));
+            Assert.Equal(8, Module1.KeyCompare(null, &written, &read));
+            Assert.Equal(0, Module1.ElockCompare(null, 2, &written, &read));
             read.UserCode = 5;
-            Assert.Equal(16, Module1.axf(null, 2, &written, &read));
+            Assert.Equal(16, Module1.ElockCompare(null, 2, &written, &read));
             read.Mode = written.Mode = 1;
-            Assert.Equal(0, Module1.axf(null, 2, &written, &read));
-            Assert.Equal(8, Module1.bbn(null, &written, &read));
+            Assert.Equal(0, Module1.ElockCompare(null, 2, &written, &read));
+            Assert.Equal(8, Module1.KeyCompare(null, &written, &read));
             read.KeyType = 0;
-            Assert.Equal(17, Module1.bbn(null, &written, &read));
+            Assert.Equal(17, Module1.KeyCompare(null, &written, &read));
         }
     }
 }

@@ -183,8 +183,8 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// Save writes the basic settings (bli), or with the advanced ones shown every setting (blh);
-        /// Load fills the tab back from the file.
+        /// Save writes the basic settings (SaveBasicConfigFile), or with the advanced ones shown
+        /// every setting (SaveConfigFile); Load fills the tab back from the file.
         /// </summary>
         [Fact]
         public void ASavedFileLoadsBackIntoTheTabWithTheAdvancedSettings()
@@ -275,10 +275,10 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// bkz reads each section into its fields; [BBDD]'s IDOF comes last and wins.
+        /// LoadConfigFile reads each section into its fields; [BBDD]'s IDOF comes last and wins.
         /// </summary>
         [Fact]
-        public unsafe void BkzReadsEverySectionOfAConfigurationFile()
+        public unsafe void LoadConfigFileReadsEverySectionOfAConfigurationFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "mifare-sections.MCFG");
             File.WriteAllText(path, "[Cfg]\nID=3\nIDOF=111\nLockNumber=9\nTagAccepted=1\nMode=1\n[Time]\nLock=25\nOffsUnlock=2\n"
@@ -287,7 +287,7 @@ namespace BelviDor.Tests
             cfg.EVENT_FLASH = 1;
             int id, firmware;
             sbyte* version = stackalloc sbyte[16];
-            Assert.Equal(9, Module1.bkz(null, path, &cfg, &id, &firmware, version));
+            Assert.Equal(9, Module1.LoadConfigFile(null, path, &cfg, &id, &firmware, version));
             Assert.Equal(new object[] { 3, 222, 2, 1, 25, 2, 6, 0, 1, 3, 0 },
                 new object[] { (int)cfg.KEY_A, cfg.IDOF, (int)cfg.TAG_ACCEPTED, (int)cfg.KEY_AB, (int)cfg.LOCK_TIME, (int)cfg.OFFS_UNLOCK,
                     (int)cfg.hour, (int)cfg.day, (int)cfg.mode, (int)cfg.timeH, cfg.EVENT_FLASH });
@@ -297,26 +297,26 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// bfq finds a difference in every setting that Program writes, and only there.
+        /// MifareCompareConfig finds a difference in every setting that Program writes, and only there.
         /// </summary>
         [Fact]
-        public unsafe void BfqComparesTheProgrammedSettingsOnly()
+        public unsafe void MifareCompareConfigComparesTheProgrammedSettingsOnly()
         {
             Mifare1 written = new Mifare1();
             Mifare1 read = new Mifare1();
             byte* bytes = (byte*)&read;
-            Assert.Equal(1, Module1.bfq(null, &written, &read));
+            Assert.Equal(1, Module1.MifareCompareConfig(null, &written, &read));
             foreach (int offset in new[] { 3, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 19, 22, 23, 24, 25, 26, 27, 28, 29, 816, 817, 818, 819, 820, 821, 822 })
             {
                 bytes[offset] = 1;
-                Assert.Equal(0, Module1.bfq(null, &written, &read));
+                Assert.Equal(0, Module1.MifareCompareConfig(null, &written, &read));
                 bytes[offset] = 0;
             }
             foreach (int offset in new[] { 0, 1, 4, 15, 30, 434, 449 })
             {
                 bytes[offset] = 1;
             }
-            Assert.Equal(1, Module1.bfq(null, &written, &read));
+            Assert.Equal(1, Module1.MifareCompareConfig(null, &written, &read));
         }
     }
 }

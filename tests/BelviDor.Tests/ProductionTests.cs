@@ -26,7 +26,7 @@ namespace BelviDor.Tests
         }
 
         /// <summary>
-        /// A production file as the Mifare tab saves one (blh), with the firmware version given.
+        /// A production file as the Mifare tab saves one (SaveConfigFile), with the firmware version given.
         /// </summary>
         static string MifareFile(string version)
         {
@@ -242,7 +242,7 @@ namespace BelviDor.Tests
         }
 
         [Fact]
-        public void TheVerificationReportFailsTheCheckWithBedAndItsBatteryErrorOnlyWithTheBatteryCheck()
+        public void TheVerificationReportFailsTheCheckWithErrorReportTextAndItsBatteryErrorOnlyWithTheBatteryCheck()
         {
             Device mifare = new Device("mifare");
             mifare.Regions[2][32] = 16;
@@ -273,11 +273,11 @@ namespace BelviDor.Tests
         }
 
         [Fact]
-        public unsafe void BedNamesEachErrorTheExtraValueAndTheCounts()
+        public unsafe void ErrorReportTextNamesEachErrorTheExtraValueAndTheCounts()
         {
             ErrorReport_u report = new ErrorReport_u { Flags = 0xA9, Counts = 0x32 };
             Assert.Equal("Errores detectados en el test de verificacion:\n\r\n- EEPROM error.\r\n- RTC set error.\r\n- Error en campo EXTRA activo con valor: 5."
-                + "\r\n- N_ERRS indica 2 errores.\r\n- Errores desde el verificador: 3.", Module1.bed(&report));
+                + "\r\n- N_ERRS indica 2 errores.\r\n- Errores desde el verificador: 3.", Module1.ErrorReportText(&report));
         }
 
         [Fact]

@@ -13,11 +13,11 @@ namespace BelviDor.Tests
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] { "DEBUG;0", "BAT_CHECK;1", "OTHER;x" });
             UTILITIY utility;
-            Module1.bkq(&utility, file, "BAT_CHECK", "0");
-            Module1.bkq(&utility, file, "USE_BARCODE_ONLY", "1");
+            Module1.SaveSetting(&utility, file, "BAT_CHECK", "0");
+            Module1.SaveSetting(&utility, file, "USE_BARCODE_ONLY", "1");
             Assert.Equal(new[] { "DEBUG;0", "BAT_CHECK;0", "OTHER;x", "USE_BARCODE_ONLY;1" }, File.ReadAllLines(file));
             File.Delete(file);
-            Module1.bkq(&utility, file, "BAT_CHECK", "1");
+            Module1.SaveSetting(&utility, file, "BAT_CHECK", "1");
             Assert.Equal(new[] { "BAT_CHECK;1" }, File.ReadAllLines(file));
             File.Delete(file);
         }

@@ -256,29 +256,29 @@ namespace BelviDor.Tests
         {
             Valtabex1 written = new Valtabex1();
             Valtabex1 read = new Valtabex1();
-            Assert.Equal(0, Module1.bjk(null, &written, &read));
+            Assert.Equal(0, Module1.TronicComparePro(null, &written, &read));
             read.UserCode = 1;
-            Assert.Equal(17, Module1.bjk(null, &written, &read));
-            Assert.Equal(16, Module1.bjl(null, &written, &read));
+            Assert.Equal(17, Module1.TronicComparePro(null, &written, &read));
+            Assert.Equal(16, Module1.TronicCompareSlim(null, &written, &read));
             read.Mode = written.Mode = 1;
-            Assert.Equal(0, Module1.bjk(null, &written, &read));
+            Assert.Equal(0, Module1.TronicComparePro(null, &written, &read));
             read.MaxOpening = 3;
-            Assert.Equal(31, Module1.bjk(null, &written, &read));
-            Assert.Equal(16, Module1.bjl(null, &written, &read));
+            Assert.Equal(31, Module1.TronicComparePro(null, &written, &read));
+            Assert.Equal(16, Module1.TronicCompareSlim(null, &written, &read));
             read.UserCode = 0;
-            Assert.Equal(0, Module1.bjl(null, &written, &read));
+            Assert.Equal(0, Module1.TronicCompareSlim(null, &written, &read));
             read.During = 5;
-            Assert.Equal(25, Module1.bjl(null, &written, &read));
+            Assert.Equal(25, Module1.TronicCompareSlim(null, &written, &read));
 
             RTC1 set = new RTC1 { Second = 10, Minute = 5, Hour = 8, Day = 3, Month = 4, Year = 2026 };
             RTC1 back = set;
             back.Second = 20;
-            Assert.Equal(1, Module1.bjm(null, &set, &back));
+            Assert.Equal(1, Module1.TronicCompareClock(null, &set, &back));
             back.Year = 2025;
-            Assert.Equal(0, Module1.bjm(null, &set, &back));
+            Assert.Equal(0, Module1.TronicCompareClock(null, &set, &back));
             back = set;
             back.Minute = 6;
-            Assert.Equal(0, Module1.bjm(null, &set, &back));
+            Assert.Equal(0, Module1.TronicCompareClock(null, &set, &back));
         }
     }
 }
