@@ -220,7 +220,7 @@ internal partial class Module1
         }
 
         uint size = (uint)(*(int*)((nint)self + 16u));
-        if ((long)size != (long)length)
+        if (size != length)
         {
             return false;
         }
@@ -880,7 +880,7 @@ internal partial class Module1
             hasTags = 0;
         }
 
-        return (byte)hasTags != 0;
+        return hasTags != 0;
     }
 
     internal static unsafe int TronicReadLock(TRONICCLASS* self, Valtabex1* TCPRO, ValtabexConnection.DeviceFamilyConnected* Conn, int n)
@@ -1139,6 +1139,6 @@ internal partial class Module1
             return 31;
         }
 
-        return (byte)(*(byte*)((nint)WrittenParams + 93u)) == (byte)(*(byte*)((nint)ReadParams + 93u)) ? 0 : 32;
+        return *(byte*)((nint)WrittenParams + 93u) == *(byte*)((nint)ReadParams + 93u) ? 0 : 32;
     }
 }

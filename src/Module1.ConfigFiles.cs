@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using System.Management;
 
 partial class Module1 {
     // obtiene configuracion de archivo
@@ -29,22 +28,22 @@ partial class Module1 {
                         section = 4;
                     } else if (section == 0) { 
                         if (String.Compare("ID=", 0, sr, 0, 3) == 0) {
-                            Obj->KEY_A = (sbyte) sbyte.Parse(sr.Substring(3));
+                            Obj->KEY_A = sbyte.Parse(sr.Substring(3));
                         } else if (String.Compare("IDOF=", 0, sr, 0, 5) == 0) {			
                             Obj->IDOF = (int) uint.Parse(sr.Substring(5));
                                                         
                         } else if (String.Compare("LockNumber=", 0, sr, 0, 11) == 0) {			
                             Obj->NCLOCK = (short) uint.Parse(sr.Substring(11));
                         } else if (String.Compare("MngMode=", 0, sr, 0, 8) == 0) {
-                            Obj->MANAGE_MODE = (sbyte) sbyte.Parse(sr.Substring(8));
+                            Obj->MANAGE_MODE = sbyte.Parse(sr.Substring(8));
                         } else if (String.Compare("MstMode=", 0, sr, 0, 8) == 0) {
-                            Obj->MASTER_MODE = (sbyte) sbyte.Parse(sr.Substring(8));
+                            Obj->MASTER_MODE = sbyte.Parse(sr.Substring(8));
                         } else if (String.Compare("UsrMode=", 0, sr, 0, 8) == 0) {
-                            Obj->USER_MODE = (sbyte) sbyte.Parse(sr.Substring(8));
+                            Obj->USER_MODE = sbyte.Parse(sr.Substring(8));
                         } else if (String.Compare("CH=", 0, sr, 0, 3) == 0) {
-                            Obj->CH = (sbyte) sbyte.Parse(sr.Substring(3));
+                            Obj->CH = sbyte.Parse(sr.Substring(3));
                         } else if (String.Compare("Mode=", 0, sr, 0, 5) == 0) {
-                            Obj->KEY_AB = (sbyte) sbyte.Parse(sr.Substring(5));                        
+                            Obj->KEY_AB = sbyte.Parse(sr.Substring(5));                        
                             
                         } else if (String.Compare("LockLed=", 0, sr, 0, 8) == 0) {
                             byte led;
@@ -56,7 +55,7 @@ partial class Module1 {
                             Obj->LOCK_LED = auxiliar;                            
                             
                         } else if (String.Compare("BuzLevel=", 0, sr, 0, 9) == 0) {
-                            Obj->BUZ_LEVEL = (sbyte) sbyte.Parse(sr.Substring(9));
+                            Obj->BUZ_LEVEL = sbyte.Parse(sr.Substring(9));
                             
                         } else if (String.Compare("TagAccepted=", 0, sr, 0, 12) == 0) {
                             Obj->TAG_ACCEPTED = (sbyte) (sbyte.Parse(sr.Substring(12)) + 1);

@@ -12,7 +12,7 @@ internal partial class Module1
         int result = 0;
         if (System.IO.File.Exists(fileName))
         {
-            reader = new StreamReader((System.IO.Stream)new FileStream(fileName, FileMode.Open));
+            reader = new StreamReader(new FileStream(fileName, FileMode.Open));
             result = 1;
             userName = reader.ReadLine();
             password = reader.ReadLine();
@@ -86,7 +86,7 @@ internal partial class Module1
 
         if (System.IO.File.Exists(fileName))
         {
-            reader = new StreamReader((System.IO.Stream)new FileStream(fileName, FileMode.Open));
+            reader = new StreamReader(new FileStream(fileName, FileMode.Open));
             firstLine = reader.ReadLine();
             secondLine = reader.ReadLine();
             if (firstLine == null && secondLine == null)
@@ -107,7 +107,7 @@ internal partial class Module1
 
         if (System.IO.File.Exists(fileName))
         {
-            reader = new StreamReader((System.IO.Stream)new FileStream(fileName, FileMode.Open));
+            reader = new StreamReader(new FileStream(fileName, FileMode.Open));
             firstLine = reader.ReadLine();
             secondLine = reader.ReadLine();
             if (firstLine == null && secondLine == null)
@@ -167,7 +167,7 @@ internal partial class Module1
         {
             if (!elockBuilt)
             {
-                delete((void*)elockMemory, 940u);
+                delete(elockMemory, 940u);
             }
         }
         *(int*)((IntPtr)self + 4) = (int)electronic;
@@ -189,7 +189,7 @@ internal partial class Module1
         {
             if (!keyBuilt)
             {
-                delete((void*)keyMemory, 940u);
+                delete(keyMemory, 940u);
             }
         }
         *(int*)((IntPtr)self + 8) = (int)keys;
@@ -211,7 +211,7 @@ internal partial class Module1
         {
             if (!mifareBuilt)
             {
-                delete((void*)mifareMemory, 1793u);
+                delete(mifareMemory, 1793u);
             }
         }
         *(int*)((IntPtr)self + 12) = (int)mifares;
@@ -233,7 +233,7 @@ internal partial class Module1
         {
             if (!coverkBuilt)
             {
-                delete((void*)coverkMemory, 1793u);
+                delete(coverkMemory, 1793u);
             }
         }
         *(int*)((IntPtr)self + 16) = (int)coverk;
@@ -255,7 +255,7 @@ internal partial class Module1
         {
             if (!rd200Built)
             {
-                delete((void*)rd200Memory, 120u);
+                delete(rd200Memory, 120u);
             }
         }
         *(int*)((IntPtr)self + 20) = (int)rdmifare;
@@ -277,7 +277,7 @@ internal partial class Module1
         {
             if (!de620Built)
             {
-                delete((void*)de620Memory, 283u);
+                delete(de620Memory, 283u);
             }
         }
         *(int*)((IntPtr)self + 24) = (int)de620mifdes;
@@ -288,8 +288,8 @@ internal partial class Module1
     {
         void* entry;
         uint remaining;
-        entry = (void*)self;
-        for (remaining = (uint)100; ; )
+        entry = self;
+        for (remaining = 100; ; )
         {
             remaining = remaining - 1u;
             bam((FormConf.IdofPerm*)entry);
@@ -331,13 +331,13 @@ internal partial class Module1
         byte found;
         if ((IntPtr)FindUShort((ushort*)source, (ushort*)end, value) == (IntPtr)end)
         {
-            found = (byte)0;
+            found = 0;
         }
         else
         {
-            found = (byte)1;
+            found = 1;
         }
-        return found != (byte)0;
+        return found != 0;
     }
 
     internal static unsafe ushort* FindUShort(ushort* _First, ushort* _Last, ushort* _Val)
@@ -870,19 +870,19 @@ internal partial class Module1
         }
         byte verifierErrors, errorCount;
         byte extra = (byte)((uint)(*(byte*)val) >> 5);
-        if (extra != (byte)0)
+        if (extra != 0)
         {
-            report = string.Concat(report, string.Concat(string.Concat((Object)"\r\n- Error en campo EXTRA activo con valor: ", extra), "."));
+            report = string.Concat(report, string.Concat(string.Concat("\r\n- Error en campo EXTRA activo con valor: ", extra), "."));
         }
         errorCount = (byte)(*(byte*)((IntPtr)val + 1) & (uint)15);
-        if (errorCount > (byte)0)
+        if (errorCount > 0)
         {
-            report = string.Concat(report, string.Concat(string.Concat((Object)"\r\n- N_ERRS indica ", errorCount), " errores."));
+            report = string.Concat(report, string.Concat(string.Concat("\r\n- N_ERRS indica ", errorCount), " errores."));
         }
         verifierErrors = (byte)((uint)(*(byte*)((IntPtr)val + 1)) >> 4);
-        if (verifierErrors > (byte)0)
+        if (verifierErrors > 0)
         {
-            report = string.Concat(report, string.Concat(string.Concat((Object)"\r\n- Errores desde el verificador: ", verifierErrors), "."));
+            report = string.Concat(report, string.Concat(string.Concat("\r\n- Errores desde el verificador: ", verifierErrors), "."));
         }
         return report;
     }
@@ -918,7 +918,7 @@ internal partial class Module1
 
     internal static unsafe int CopyShortText(b.ff* _Destination, sbyte* _Source)
     {
-        return strcpy_s((sbyte*)_Destination, (uint)10, _Source);
+        return strcpy_s((sbyte*)_Destination, 10, _Source);
     }
 
     internal static unsafe uint ByteVectorGrowth(std.hg* self, uint _Newsize)
@@ -966,7 +966,7 @@ internal partial class Module1
     {
         uint length;
         length = (uint)(_Last - _First);
-        memmove((void*)_Dest, (void*)_First, length);
+        memmove(_Dest, _First, length);
         return _Dest + length;
     }
 
@@ -974,7 +974,7 @@ internal partial class Module1
     {
         uint length;
         length = (uint)(_Last - _First);
-        memmove((void*)_Dest, (void*)_First, length);
+        memmove(_Dest, _First, length);
         return _Dest + length;
     }
 

@@ -2,164 +2,163 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
-using System.Management;
 using Belvidor;
 
 partial class Module1
 {
     internal unsafe static int TronicCompareSlim(TRONICCLASS* a, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 3)) != (int)(*(sbyte*)((sbyte*)ReadParams + 3)))
+        if (*((sbyte*)WrittenParams + 3) != *((sbyte*)ReadParams + 3))
         {
             return (1);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 5)) != (int)(*(sbyte*)((sbyte*)ReadParams + 5)))
+        if (*((sbyte*)WrittenParams + 5) != *((sbyte*)ReadParams + 5))
         {
             return (2);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 8)) != (int)(*(sbyte*)((sbyte*)ReadParams + 8)))
+        if (*((sbyte*)WrittenParams + 8) != *((sbyte*)ReadParams + 8))
         {
             return (3);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 48)) != (int)(*(int*)((sbyte*)ReadParams + 48)))
+        if (*(int*)((sbyte*)WrittenParams + 48) != *(int*)((sbyte*)ReadParams + 48))
         {
             return (4);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 52)) != (int)(*(sbyte*)((sbyte*)ReadParams + 52)))
+        if (*((sbyte*)WrittenParams + 52) != *((sbyte*)ReadParams + 52))
         {
             return (5);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 53)) != (int)(*(sbyte*)((sbyte*)ReadParams + 53)))
+        if (*((sbyte*)WrittenParams + 53) != *((sbyte*)ReadParams + 53))
         {
             return (6);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 55)) != (int)(*(sbyte*)((sbyte*)ReadParams + 55)))
+        if (*((sbyte*)WrittenParams + 55) != *((sbyte*)ReadParams + 55))
         {
             return (7);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 6)) != (int)(*(sbyte*)((sbyte*)ReadParams + 6)))
+        if (*((sbyte*)WrittenParams + 6) != *((sbyte*)ReadParams + 6))
         {
             return (8);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 7)) != (int)(*(sbyte*)((sbyte*)ReadParams + 7)))
+        if (*((sbyte*)WrittenParams + 7) != *((sbyte*)ReadParams + 7))
         {
             return (9);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 44)) != (int)(*(int*)((sbyte*)ReadParams + 44)))
+        if (*(int*)((sbyte*)WrittenParams + 44) != *(int*)((sbyte*)ReadParams + 44))
         {
             return (10);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 20)) != (int)(*(int*)((sbyte*)ReadParams + 20)))
+        if (*(int*)((sbyte*)WrittenParams + 20) != *(int*)((sbyte*)ReadParams + 20))
         {
             return (11);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 24)) != (int)(*(int*)((sbyte*)ReadParams + 24)))
+        if (*(int*)((sbyte*)WrittenParams + 24) != *(int*)((sbyte*)ReadParams + 24))
         {
             return (12);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 36)) != (int)(*(int*)((sbyte*)ReadParams + 36)))
+        if (*(int*)((sbyte*)WrittenParams + 36) != *(int*)((sbyte*)ReadParams + 36))
         {
             return (13);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 40)) != (int)(*(int*)((sbyte*)ReadParams + 40)))
+        if (*(int*)((sbyte*)WrittenParams + 40) != *(int*)((sbyte*)ReadParams + 40))
         {
             return (14);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 28)) != (int)(*(int*)((sbyte*)ReadParams + 28)))
+        if (*(int*)((sbyte*)WrittenParams + 28) != *(int*)((sbyte*)ReadParams + 28))
         {
             return (15);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 65)) != (int)(*(int*)((sbyte*)ReadParams + 65)))
+        if (*(int*)((sbyte*)WrittenParams + 65) != *(int*)((sbyte*)ReadParams + 65))
         {
             return (16);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 57)) != (int)(*(int*)((sbyte*)ReadParams + 57)))
+        if (*(int*)((sbyte*)WrittenParams + 57) != *(int*)((sbyte*)ReadParams + 57))
         {
             return (17);
         }
-        if ((int)(*(int*)((sbyte*)WrittenParams + 61)) != (int)(*(int*)((sbyte*)ReadParams + 61)))
+        if (*(int*)((sbyte*)WrittenParams + 61) != *(int*)((sbyte*)ReadParams + 61))
         {
             return (18);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 9)) != (int)(*(sbyte*)((sbyte*)ReadParams + 9)))
+        if (*((sbyte*)WrittenParams + 9) != *((sbyte*)ReadParams + 9))
         {
             return (19);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 10)) != (int)(*(sbyte*)((sbyte*)ReadParams + 10)))
+        if (*((sbyte*)WrittenParams + 10) != *((sbyte*)ReadParams + 10))
         {
             return (20);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 11)) != (int)(*(sbyte*)((sbyte*)ReadParams + 11)))
+        if (*((sbyte*)WrittenParams + 11) != *((sbyte*)ReadParams + 11))
         {
             return (21);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 12)) != (int)(*(sbyte*)((sbyte*)ReadParams + 12)))
+        if (*((sbyte*)WrittenParams + 12) != *((sbyte*)ReadParams + 12))
         {
             return (22);
         }
-        if ((int)(*(sbyte*)((sbyte*)WrittenParams + 14)) != (int)(*(sbyte*)((sbyte*)ReadParams + 14)))
+        if (*((sbyte*)WrittenParams + 14) != *((sbyte*)ReadParams + 14))
         {
             return (23);
         }
-        if ((int)(*(ushort*)((sbyte*)WrittenParams + 16)) != (int)(*(ushort*)((sbyte*)ReadParams + 16)))
+        if (*(ushort*)((sbyte*)WrittenParams + 16) != *(ushort*)((sbyte*)ReadParams + 16))
         {
             return (24);
         }
-        return ((int)(*(ushort*)((sbyte*)WrittenParams + 18)) == (int)(*(ushort*)((sbyte*)ReadParams + 18)) ? (int)0 : (int)25);
+        return (*(ushort*)((sbyte*)WrittenParams + 18) == *(ushort*)((sbyte*)ReadParams + 18) ? 0 : 25);
     }
 
     internal unsafe static int TronicCompareClock(TRONICCLASS* a, RTC1* wrRtc, RTC1* rdRtc)
     {
-        if ((int)(*(sbyte*)((sbyte*)wrRtc + 1)) != (int)(*(sbyte*)((sbyte*)rdRtc + 1)))
+        if (*((sbyte*)wrRtc + 1) != *((sbyte*)rdRtc + 1))
         {
             return (0);
         }
-        if ((int)(*(sbyte*)((sbyte*)wrRtc + 2)) != (int)(*(sbyte*)((sbyte*)rdRtc + 2)))
+        if (*((sbyte*)wrRtc + 2) != *((sbyte*)rdRtc + 2))
         {
             return (0);
         }
-        if ((int)(*(sbyte*)((sbyte*)wrRtc + 3)) != (int)(*(sbyte*)((sbyte*)rdRtc + 3)))
+        if (*((sbyte*)wrRtc + 3) != *((sbyte*)rdRtc + 3))
         {
             return (0);
         }
-        if ((int)(*(sbyte*)((sbyte*)wrRtc + 4)) != (int)(*(sbyte*)((sbyte*)rdRtc + 4)))
+        if (*((sbyte*)wrRtc + 4) != *((sbyte*)rdRtc + 4))
         {
             return (0);
         }
-        if ((int)(*(sbyte*)((sbyte*)wrRtc + 5)) != (int)(*(sbyte*)((sbyte*)rdRtc + 5)))
+        if (*((sbyte*)wrRtc + 5) != *((sbyte*)rdRtc + 5))
         {
             return (0);
         }
-        return ((int)(*(short*)((sbyte*)wrRtc + 6)) == (int)(*(short*)((sbyte*)rdRtc + 6)) ? 1 : (int)0);
+        return (*(short*)((sbyte*)wrRtc + 6) == *(short*)((sbyte*)rdRtc + 6) ? 1 : 0);
     }
 
     internal static unsafe int TronicReadRotatingCodes(TRONICCLASS* a, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (TronicReadRotatingCount(a, (Cfg_RotCod*)(&TCPRO->Cfg), Conn, n) == 0)
+        if (TronicReadRotatingCount(a, &TCPRO->Cfg, Conn, n) == 0)
         {
             return (1);
         }
-        if (TronicReadRotatingCodesFirstHalf(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        if (TronicReadRotatingCodesFirstHalf(a, &TCPRO->Cdg, Conn, n) == 0)
         {
             return (2);
         }
-        if (TronicReadRotatingCodesSecondHalf(a, (Cdg_RotCod*)(&TCPRO->Cdg), Conn, n) == 0)
+        if (TronicReadRotatingCodesSecondHalf(a, &TCPRO->Cdg, Conn, n) == 0)
         {
             return (3);
         }
-        if (TronicReadRotatingChecksum(a, (uint*)(&TCPRO->CheckSum2), Conn, n) == 0)
+        if (TronicReadRotatingChecksum(a, &TCPRO->CheckSum2, Conn, n) == 0)
         {
             return (4);
         }
-        if (TronicReadCurrentCodes(a, (Open1*)(&TCPRO->Open), Conn, n) == 0)
+        if (TronicReadCurrentCodes(a, &TCPRO->Open, Conn, n) == 0)
         {
             return (7);
         }
-        if (TronicReadRtc(a, (RTC1*)(&TCPRO->rtc), Conn, n) == 0)
+        if (TronicReadRtc(a, &TCPRO->rtc, Conn, n) == 0)
         {
             return (5);
         }
-        return (TronicReadStatus(a, (Status1*)(&TCPRO->Status), Conn, n) == 0 ? (int)6 : (int)0);
+        return (TronicReadStatus(a, &TCPRO->Status, Conn, n) == 0 ? 6 : 0);
     }
 
     internal static unsafe void ShowStatus(UTILITIY* a, int state_case, Label label)
@@ -327,7 +326,7 @@ partial class Module1
     {
         FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate);
         StreamWriter sw = new StreamWriter(fs);
-        int value = status ? (int)1 : (int)0;
+        int value = status ? 1 : 0;
         sw.WriteLine("PRINTER_ENABLED;" + value);
         sw.Close();
     }
@@ -353,20 +352,20 @@ partial class Module1
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-        savefile.FilterIndex = (int)0;
+        savefile.FilterIndex = 0;
         savefile.RestoreDirectory = true;
         if (savefile.ShowDialog() == DialogResult.OK)
         {
             StreamWriter sw = new StreamWriter(savefile.FileName, false);
-            sw.WriteLine(registerTable.Columns[(int)0].HeaderText + "\t" + registerTable.Columns[(int)1].HeaderText + "\t" + registerTable.Columns[(int)2].HeaderText + "\t" + registerTable.Columns[(int)3].HeaderText + "\t" + registerTable.Columns[(int)4].HeaderText + "\t" + registerTable.Columns[(int)5].HeaderText + "\t");
+            sw.WriteLine(registerTable.Columns[0].HeaderText + "\t" + registerTable.Columns[1].HeaderText + "\t" + registerTable.Columns[2].HeaderText + "\t" + registerTable.Columns[3].HeaderText + "\t" + registerTable.Columns[4].HeaderText + "\t" + registerTable.Columns[5].HeaderText + "\t");
             int Index;
-            if ((int)0 < registerTable.RowCount)
+            if (0 < registerTable.RowCount)
             {
-                for (Index = (int)0; Index < registerTable.RowCount; Index = Index + 1)
+                for (Index = 0; Index < registerTable.RowCount; Index = Index + 1)
                 {
-                    if (("" + registerTable.Rows[Index].Cells[(int)0].Value) != (""))
+                    if (("" + registerTable.Rows[Index].Cells[0].Value) != (""))
                     {
-                        sw.WriteLine(registerTable.Rows[Index].Cells[(int)0].Value + "\t" + registerTable.Rows[Index].Cells[(int)1].Value + "\t" + registerTable.Rows[Index].Cells[(int)2].Value + "\t" + registerTable.Rows[Index].Cells[(int)3].Value + "\t" + registerTable.Rows[Index].Cells[(int)4].Value + "\t" + registerTable.Rows[Index].Cells[(int)5].Value + "\t");
+                        sw.WriteLine(registerTable.Rows[Index].Cells[0].Value + "\t" + registerTable.Rows[Index].Cells[1].Value + "\t" + registerTable.Rows[Index].Cells[2].Value + "\t" + registerTable.Rows[Index].Cells[3].Value + "\t" + registerTable.Rows[Index].Cells[4].Value + "\t" + registerTable.Rows[Index].Cells[5].Value + "\t");
                     }
                 }
             }
@@ -379,19 +378,19 @@ partial class Module1
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-        savefile.FilterIndex = (int)0;
+        savefile.FilterIndex = 0;
         savefile.RestoreDirectory = true;
         if (savefile.ShowDialog() == DialogResult.OK)
         {
             StreamWriter sw = new StreamWriter(savefile.FileName, false);
-            sw.WriteLine(tagTable.Columns[(int)0].HeaderText + "\t\t" + tagTable.Columns[(int)1].HeaderText + "\t\t" + tagTable.Columns[(int)2].HeaderText + "\t\t");
+            sw.WriteLine(tagTable.Columns[0].HeaderText + "\t\t" + tagTable.Columns[1].HeaderText + "\t\t" + tagTable.Columns[2].HeaderText + "\t\t");
             int Index;
             string check;
             string serial;
             string uid;
-            if ((int)0 < tagTable.RowCount)
+            if (0 < tagTable.RowCount)
             {
-                for (Index = (int)0; Index < tagTable.RowCount; Index = Index + 1)
+                for (Index = 0; Index < tagTable.RowCount; Index = Index + 1)
                 {
                     check = ("" + tagTable.Rows[Index].Cells[0].Value);
                     serial = ("" + tagTable.Rows[Index].Cells[1].Value);
@@ -440,132 +439,132 @@ partial class Module1
         string line;
         int state;
         using StreamReader sr = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
-        state = (int)0;
+        state = 0;
         line = sr.ReadLine();
         if (line != null)
         {
             do
             {
-                if (string.Compare("[Cfg]", 0, line, 0, (int)5) == (int)0)
+                if (string.Compare("[Cfg]", 0, line, 0, 5) == 0)
                 {
-                    state = (int)0;
+                    state = 0;
                 }
-                else if (string.Compare("[Time]", 0, line, 0, (int)6) == (int)0)
+                else if (string.Compare("[Time]", 0, line, 0, 6) == 0)
                 {
-                    state = (int)1;
+                    state = 1;
                 }
-                else if (string.Compare("[Test]", 0, line, 0, (int)6) == (int)0)
+                else if (string.Compare("[Test]", 0, line, 0, 6) == 0)
                 {
-                    state = (int)2;
+                    state = 2;
                 }
-                else if (string.Compare("[Open]", 0, line, 0, (int)6) == (int)0)
+                else if (string.Compare("[Open]", 0, line, 0, 6) == 0)
                 {
-                    state = (int)3;
+                    state = 3;
                 }
-                else if (string.Compare("[BBDD]", 0, line, 0, (int)6) == (int)0)
+                else if (string.Compare("[BBDD]", 0, line, 0, 6) == 0)
                 {
-                    state = (int)4;
+                    state = 4;
                 }
-                else if (state == (int)0)
+                else if (state == 0)
                 {
-                    if (string.Compare("ID=", 0, line, 0, (int)3) == (int)0)
+                    if (string.Compare("ID=", 0, line, 0, 3) == 0)
                     {
                         Obj->KEY_A = sbyte.Parse(line.Substring(3));
                     }
-                    else if (string.Compare("IDOF=", 0, line, 0, (int)5) == (int)0)
+                    else if (string.Compare("IDOF=", 0, line, 0, 5) == 0)
                     {
                         Obj->IDOF = (int)uint.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("LockNumber=", 0, line, 0, (int)11) == (int)0)
+                    else if (string.Compare("LockNumber=", 0, line, 0, 11) == 0)
                     {
                         Obj->NCLOCK = (short)uint.Parse(line.Substring(11));
                     }
-                    else if (string.Compare("MngMode=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("MngMode=", 0, line, 0, 8) == 0)
                     {
-                        Obj->MANAGE_MODE = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->MANAGE_MODE = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("MstMode=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("MstMode=", 0, line, 0, 8) == 0)
                     {
-                        Obj->MASTER_MODE = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->MASTER_MODE = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("UsrMode=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("UsrMode=", 0, line, 0, 8) == 0)
                     {
-                        Obj->USER_MODE = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->USER_MODE = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("CH=", 0, line, 0, (int)3) == (int)0)
+                    else if (string.Compare("CH=", 0, line, 0, 3) == 0)
                     {
-                        Obj->CH = (sbyte)sbyte.Parse(line.Substring(3));
+                        Obj->CH = sbyte.Parse(line.Substring(3));
                     }
-                    else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
+                    else if (string.Compare("Mode=", 0, line, 0, 5) == 0)
                     {
-                        Obj->KEY_AB = (sbyte)sbyte.Parse(line.Substring(5));
+                        Obj->KEY_AB = sbyte.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("LockLed=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("LockLed=", 0, line, 0, 8) == 0)
                     {
                         byte ledFlag;
-                        ledFlag = (byte)((sbyte.Parse(line.Substring(8)) == (int)0) ? (int)0 : (int)1);
+                        ledFlag = (byte)((sbyte.Parse(line.Substring(8)) == 0) ? 0 : 1);
                         Obj->LOCK_LED = ledFlag;
                     }
-                    else if (string.Compare("BuzLevel=", 0, line, 0, (int)9) == (int)0)
+                    else if (string.Compare("BuzLevel=", 0, line, 0, 9) == 0)
                     {
-                        Obj->BUZ_LEVEL = (sbyte)sbyte.Parse(line.Substring(9));
+                        Obj->BUZ_LEVEL = sbyte.Parse(line.Substring(9));
                     }
-                    else if (string.Compare("TagAccepted=", 0, line, 0, (int)12) == (int)0)
+                    else if (string.Compare("TagAccepted=", 0, line, 0, 12) == 0)
                     {
                         Obj->TAG_ACCEPTED = (sbyte)((sbyte.Parse(line.Substring(12)) + 1));
                     }
                 }
-                else if (state == (int)1)
+                else if (state == 1)
                 {
-                    if (string.Compare("Lock=", 0, line, 0, (int)5) == (int)0)
+                    if (string.Compare("Lock=", 0, line, 0, 5) == 0)
                     {
-                        Obj->LOCK_TIME = (short)sbyte.Parse(line.Substring(5));
+                        Obj->LOCK_TIME = sbyte.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("UnLock=", 0, line, 0, (int)7) == (int)0)
+                    else if (string.Compare("UnLock=", 0, line, 0, 7) == 0)
                     {
-                        Obj->UNLOCK_TIME = (short)sbyte.Parse(line.Substring(7));
+                        Obj->UNLOCK_TIME = sbyte.Parse(line.Substring(7));
                     }
-                    else if (string.Compare("OutComm=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("OutComm=", 0, line, 0, 8) == 0)
                     {
-                        Obj->OUT_COMM_TIME = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->OUT_COMM_TIME = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("WaitTag=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("WaitTag=", 0, line, 0, 8) == 0)
                     {
-                        Obj->WAIT_TAG_TIME = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->WAIT_TAG_TIME = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("LockAB=", 0, line, 0, (int)7) == (int)0)
+                    else if (string.Compare("LockAB=", 0, line, 0, 7) == 0)
                     {
-                        Obj->LOCK_AB_TIME = (sbyte)sbyte.Parse(line.Substring(7));
+                        Obj->LOCK_AB_TIME = sbyte.Parse(line.Substring(7));
                     }
-                    else if (string.Compare("Inspect=", 0, line, 0, (int)8) == (int)0)
+                    else if (string.Compare("Inspect=", 0, line, 0, 8) == 0)
                     {
-                        Obj->INSPECT_TIME = (sbyte)sbyte.Parse(line.Substring(8));
+                        Obj->INSPECT_TIME = sbyte.Parse(line.Substring(8));
                     }
-                    else if (string.Compare("OffsUnlock=", 0, line, 0, (int)11) == (int)0)
+                    else if (string.Compare("OffsUnlock=", 0, line, 0, 11) == 0)
                     {
                         Obj->OFFS_UNLOCK = sbyte.Parse(line.Substring(11));
                     }
                 }
-                else if (state == (int)2)
+                else if (state == 2)
                 {
-                    if (string.Compare("Version=", 0, line, 0, (int)8) == (int)0)
+                    if (string.Compare("Version=", 0, line, 0, 8) == 0)
                     {
                         string verString;
                         uint cont;
                         verString = line.Substring(8);
-                        *(sbyte*)(verFWArray + verString.Length) = (sbyte)('\0');
-                        cont = (uint)0;
+                        *(verFWArray + verString.Length) = (sbyte)('\0');
+                        cont = 0;
                         if (cont < verString.Length)
                         {
                             do
                             {
-                                *(sbyte*)(verFWArray + cont) = (sbyte)verString[(int)cont];
+                                *(verFWArray + cont) = (sbyte)verString[(int)cont];
                                 cont++;
                             }
                             while (cont < verString.Length);
                         }
                     }
-                    else if (string.Compare("Identificador=", 0, line, 0, (int)14) == (int)0)
+                    else if (string.Compare("Identificador=", 0, line, 0, 14) == 0)
                     {
                         if (line.Length > 14)
                         {
@@ -573,55 +572,55 @@ partial class Module1
                         }
                         else
                         {
-                            *(idProd) = (int)0;
+                            *(idProd) = 0;
                         }
                     }
                 }
-                else if (state == (int)3)
+                else if (state == 3)
                 {
-                    if (string.Compare("Hour=", 0, line, 0, (int)5) == (int)0)
+                    if (string.Compare("Hour=", 0, line, 0, 5) == 0)
                     {
                         Obj->hour = (byte)sbyte.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("Minute=", 0, line, 0, (int)7) == (int)0)
+                    else if (string.Compare("Minute=", 0, line, 0, 7) == 0)
                     {
                         Obj->minutes = (byte)sbyte.Parse(line.Substring(7));
                     }
-                    else if (string.Compare("Time=", 0, line, 0, (int)5) == (int)0)
+                    else if (string.Compare("Time=", 0, line, 0, 5) == 0)
                     {
                         Obj->time = (byte)sbyte.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("Day=", 0, line, 0, (int)4) == (int)0)
+                    else if (string.Compare("Day=", 0, line, 0, 4) == 0)
                     {
                         byte tmp;
                         tmp = (byte)((ushort.Parse(line.Substring(4)) + 1));
-                        Obj->day = (sbyte)((tmp == 9) ? (int)0 : (int)tmp);
+                        Obj->day = (sbyte)((tmp == 9) ? 0 : tmp);
                     }
-                    else if (string.Compare("Mode=", 0, line, 0, (int)5) == (int)0)
+                    else if (string.Compare("Mode=", 0, line, 0, 5) == 0)
                     {
-                        Obj->mode = (byte)((sbyte.Parse(line.Substring(5)) == 0) ? (int)0 : (int)1);
+                        Obj->mode = (byte)((sbyte.Parse(line.Substring(5)) == 0) ? 0 : 1);
                     }
-                    else if (string.Compare("Type=", 0, line, 0, (int)5) == (int)0)
+                    else if (string.Compare("Type=", 0, line, 0, 5) == 0)
                     {
                         Obj->type = (byte)sbyte.Parse(line.Substring(5));
                     }
-                    else if (string.Compare("TimeH=", 0, line, 0, (int)6) == (int)0)
+                    else if (string.Compare("TimeH=", 0, line, 0, 6) == 0)
                     {
                         Obj->timeH = (sbyte)uint.Parse(line.Substring(6));
                     }
                 }
-                else if (state == (int)4)
+                else if (state == 4)
                 {
-                    if (string.Compare("IDOF=", 0, line, 0, 5) == (int)0)
+                    if (string.Compare("IDOF=", 0, line, 0, 5) == 0)
                     {
-                        *(int*)(&Obj->IDOF) = (int)uint.Parse(line.Substring(5));
+                        Obj->IDOF = (int)uint.Parse(line.Substring(5));
                     }
                 }
                 line = sr.ReadLine();
             }
             while (line != null);
         }
-        *(int*)((sbyte*)Obj + 434) = (int)0;
+        *(int*)((sbyte*)Obj + 434) = 0;
         sr.Close();
         return (Convert.ToInt16(Obj->NCLOCK));
     }

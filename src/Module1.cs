@@ -1,13 +1,4 @@
-using System;
-using System.Management;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Forms.VisualStyles;
-using System.Xml.Serialization;
-using System.Xml.XPath;
 
 internal partial class Module1
 {
@@ -69,21 +60,21 @@ internal partial class Module1
         int row3;
         int row2b;
         int row2a;
-        int row1 = (int)(*(byte*)((nint)state + 4));
+        int row1 = *(byte*)((nint)state + 4);
         *(byte*)((nint)state + 4) = *(byte*)((nint)state + 5);
         *(byte*)((nint)state + 5) = *(byte*)((nint)state + 6);
         *(byte*)((nint)state + 6) = *(byte*)((nint)state + 7);
         *(sbyte*)((nint)state + 7) = (sbyte)row1;
         // Rotating a four-byte row by two places is the same as two swaps, 8<->10 and 9<->11.
-        row2a = (int)(*(byte*)((nint)state + 8));
+        row2a = *(byte*)((nint)state + 8);
         *(byte*)((nint)state + 8) = *(byte*)((nint)state + 10);
         *(sbyte*)((nint)state + 10) = (sbyte)row2a;
-        row2b = (int)(*(byte*)((nint)state + 9));
+        row2b = *(byte*)((nint)state + 9);
         *(byte*)((nint)state + 9) = *(byte*)((nint)state + 11);
         *(sbyte*)((nint)state + 11) = (sbyte)row2b;
         // Rotating left by three is done as a rotate right by one: the old byte 12 ends up in slot
         // 13.
-        row3 = (int)(*(byte*)((nint)state + 12));
+        row3 = *(byte*)((nint)state + 12);
         *(byte*)((nint)state + 12) = *(byte*)((nint)state + 15);
         *(byte*)((nint)state + 15) = *(byte*)((nint)state + 14);
         *(byte*)((nint)state + 14) = *(byte*)((nint)state + 13);
@@ -98,18 +89,18 @@ internal partial class Module1
         int row3;
         int row2b;
         int row2a;
-        int row1 = (int)(*(byte*)((nint)state + 7));
+        int row1 = *(byte*)((nint)state + 7);
         *(byte*)((nint)state + 7) = *(byte*)((nint)state + 6);
         *(byte*)((nint)state + 6) = *(byte*)((nint)state + 5);
         *(byte*)((nint)state + 5) = *(byte*)((nint)state + 4);
         *(sbyte*)((nint)state + 4) = (sbyte)row1;
-        row2a = (int)(*(byte*)((nint)state + 11));
+        row2a = *(byte*)((nint)state + 11);
         *(byte*)((nint)state + 11) = *(byte*)((nint)state + 9);
         *(sbyte*)((nint)state + 9) = (sbyte)row2a;
-        row2b = (int)(*(byte*)((nint)state + 10));
+        row2b = *(byte*)((nint)state + 10);
         *(byte*)((nint)state + 10) = *(byte*)((nint)state + 8);
         *(sbyte*)((nint)state + 8) = (sbyte)row2b;
-        row3 = (int)(*(byte*)((nint)state + 15));
+        row3 = *(byte*)((nint)state + 15);
         *(byte*)((nint)state + 15) = *(byte*)((nint)state + 12);
         *(byte*)((nint)state + 12) = *(byte*)((nint)state + 13);
         *(byte*)((nint)state + 13) = *(byte*)((nint)state + 14);
@@ -209,7 +200,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int De620FindMifareCard(Belvidor.DE620MIFDESCLASS* self, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        *(int*)((nint)self + 116) = (int)(*(int*)((nint)Conn + (nint)(n * 20) + 8));
+        *(int*)((nint)self + 116) = *(int*)((nint)Conn + n * 20 + 8);
         if (*(sbyte*)((nint)self + 72) == 77)
         {
             return De620SelectMifareCard(self);
@@ -220,7 +211,7 @@ internal partial class Module1
 
     internal static unsafe int De620ReadCard(Belvidor.DE620MIFDESCLASS* self, Sectors* buffer, DesfireApp* desfBuffer, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n, System.Windows.Forms.ProgressBar bar, KeyDic* keys)
     {
-        *(int*)((nint)self + 116) = (int)(*(int*)((nint)Conn + (nint)(n * 20) + 8));
+        *(int*)((nint)self + 116) = *(int*)((nint)Conn + n * 20 + 8);
         // A negative status from De620SelectCard is passed back before any read, and the type byte is not
         // consulted.
         var status = De620SelectCard(self);
@@ -401,7 +392,7 @@ internal partial class Module1
             return 0;
         }
 
-        return (int)(*(sbyte*)((nint)WrittenParams + 893) != *(sbyte*)((nint)ReadParams + 893) ? 0 : 1);
+        return *(sbyte*)((nint)WrittenParams + 893) != *(sbyte*)((nint)ReadParams + 893) ? 0 : 1;
     }
 
     internal static unsafe int De620ReadParamCard(Belvidor.DE620MIFDESCLASS* self, Tr_Parameters* Params, T2* TAG, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
@@ -546,7 +537,7 @@ internal partial class Module1
             return 0;
         }
 
-        return (int)(*(sbyte*)((nint)WrittenParams + 893) != *(sbyte*)((nint)ReadParams + 893) ? 0 : 1);
+        return *(sbyte*)((nint)WrittenParams + 893) != *(sbyte*)((nint)ReadParams + 893) ? 0 : 1;
     }
 
     /// <summary>
@@ -626,7 +617,7 @@ internal partial class Module1
         var value = _UVal;
         do
         {
-            _RNext = (sbyte*)(_RNext - 1);
+            _RNext = _RNext - 1;
             var quotient = value / 10u;
             *_RNext = (sbyte)(value - quotient * 10u + 48u);
             value = quotient;
@@ -953,7 +944,7 @@ internal partial class Module1
     internal static unsafe void FileBufInitConversion(std.ei* self, std.locale* _Loc)
     {
         var facet = LocaleConversionFacet(_Loc);
-        if (CodecvtNoConversion((std.codecvt_base*)facet))
+        if (CodecvtNoConversion(facet))
         {
             *(int*)((nint)self + 56) = 0;
         }
@@ -1128,7 +1119,7 @@ internal partial class Module1
             _Ptr = (sbyte*)(*(int*)((nint)_Str + 0));
         }
 
-        return (std.bl*)OStreamWrite(_Ostr, _Ptr, unchecked((uint)length));
+        return OStreamWrite(_Ostr, _Ptr, unchecked((uint)length));
     }
 
     /// <summary>
