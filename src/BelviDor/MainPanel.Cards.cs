@@ -57,7 +57,7 @@ namespace BelviDor
 			NumberCard.Text = card->Number.ToString();
 			LockState.Text = OperationText(card->LockState);
 			ShowValue(LockerType, card->LockerType);
-			Battery.Value = Math.Min((int)card->Battery, Battery.Maximum);
+			Battery.Value = Math.Min(card->Battery, Battery.Maximum);
 			Timed.Checked = (card->Flags & 32) != 0;
 			Timed_CheckedChanged(Timed, EventArgs.Empty);
 			if (Timed.Checked)
@@ -149,7 +149,7 @@ namespace BelviDor
 			OperationsUser.Text = p->OPERATIONS.ToString();
 			LastOperationUser.Text = OperationText(p->LAST_OPERATION);
 			LastUIDOperationUser.Text = LastUidText(p->UID_LAST);
-			BatteryLevelBarUser.Value = Math.Min((int)p->BATTERY, BatteryLevelBarUser.Maximum);
+			BatteryLevelBarUser.Value = Math.Min(p->BATTERY, BatteryLevelBarUser.Maximum);
 			BatteryPercentValueUser.Text = p->BATTERY + "%";
 			SetShowStatus_BatteryVisualElements_User(true);
 		}

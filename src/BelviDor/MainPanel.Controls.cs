@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Threading;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace BelviDor
@@ -458,11 +457,11 @@ namespace BelviDor
             int rowNum;
             rowNum = dataGridSysEvLog.Rows.Add();
             // Display numbering starts at 1, while the row index starts at 0.
-            dataGridSysEvLog.Rows[(int)rowNum].Cells[0].Value = rowNum + 1;
-            dataGridSysEvLog.Rows[(int)rowNum].Cells[1].Value = (*(ushort *)sysEv); // Event ID
-            dataGridSysEvLog.Rows[(int)rowNum].Cells[2].Value = CsvMessageReader.GetMessage((*(ushort *)sysEv), Languages.Language); // Event description
-            dataGridSysEvLog.Rows[(int)rowNum].Cells[3].Value = (short)(*((short *)((sbyte *)sysEv+2))); // Event data
-            dataGridSysEvLog.Rows[(int)rowNum].Cells[4].Value = RetrieveSysEvLogTimestamp((uint)(*((int *)((sbyte *)sysEv+4)))); // Event timestamp
+            dataGridSysEvLog.Rows[rowNum].Cells[0].Value = rowNum + 1;
+            dataGridSysEvLog.Rows[rowNum].Cells[1].Value = (*(ushort *)sysEv); // Event ID
+            dataGridSysEvLog.Rows[rowNum].Cells[2].Value = CsvMessageReader.GetMessage((*(ushort *)sysEv), Languages.Language); // Event description
+            dataGridSysEvLog.Rows[rowNum].Cells[3].Value = *((short*)((sbyte*)sysEv + 2)); // Event data
+            dataGridSysEvLog.Rows[rowNum].Cells[4].Value = RetrieveSysEvLogTimestamp((uint)(*((int *)((sbyte *)sysEv+4)))); // Event timestamp
         }
 
         void ClearSystemEventLogDataGrid()

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Resources;
 
 namespace BelviDor
 {
@@ -140,7 +139,7 @@ namespace BelviDor
 			// Only lets IsNotANumberKeyDown filter keys while the master code box is shorter than
 			// the signed byte at offset 7 of m_confTronic. Once the text reaches that length, no
 			// filtering is applied.
-			if (MasterCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
+			if (MasterCodeUser.Text.Length < *((sbyte*)m_confTronic + 7))
 			{
 				IsNotANumberKeyDown(sender, e);
 			}
@@ -150,7 +149,7 @@ namespace BelviDor
 		{
 			// Same length gate as the KeyDown handler, so KeyDown and KeyPress filter under the
 			// same condition. Both read offset 7 of m_confTronic as a signed byte.
-			if (this.MasterCodeUser.Text.Length<(int)(*((sbyte*)m_confTronic + 7)))
+			if (this.MasterCodeUser.Text.Length < *((sbyte*)m_confTronic + 7))
 			{
 				IsNotANumberKeyPress(sender, e);
 			}
@@ -314,16 +313,16 @@ namespace BelviDor
 			// Sectors outside 1..38 are clamped to the nearest bound, written back and reported.
 			// Writing Value back raises ValueChanged again; that nested call lands in the else
 			// branch because the value is now in range.
-			if(selectedSectorNumeric.Value < (decimal)1)
+			if(selectedSectorNumeric.Value < 1)
 			{
 				mifareSectorInUse = 1;
-				selectedSectorNumeric.Value = (decimal)mifareSectorInUse;
+				selectedSectorNumeric.Value = mifareSectorInUse;
 				MessageBox.Show("SECTOR NO ADMITIDO", "ERROR");
 			}
-			else if (selectedSectorNumeric.Value > (decimal)38)
+			else if (selectedSectorNumeric.Value > 38)
 			{
 				mifareSectorInUse = 38;
-				selectedSectorNumeric.Value = (decimal)mifareSectorInUse;
+				selectedSectorNumeric.Value = mifareSectorInUse;
 				MessageBox.Show("SECTOR NO ADMITIDO", "ERROR");
 			}
 			else

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.IO.Ports;
 using System.Threading;
-using System.Net.Sockets;
 using System.IO;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Net.NetworkInformation;
 using Belvidor;
 
 
@@ -366,7 +362,7 @@ namespace BelviDor
 
 		public string GetStringConfig(Dictionary<string, string> data, string key, string defaultValue)
 		{
-			string value = null;
+			string value;
 			if (data.TryGetValue(key, out value))
 			{
 				return value;
@@ -376,7 +372,7 @@ namespace BelviDor
 
 		public bool GetBoolConfig(Dictionary<string, string> data, string key, bool defaultValue)
 		{
-			string value = null;
+			string value;
 			if (data.TryGetValue(key, out value))
 			{
 				// Only the exact text "1" counts as true; "true" or " 1" read as false.

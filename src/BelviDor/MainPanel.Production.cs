@@ -242,12 +242,11 @@ namespace BelviDor
 			int state;
 			if (tronic)
 			{
-				int field;
 				state = 0;
 				if (ReadLock(device, prod_troCfg) == 0)
 				{
 					Module1.TronicLoad(utility, prodFilename, prod_troCfg);
-					state = ProgramLock(device, prod_troCfg, out field);
+					state = ProgramLock(device, prod_troCfg, out _);
 				}
 			}
 			else

@@ -112,7 +112,7 @@ namespace BelviDor
 			Code5.Text = ((uint)conf->Codes[4]).ToString("X");
 			OperationsTronic.Text = conf->State.Operations.ToString();
 			LastOpertionTronic.Text = OperationText(conf->State.LastOperation);
-			BatteryLevelTronic.Value = Math.Min((int)conf->State.Battery, BatteryLevelTronic.Maximum);
+			BatteryLevelTronic.Value = Math.Min(conf->State.Battery, BatteryLevelTronic.Maximum);
 			BatteryPercentValueTronic.Text = conf->State.Battery + "%";
 			ShowClock(&conf->Clock, DateTronic, TimeTronic);
 			ShowValue(TimeZoneTronic, (byte)conf->TimeZone);

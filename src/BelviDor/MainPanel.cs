@@ -3,15 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using System.Net.Sockets;
-using System.Drawing.Printing;
 using System.Collections.Generic;
-
-using System.Security.Cryptography;
-
-using System.ComponentModel;
-
-using System.Management;
 using Belvidor;
 
 namespace BelviDor
