@@ -305,10 +305,10 @@ internal partial class Module1
             int attempt = 0;
             while (true)
             {
-                status = Rd200MoveBlock(self, TAG, Conn, n, 2, attempt, 1);
+                status = Rd200MoveBlock(self, TAG, Conn, n, CardSector, attempt, 1);
                 if (status < 0)
                 {
-                    status = Rd200MoveBlock(self, TAG, Conn, n, 2, attempt, 0);
+                    status = Rd200MoveBlock(self, TAG, Conn, n, CardSector, attempt, 0);
                     if (status < 0)
                     {
                         break;
@@ -866,9 +866,9 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FindTagsByOf(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
+    internal static unsafe bool FindTagsByOf(SQLite_OP* self, sbyte* dir, int of, sbyte* uidBytes)
     {
-        int found = UidDbFindTags(self, s, of, uidBytes);
+        int found = UidDbFindTags(self, dir, of, uidBytes);
         byte hasTags;
         if (found != 0)
         {

@@ -6,7 +6,7 @@ using Belvidor;
 
 partial class Module1
 {
-    internal unsafe static int TronicCompareSlim(TRONICCLASS* a, Valtabex1* WrittenParams, Valtabex1* ReadParams)
+    internal unsafe static int TronicCompareSlim(TRONICCLASS* self, Valtabex1* WrittenParams, Valtabex1* ReadParams)
     {
         if (*((sbyte*)WrittenParams + 3) != *((sbyte*)ReadParams + 3))
         {
@@ -107,7 +107,7 @@ partial class Module1
         return (*(ushort*)((sbyte*)WrittenParams + 18) == *(ushort*)((sbyte*)ReadParams + 18) ? 0 : 25);
     }
 
-    internal unsafe static int TronicCompareClock(TRONICCLASS* a, RTC1* wrRtc, RTC1* rdRtc)
+    internal unsafe static int TronicCompareClock(TRONICCLASS* self, RTC1* wrRtc, RTC1* rdRtc)
     {
         if (*((sbyte*)wrRtc + 1) != *((sbyte*)rdRtc + 1))
         {
@@ -132,36 +132,36 @@ partial class Module1
         return (*(short*)((sbyte*)wrRtc + 6) == *(short*)((sbyte*)rdRtc + 6) ? 1 : 0);
     }
 
-    internal static unsafe int TronicReadRotatingCodes(TRONICCLASS* a, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
+    internal static unsafe int TronicReadRotatingCodes(TRONICCLASS* self, TPro_RotCod* TCPRO, Belvidor.ValtabexConnection.DeviceFamilyConnected* Conn, int n)
     {
-        if (TronicReadRotatingCount(a, &TCPRO->Cfg, Conn, n) == 0)
+        if (TronicReadRotatingCount(self, &TCPRO->Cfg, Conn, n) == 0)
         {
             return (1);
         }
-        if (TronicReadRotatingCodesFirstHalf(a, &TCPRO->Cdg, Conn, n) == 0)
+        if (TronicReadRotatingCodesFirstHalf(self, &TCPRO->Cdg, Conn, n) == 0)
         {
             return (2);
         }
-        if (TronicReadRotatingCodesSecondHalf(a, &TCPRO->Cdg, Conn, n) == 0)
+        if (TronicReadRotatingCodesSecondHalf(self, &TCPRO->Cdg, Conn, n) == 0)
         {
             return (3);
         }
-        if (TronicReadRotatingChecksum(a, &TCPRO->CheckSum2, Conn, n) == 0)
+        if (TronicReadRotatingChecksum(self, &TCPRO->CheckSum2, Conn, n) == 0)
         {
             return (4);
         }
-        if (TronicReadCurrentCodes(a, &TCPRO->Open, Conn, n) == 0)
+        if (TronicReadCurrentCodes(self, &TCPRO->Open, Conn, n) == 0)
         {
             return (7);
         }
-        if (TronicReadRtc(a, &TCPRO->rtc, Conn, n) == 0)
+        if (TronicReadRtc(self, &TCPRO->rtc, Conn, n) == 0)
         {
             return (5);
         }
-        return (TronicReadStatus(a, &TCPRO->Status, Conn, n) == 0 ? 6 : 0);
+        return (TronicReadStatus(self, &TCPRO->Status, Conn, n) == 0 ? 6 : 0);
     }
 
-    internal static unsafe void ShowStatus(UTILITIY* a, int state_case, Label label)
+    internal static unsafe void ShowStatus(UTILITIY* self, int state_case, Label label)
     {
         switch (state_case)
         {
@@ -244,7 +244,7 @@ partial class Module1
         label.Refresh();
     }
 
-    internal static unsafe void ShowError(UTILITIY* a, int state_case)
+    internal static unsafe void ShowError(UTILITIY* self, int state_case)
     {
         string message = null;
         switch (state_case + 17)
@@ -302,7 +302,7 @@ partial class Module1
         MessageBox.Show(message, "ERROR");
     }
 
-    internal static unsafe void SaveLanguage(UTILITIY* a, int lang, string configFileName)
+    internal static unsafe void SaveLanguage(UTILITIY* self, int lang, string configFileName)
     {
         StreamWriter sw;
         int int32;
@@ -322,7 +322,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void SavePrinterEnabled(UTILITIY* a, bool status, string configFileName)
+    internal static unsafe void SavePrinterEnabled(UTILITIY* self, bool status, string configFileName)
     {
         FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate);
         StreamWriter sw = new StreamWriter(fs);
@@ -331,7 +331,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void SaveRememberMe(UTILITIY* a, int rememberMe, string configFileName)
+    internal static unsafe void SaveRememberMe(UTILITIY* self, int rememberMe, string configFileName)
     {
         StreamWriter sw;
         if (File.Exists(configFileName) == false)
@@ -348,7 +348,7 @@ partial class Module1
         sw.Close();
     }
 
-    internal static unsafe void ExportRegister(UTILITIY* a, DataGridView registerTable)
+    internal static unsafe void ExportRegister(UTILITIY* self, DataGridView registerTable)
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
@@ -374,7 +374,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe void ExportAssignedTags(UTILITIY* a, DataGridView tagTable)
+    internal static unsafe void ExportAssignedTags(UTILITIY* self, DataGridView tagTable)
     {
         SaveFileDialog savefile = new SaveFileDialog();
         savefile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
@@ -434,7 +434,7 @@ partial class Module1
         }
     }
 
-    internal static unsafe int LoadConfigFile(UTILITIY* a, string filename, Mifare1* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
+    internal static unsafe int LoadConfigFile(UTILITIY* self, string filename, Mifare1* Obj, int* idProd, int* vFirmProd, sbyte* verFWArray)
     {
         string line;
         int state;

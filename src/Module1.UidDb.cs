@@ -46,14 +46,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Search by OF in the database in the folder s: the tags stored for of, at most 500, go into
-    /// tags in the order they were stored, their count into tagCount. uidBytes is not read. Returns 1
-    /// when some were found.
+    /// Search by OF in the database in the folder dir: the tags stored for of, at most 500, go into
+    /// tags in the order they were stored, their count into tagCount. uidBytes is not read. Returns
+    /// 1 when some were found.
     /// </summary>
-    internal static unsafe int UidDbFindTags(SQLite_OP* self, sbyte* s, int of, sbyte* uidBytes)
+    internal static unsafe int UidDbFindTags(SQLite_OP* self, sbyte* dir, int of, sbyte* uidBytes)
     {
         tagCount = 0;
-        using (SqliteConnection db = UidDatabase(s))
+        using (SqliteConnection db = UidDatabase(dir))
         using (SqliteCommand command = UidCommand(db, "SELECT type, uid FROM uids WHERE of_number = @of ORDER BY rowid", of, null))
         using (SqliteDataReader rows = command.ExecuteReader())
         {
