@@ -872,8 +872,7 @@ internal partial class Module1
         byte hasTags;
         if (found != 0)
         {
-            int count = tagCount;
-            hasTags = ((0 < count) ? ((byte)1) : ((byte)0));
+            hasTags = ((0 < tagCount) ? ((byte)1) : ((byte)0));
         }
         else
         {

@@ -51,8 +51,7 @@ partial class Module1 {
                             led = 0;
                             else
                             led = 1;
-                            byte auxiliar = led;
-                            Obj->LOCK_LED = auxiliar;                            
+                            Obj->LOCK_LED = led;                            
                             
                         } else if (String.Compare("BuzLevel=", 0, sr, 0, 9) == 0) {
                             Obj->BUZ_LEVEL = sbyte.Parse(sr.Substring(9));
