@@ -107,8 +107,7 @@ namespace BelviDor
             {
                 // The bool is written as a raw byte of 0 or 1, so the caller's flag always holds a
                 // canonical value.
-                byte index_aux = (comboBox.SelectedIndex == 0) ? (byte)0 : (byte)1;
-                *(byte *)index = index_aux;
+                *(byte *)index = (comboBox.SelectedIndex == 0) ? (byte)0 : (byte)1;
                 comboBox.BackColor = OkBackColor;
                 comboBox.Refresh();
                 return 1;

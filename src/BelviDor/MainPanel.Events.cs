@@ -405,11 +405,8 @@ namespace BelviDor
 
 		private unsafe void labelSelector_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ComboBox comboBoxSelected = (ComboBox)sender;
-			lblSelected = comboBoxSelected.Text;
-
-			Color greenDarkWords = Color.LimeGreen;
-			labelSelector.BackColor = greenDarkWords;
+			lblSelected = ((ComboBox)sender).Text;
+			labelSelector.BackColor = Color.LimeGreen;
 		}
 
 		private unsafe void enableLabelPrinterCheckBox_CheckedChanged(object sender, EventArgs e)
