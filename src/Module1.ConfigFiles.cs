@@ -19,7 +19,7 @@ partial class Module1 {
                         section = 0;
                     } else if (String.Compare("[Time]", 0, sr, 0, 6) == 0) {
                         section = 1;
-                        Obj->OFFS_UNLOCK = sbyte.Parse("0");
+                        Obj->OFFS_UNLOCK = 0;
                     } else if (String.Compare("[Test]", 0, sr, 0, 6) == 0) {
                         section = 2;
                     } else if (String.Compare("[Open]", 0, sr, 0, 6) == 0) {
